@@ -1,0 +1,16 @@
+using RALVORIA.Client.Biz;
+using RALVORIA.Client.Model;
+
+namespace RALVORIA.Client.Controller
+{
+    /// <summary>
+    /// Holds only a reference to the copy form.
+    /// </summary>
+    public class CopyFileThreadEvent
+    {
+        public Forms.CopyForm form;
+        public CopyFileThreadEvent(Forms.CopyForm form) {
+            this.form = form;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using RALVORIA.Common;
+using System.Windows;
+using Uuid = RALVORIA.Client.Model.Uuid;
+
+namespace RALVORIA.Client.Model
+{
+    /// <summary>
+    /// Account entry used when picking who to share with.
+    /// </summary>
+    public class ShareUserParam : SignParam
+    {
+        public string Id { get; set; }
+
+        public string NickName { get; set; }
+
+        public string ParentUserId { get; set; }
+    }
+}
