@@ -7,6 +7,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
 using UpdateTool.Base;
+using RALVORIA.Client.UI_Base.WPF.Base;
 
 
 namespace UpdateTool

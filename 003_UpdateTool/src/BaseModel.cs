@@ -4,6 +4,7 @@ namespace UpdateTool
 {
     /// <summary>
     /// 基类Model继承此基类,统一数据管理.
+    /// 项目中所有数据模块的基类
     /// </summary>
     public class BaseModel : INotifyPropertyChanged
     {
@@ -14,10 +15,13 @@ namespace UpdateTool
 
         /// <summary>
         /// 刷新对应的属性,接口实现内容.
+        /// 通知属性改变
         /// </summary>
         /// <param name="propertyName">属性名称.</param>
         protected internal virtual void OnPropertyChanged(string propertyName)
         {
+            // PropertyChanged is null while nothing has subscribed, so raising it without this
+            // check would throw.
             if (this.PropertyChanged != null)
             {
                 this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));

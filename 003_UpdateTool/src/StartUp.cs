@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using RALVORIA.Client.UI_Base.WPF.Base;
 using System.Windows;
 
 namespace UpdateTool
@@ -63,25 +64,7 @@ namespace UpdateTool
                 if (args[0] == UpgradeType.UpdateApp.ToString())
                 {
 
-                    // args[1] to args[8] are Base64 UTF-8 strings in this order: SoftExeName,
-                    // UpdateFileDir, AppDir, SoftName, AppVersion, Desc, ResourceName,
-                    // ServiceName. Fewer arguments or bad Base64 throw and end in the catch below.
-                    UpdateFileInfo updateFileInfo = new UpdateFileInfo();
-                    updateFileInfo.SoftExeName = Encoding.UTF8.GetString(Convert.FromBase64String(args[1]));
-                    updateFileInfo.UpdateFileDir = Encoding.UTF8.GetString(Convert.FromBase64String(args[2]));
-                    updateFileInfo.AppDir = Encoding.UTF8.GetString(Convert.FromBase64String(args[3]));
-                    updateFileInfo.SoftName = Encoding.UTF8.GetString(Convert.FromBase64String(args[4]));
-                    updateFileInfo.AppVersion = Encoding.UTF8.GetString(Convert.FromBase64String(args[5]));
-                    updateFileInfo.Desc = Encoding.UTF8.GetString(Convert.FromBase64String(args[6]));
-                    updateFileInfo.ResourceName = Encoding.UTF8.GetString(Convert.FromBase64String(args[7]));
-                    updateFileInfo.ServiceName = Encoding.UTF8.GetString(Convert.FromBase64String(args[8]));
-                    // args[9] and args[10] are plain unsigned numbers, not Base64. Any nonzero
-                    // value is true, so "1" gives true and "0" gives false. Text or negative
-                    // numbers throw.
-                    if (args.Length > 9)
-                        updateFileInfo.ForcedUp = Convert.ToBoolean(Convert.ToUInt32(args[9]));
-                    if (args.Length > 10)
-                        updateFileInfo.ifTestVersion = Convert.ToBoolean(Convert.ToUInt32(args[10]));
+                    UpdateFileInfo updateFileInfo = ParseArgs(args);
                     UpdateFileInfo.updatefileinfo = updateFileInfo;
                     // SoftName is not included in this log line.
                     string str = String.Format("SoftExeName:{0};\r\n                                UpdateFileDir:{1};\r\n                                AppDir:{2};\r\n                                AppVersion:{3};\r\n                                Desc:{4};\r\n                                ResourceName:{5};\r\n                                ServiceName:{6};\r\n                                ForcedUp:{7};\r\n                                TestVersion:{8};",
@@ -134,6 +117,33 @@ namespace UpdateTool
                 System.IO.File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"),e.Message.ToString());
             }
           
+        }
+
+        /// <summary>
+        /// 解析升级参数(UpdateApp 之后的各项).
+        /// </summary>
+        internal static UpdateFileInfo ParseArgs(string[] args)
+        {
+            // args[1] to args[8] are Base64 UTF-8 strings in this order: SoftExeName,
+            // UpdateFileDir, AppDir, SoftName, AppVersion, Desc, ResourceName,
+            // ServiceName. Fewer arguments or bad Base64 throw and end in the catch below.
+            UpdateFileInfo updateFileInfo = new UpdateFileInfo();
+            updateFileInfo.SoftExeName = Encoding.UTF8.GetString(Convert.FromBase64String(args[1]));
+            updateFileInfo.UpdateFileDir = Encoding.UTF8.GetString(Convert.FromBase64String(args[2]));
+            updateFileInfo.AppDir = Encoding.UTF8.GetString(Convert.FromBase64String(args[3]));
+            updateFileInfo.SoftName = Encoding.UTF8.GetString(Convert.FromBase64String(args[4]));
+            updateFileInfo.AppVersion = Encoding.UTF8.GetString(Convert.FromBase64String(args[5]));
+            updateFileInfo.Desc = Encoding.UTF8.GetString(Convert.FromBase64String(args[6]));
+            updateFileInfo.ResourceName = Encoding.UTF8.GetString(Convert.FromBase64String(args[7]));
+            updateFileInfo.ServiceName = Encoding.UTF8.GetString(Convert.FromBase64String(args[8]));
+            // args[9] and args[10] are plain unsigned numbers, not Base64. Any nonzero
+            // value is true, so "1" gives true and "0" gives false. Text or negative
+            // numbers throw.
+            if (args.Length > 9)
+                updateFileInfo.ForcedUp = Convert.ToBoolean(Convert.ToUInt32(args[9]));
+            if (args.Length > 10)
+                updateFileInfo.ifTestVersion = Convert.ToBoolean(Convert.ToUInt32(args[10]));
+            return updateFileInfo;
         }
     }
 }

@@ -1,4 +1,4 @@
-using FenreNo.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -2,6 +2,7 @@ namespace FenreNo.SharpZipLib.Core
 {
 	using System;
 	using System.IO;
+	using ICSharpCode.SharpZipLib.Core;
 	
 	/// <summary>
 	/// Provides simple <see cref="Stream"/>" utilities.
