@@ -208,15 +208,9 @@ namespace CCWin.SkinControl
         }
     }
 
-    /// <summary>An item of SkinListBox (the designers load them from their resources); shown by its Text.</summary>
+    /// <summary>An item of SkinListBox; the designers load them from their resources.</summary>
     [Serializable]
     public class SkinListBoxItem
     {
-        public string Text { get; set; }
-
-        public override string ToString()
-        {
-            return Text ?? string.Empty;
-        }
     }
 }
