@@ -54,13 +54,13 @@ namespace AxDSOFramer
             string dir = Path.Combine(Path.GetTempPath(), "DSOFramer", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string local;
-            if (Uri.IsWellFormedUriString(url, UriKind.Absolute) && !new Uri(url).IsFile)
+            if (IsWebUrl(url))
             {
                 using (WebClient web = NewWebClient(webUsername, webPassword))
                 {
                     byte[] data = web.DownloadData(url);
                     string name = FileNameOf(web.ResponseHeaders["Content-Disposition"]);
-                    local = Path.Combine(dir, Path.GetFileName(string.IsNullOrEmpty(name) ? new Uri(url).AbsolutePath : name));
+                    local = Path.Combine(dir, Path.GetFileName(string.IsNullOrEmpty(name) ? Uri.UnescapeDataString(new Uri(url).AbsolutePath) : name));
                     File.WriteAllBytes(local, data);
                 }
             }
@@ -99,7 +99,7 @@ namespace AxDSOFramer
                 throw new InvalidOperationException("No document is open.");
             BeforeDocumentSaved?.Invoke(this, new _DFramerCtlEvents_BeforeDocumentSavedEvent());
             string target = saveAsDocument.ToString();
-            if (Uri.IsWellFormedUriString(target, UriKind.Absolute) && !new Uri(target).IsFile)
+            if (IsWebUrl(target))
             {
                 using (WebClient web = NewWebClient(webUsername, webPassword))
                     web.UploadData(target, "PUT", File.ReadAllBytes(DocumentFullName));
@@ -167,6 +167,11 @@ namespace AxDSOFramer
                 web.Headers[HttpRequestHeader.ContentType] = "multipart/form-data; boundary=" + boundary;
                 return Encoding.UTF8.GetString(web.UploadData(url, "POST", body.ToArray()));
             }
+        }
+
+        private static bool IsWebUrl(string document)
+        {
+            return document.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || document.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>The file name a Content-Disposition header gives, or null.</summary>
