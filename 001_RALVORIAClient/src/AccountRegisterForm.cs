@@ -7,7 +7,6 @@ using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.Tools;
 using RALVORIA.Client.UIEventHandler;
 using RALVORIA.Common;
-using RALVORIA.Common.MyControl;
 using MvvmLight.Threading;
 using System;
 using System.Collections.Specialized;

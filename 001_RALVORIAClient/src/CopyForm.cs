@@ -1,7 +1,6 @@
 using CCWin;
 using CCWin.SkinClass;
 using CCWin.SkinControl;
-using RALVORIA.Client.LogHandler;
 using RALVORIA.Client.SendHandler;
 using System;
 using System.Windows.Forms;

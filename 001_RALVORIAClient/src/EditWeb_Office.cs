@@ -9,8 +9,6 @@ using AxDSOFramer;
 using CCWin;
 using CCWin.SkinClass;
 using CCWin.SkinControl;
-using RALVORIA.Client.Common;
-using RALVORIA.Client.Global;
 using RALVORIA.Client.Tools;
 using log4net;
 

@@ -10,16 +10,10 @@ using RALVORIA.Client.CustomView.Combox;
 using RALVORIA.Client.Entity;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;
-using RALVORIA.Client.OnlineEditService;
 using RALVORIA.Client.Properties;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.SendHandler.HelperClass;
 using RALVORIA.Client.Tools;
-using RALVORIA.Client.Tools.DownloadFile;
-using RALVORIA.Client.Tools.FileUpload;
-using RALVORIA.Client.Tools.IO;
-using RALVORIA.Client.WebJs;
-using RALVORIA.Common.Security;
 using log4net;
 using Newtonsoft.Json;
 using System;
@@ -37,7 +31,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using RALVORIA.Client.ZSNService;
 
 #endregion
 

@@ -16,12 +16,10 @@ using RALVORIA.Client.Entity;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.Properties;
-using RALVORIA.Client.Utilities;
 using CefSharp;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using System.Net.Http;
 using System.ServiceProcess;
-using RALVORIA.Client.Manager;
 using GalaSoft.MvvmLight.Ioc;
 
 

@@ -19,7 +19,6 @@ using TCPClient;
 using TCPClient.Class;
 using TCPClient.Models;
 using FileType = RALVORIA.Client.Entity.FileType;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Properties;
 using MouseEventArgs = System.Windows.Forms.MouseEventArgs;

@@ -12,7 +12,7 @@ using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.UIEventHandler;
 using RALVORIA.Common;
-using RALVORIA.Client.Tools.FileurlMange;
+using static RALVORIA.Client.Tools.FileurlMange;
 
 namespace RALVORIA.Client
 {

@@ -5,7 +5,6 @@ using System.Data;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.Tools;
-using RALVORIA.Client.Resource;
 using RALVORIA.Client.UIEventHandler;
 using RALVORIA.Client.Controller;
 using RALVORIA.Client.Entity;

@@ -6,14 +6,11 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CCWin.SkinControl;
-using WinFrame.Common;
 using CCWin;
 using RALVORIA.Client.Entity;
 using System.Threading;
 using RALVORIA.Client.Controller;
-using RALVORIA.Client.ViewModel;
 using RALVORIA.Common;
-using RALVORIA.Client.Local;
 using RALVORIA.Client.Tools;
 
 namespace RALVORIA.Client

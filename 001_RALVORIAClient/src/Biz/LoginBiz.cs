@@ -50,7 +50,7 @@ namespace RALVORIA.Client.Biz
                 LogHelper.WriteParmLog(param, "登录请求", 99);
                 try
                 {
-                    retStr = Server.DoPost(Helper.Server.HostUrl + "Login/Login", param);
+                    retStr = Helper.Server.DoPost(Helper.Server.HostUrl + "Login/Login", param);
                     if (string.IsNullOrWhiteSpace(retStr))
                     {
                         msg = "连接失败!";
@@ -62,14 +62,14 @@ namespace RALVORIA.Client.Biz
                     }
                     else
                     {
-                        return SendApi.DeserializeJsonToObject<ApiResult<LoginResult>>(retStr);
+                        return Helper.Server.DeserializeJsonToObject<ApiResult<LoginResult>>(retStr);
                     }
                 }
                 catch (Exception)
                 {
                     try
                     {
-                        ApiResult<string> retRes = SendApi.DeserializeJsonToObject<ApiResult<string>>(retStr);
+                        ApiResult<string> retRes = Helper.Server.DeserializeJsonToObject<ApiResult<string>>(retStr);
                         msg = retRes.Msg;
                         return new ApiResult<LoginResult>()
                         {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
-using RALVORIA.Client.Views;
 using RALVORIA.Common;
 
 namespace RALVORIA.Client.Controller

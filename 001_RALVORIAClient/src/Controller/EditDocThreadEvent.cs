@@ -3,7 +3,6 @@ using RALVORIA.Client.Entity;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.Tools;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Common;
 using System;

@@ -1,6 +1,4 @@
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Dal;
-using RALVORIA.Client.Dal.CefAction;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;

@@ -1,7 +1,6 @@
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
-using RALVORIA.Client.Forms;
 
 namespace RALVORIA.Client.Controller
 {

@@ -1,7 +1,6 @@
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;
-using RALVORIA.Client.Views;
 using RALVORIA.Common;
 using System;
 

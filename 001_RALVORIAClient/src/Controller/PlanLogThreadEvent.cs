@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Entity;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Common;
 

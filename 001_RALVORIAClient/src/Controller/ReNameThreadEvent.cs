@@ -1,5 +1,4 @@
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Common;

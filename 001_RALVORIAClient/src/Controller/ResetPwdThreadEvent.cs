@@ -1,9 +1,7 @@
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
-using RALVORIA.Client.Views;
 using RALVORIA.Common;
 using System;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using RALVORIA.Common;
 using RALVORIA.Client.Entity;
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.Tools;

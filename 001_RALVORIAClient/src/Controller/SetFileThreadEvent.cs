@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Entity;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Common;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Entity;
-using RALVORIA.Client.Forms;
 using RALVORIA.Client.Model;
 using RALVORIA.Client.SendHandler;
 using RALVORIA.Common;

@@ -11,7 +11,6 @@ using System.Reflection;
 using RALVORIA.Client.Biz;
 using RALVORIA.Common;
 using System.ServiceProcess;
-using RALVORIA.Client.UI_Base.WPF.Windows;
 using RALVORIA.Client.Model;
 
 namespace RALVORIA.Client.Helper

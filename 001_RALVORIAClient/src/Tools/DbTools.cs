@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using RALVORIA.Client.Dal;
 
 namespace RALVORIA.Client.Tools
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CCWin.SkinControl;
-using RALVORIA.Client.TreeWorker;
 using System.Drawing;
 using RALVORIA.Client.Tools;
 using RALVORIA.Client.Properties;

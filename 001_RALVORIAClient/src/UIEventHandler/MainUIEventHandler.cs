@@ -1,6 +1,5 @@
 using CCWin;
 using CCWin.SkinControl;
-using RALVORIA.Client.Views;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,6 +1,4 @@
 using RALVORIA.Client.Biz;
-using RALVORIA.Client.Common;
-using RALVORIA.Client.ControlEx;
 using RALVORIA.Client.Entity;
 using RALVORIA.Client.Model;
 using RALVORIA.Common;
