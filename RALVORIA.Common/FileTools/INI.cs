@@ -56,7 +56,7 @@ namespace RALVORIA.Common.FileTools
                         if (index >= 0 && value == null)
                             lines.RemoveAt(index);
                         else if (index >= 0)
-                            lines[index] = key + "=" + value;
+                            lines[index] = lines[index].Substring(0, lines[index].IndexOf('=')).Trim() + "=" + value;
                         else if (value != null)
                         {
                             if (start < 0)
