@@ -302,7 +302,7 @@ namespace RALVORIA.Client
             if (SMS_CheckBox.Checked)
             {
                 isFlg = true;
-                if (param.ParentUserId == (string)Model.Uuid.Empty)
+                if (param.ParentUserId == (string)Uuid.Empty)
                 {
                     if (string.IsNullOrWhiteSpace(param.UserName))
                     {

@@ -126,7 +126,7 @@ namespace RALVORIA.Client.Biz
             // A folder is created through the upload endpoint as a folder-type entry of size 0.
             // Its path is the parent filesid and the new name joined with "/", so parent "abc" and
             // name "Docs" give "abc/Docs".
-            UploadFileParam parm = new UploadFileParam(fileitem.filesid + "/" + fileitem.foldername, 0, FileType.folder, parentuserid: fileitem.parentuserid, isrolerootfolder: fileitem.isrolerootfolder);
+            UploadFileParam parm = new UploadFileParam(fileitem.filesid + "/" + fileitem.foldername, 0, FileType.folder, null, null, fileitem.parentuserid, fileitem.isrolerootfolder);
             ApiResult<UploadFilesResult> ret = SendApi.GetSignParam<UploadFilesResult>(parm, Server.HostUrl + "UploadFile/UploadFile", out msg);
             LogHelper.WriteParmLog<UploadFileParam>(parm, "添加文件夹请求", ret.Result);
             return ret;

@@ -50,7 +50,7 @@ namespace RALVORIA.Client.Biz
                 LogHelper.WriteParmLog(param, "登录请求", 99);
                 try
                 {
-                    retStr = Server.DoPost(Helper.Server.HostUrl + "Login/Login", param);
+                    retStr = Helper.Server.DoPost(Helper.Server.HostUrl + "Login/Login", param);
                     if (string.IsNullOrWhiteSpace(retStr))
                     {
                         msg = "连接失败!";

@@ -8,8 +8,8 @@ namespace RALVORIA.Client.Controller
     /// </summary>
     public class CopyFileThreadEvent
     {
-        public Forms.CopyForm form;
-        public CopyFileThreadEvent(Forms.CopyForm form) {
+        public CopyForm form;
+        public CopyFileThreadEvent(CopyForm form) {
             this.form = form;
         }
     }

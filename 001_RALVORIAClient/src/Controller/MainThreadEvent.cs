@@ -306,7 +306,7 @@ namespace RALVORIA.Client.Controller
                 var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
                 var lenght = From.fm.Fileurl.Count;
                 var isMe = From.fm.Fileurl.Count <= 2;
-                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.personal;
+                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.ordinary;
                 if (lenght == 2 && level == FileLevel.internalsharing)
                     SearchFilesList_InternalShareV42(param.filesid);
                 else
@@ -329,7 +329,7 @@ namespace RALVORIA.Client.Controller
                 var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
                 var lenght = From.fm.Fileurl.Count;
                 var isMe = From.fm.Fileurl.Count <= 2;
-                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.personal;
+                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.ordinary;
                 if (lenght == 2 && level == FileLevel.internalsharing)
                     SearchFilesList_InternalShareV42(param.filesid);
                 else

@@ -102,7 +102,7 @@ namespace RALVORIA.Client.Controller
             {
                 // Failure is routed by ScanQrRegister so the QR page and the SMS page each get
                 // their own error message kind. Success always uses Register_Account for both.
-                SendHandlerRegister.SendMessage(!string.IsNullOrWhiteSpace(errMsg) ? errMsg : "注册账号失败，请重试！", userParam.ScanQrRegister ? RegisterFromEnum.QrRegister_Account : RegisterFromEnum.Register_Account_Only);
+                SendHandlerRegister.SendMessage(!string.IsNullOrWhiteSpace(errMsg) ? errMsg : "注册账号失败，请重试！", userParam.ScanQrRegister ? RegisterFromEnum.Show_QrRegErr : RegisterFromEnum.Show_RegErr);
             }
         }
 
@@ -124,7 +124,7 @@ namespace RALVORIA.Client.Controller
             {
                 // Same routing as RegisterAccount: the failure kind depends on whether the user
                 // came from a QR scan.
-                SendHandlerRegister.SendMessage(!string.IsNullOrWhiteSpace(errMsg) ? errMsg : "微信注册账号失败，请重试！", userParam.ScanQrRegister ? RegisterFromEnum.QrRegister_Account : RegisterFromEnum.Register_Account_Only);
+                SendHandlerRegister.SendMessage(!string.IsNullOrWhiteSpace(errMsg) ? errMsg : "微信注册账号失败，请重试！", userParam.ScanQrRegister ? RegisterFromEnum.Show_QrRegErr : RegisterFromEnum.Show_RegErr);
             }
         }
 

@@ -28,7 +28,7 @@ namespace RALVORIA.Client.Helper
                     if (PayModelObj == null)
                         PayModelObj = new PayModel();
 
-                    PayModelObj.PayType = isUpgrade ? PayEnum.Upgrade : PayEnum.Recharge;
+                    PayModelObj.PayType = isUpgrade ? PayEnum.upgrade : PayEnum.recharge;
 
                     try
                     {

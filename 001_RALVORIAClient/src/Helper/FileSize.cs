@@ -5,7 +5,7 @@ namespace RALVORIA.Client.Helper
 {
     public class FileSize
     {
-        public static string Calculation(string sizestring, int floatnum)
+        public static string Calculation(string sizestring, int floatnum = 2)
         {
             string sizeuse = "";
             try

@@ -1,3 +1,4 @@
+using RALVORIA.Common;
 using System.Runtime.CompilerServices;
 using System.Windows;
 

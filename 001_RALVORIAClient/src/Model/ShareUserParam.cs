@@ -1,6 +1,5 @@
 using RALVORIA.Common;
 using System.Windows;
-using Uuid = RALVORIA.Client.Model.Uuid;
 
 namespace RALVORIA.Client.Model
 {

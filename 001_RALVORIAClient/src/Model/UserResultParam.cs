@@ -1,3 +1,4 @@
+using RALVORIA.Common;
 using System;
 
 namespace RALVORIA.Client.Model

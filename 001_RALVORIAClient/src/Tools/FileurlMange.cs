@@ -233,7 +233,7 @@ namespace RALVORIA.Client.Tools
                 var Ispersonal = Fileurl.Count <= 2;
                 // With only the root in the path there is no second level, so the listing falls
                 // back to the normal level.
-                var rootLevel = Fileurl.Count > 1 ? Fileurl[1].Level : Entity.FileLevel.normal;
+                var rootLevel = Fileurl.Count > 1 ? Fileurl[1].Level : Entity.FileLevel.ordinary;
                 SearchFilesListParam param = new SearchFilesListParam(fileid, parentUserid, Ispersonal, rootLevel);
                 ThreadPool.QueueUserWorkItem(MainThreadEvent.GetCatalogData, param);
             }

@@ -97,7 +97,7 @@ namespace RALVORIA.Client.Tools
         /// <param name="t"></param>
         /// <param name="message"></param>
         /// <param name="i">1代表正确 99代表调试 其他代表错误</param>
-        public static void WriteParmLog<T>(T t, string message, int i) where T : class
+        public static void WriteParmLog<T>(T t, string message, int i = -1) where T : class
         {
             // A null argument logs nothing. The logger is chosen from the runtime type of t, not
             // from the calling class.

@@ -35,7 +35,7 @@ namespace RALVORIA.Client.UI_Shared.WPF
             // ignored.
             switch (me.messageType)
             {
-                case MessageType.CloseWin:
+                case MessageType.CloseShareWindow:
                     this.Close();
                     break;
 
