@@ -1,8 +1,6 @@
 using CCWin;
 using CCWin.SkinControl;
 using CefSharp.WinForms;
-using RALVORIA.Client.Business;
-using RALVORIA.Client.CustomView.RALVORIABrowser;
 using RALVORIA.Client.Entity;
 using RALVORIA.Client.Helper;
 using RALVORIA.Client.Model;

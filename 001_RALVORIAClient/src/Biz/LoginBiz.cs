@@ -62,14 +62,14 @@ namespace RALVORIA.Client.Biz
                     }
                     else
                     {
-                        return SendApi.DeserializeJsonToObject<ApiResult<LoginResult>>(retStr);
+                        return Helper.Server.DeserializeJsonToObject<ApiResult<LoginResult>>(retStr);
                     }
                 }
                 catch (Exception)
                 {
                     try
                     {
-                        ApiResult<string> retRes = SendApi.DeserializeJsonToObject<ApiResult<string>>(retStr);
+                        ApiResult<string> retRes = Helper.Server.DeserializeJsonToObject<ApiResult<string>>(retStr);
                         msg = retRes.Msg;
                         return new ApiResult<LoginResult>()
                         {
