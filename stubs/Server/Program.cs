@@ -143,14 +143,14 @@ namespace RALVORIA.StubServer
             response.StatusCode = raw.Status;
             if (raw.Location != null)
                 response.RedirectLocation = raw.Location;
-            byte[] bytes = Encoding.UTF8.GetBytes(raw.Text ?? string.Empty);
+            byte[] bytes = raw.Bytes ?? Encoding.UTF8.GetBytes(raw.Text ?? string.Empty);
             response.ContentType = raw.ContentType;
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
         }
     }
 
-    /// <summary>An answer written as it is (a page, a redirect) instead of an ApiResult.</summary>
+    /// <summary>An answer written as it is (a page, a redirect, bytes) instead of an ApiResult.</summary>
     public class Raw
     {
         public int Status = 200;
@@ -158,6 +158,8 @@ namespace RALVORIA.StubServer
         public string ContentType = "text/html; charset=utf-8";
 
         public string Text;
+
+        public byte[] Bytes;
 
         public string Location;
     }
