@@ -7,7 +7,7 @@ using RALVORIA.Client.SendHandler;
 using RALVORIA.Client.Tools;
 using RALVORIA.Client.UIEventHandler;
 using RALVORIA.Common;
-using MvvmLight.Threading;
+using GalaSoft.MvvmLight.Threading;
 using System;
 using System.Collections.Specialized;
 using System.Drawing;

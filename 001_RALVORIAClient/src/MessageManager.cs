@@ -1,5 +1,5 @@
-using MvvmLight.Messaging;
-using MvvmLight.Threading;
+using GalaSoft.MvvmLight.Messaging;
+using GalaSoft.MvvmLight.Threading;
 using System;
 
 namespace RALVORIA.Client
