@@ -1363,6 +1363,7 @@ namespace RALVORIA.Client.Controller
                             UpdateFunc(fileid, parm);
                             UploadList.Remove(fileid);
                             UploadCount = UploadCount - 1 < 0 ? 0 : UploadCount - 1;
+                            deleteCompletedBack?.Invoke(parm);
                         }
                     }, () =>
                     {
