@@ -15,23 +15,21 @@ using Xunit;
 namespace RALVORIA.Tests
 {
     /// <summary>The file jobs of the main window (issue 8), against the server stand-in.</summary>
+    [Collection("SysSet.ini")]
     public class FileJobTests : IDisposable
     {
         readonly StandIn server = new StandIn();
+
         // FileTools keeps SysSet.ini beside the entry program (here the test host), SendApi beside
         // the program's assemblies; in the client both are one folder.
-        readonly string[] inis = { Path.Combine(Application.StartupPath, "SysSet.ini"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini") };
+        readonly string[] inis = { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), Path.Combine(Application.StartupPath, "SysSet.ini") };
 
         public FileJobTests()
         {
-            Client.Helper.Server.HostUrl = server.Url;
-            Array.ForEach(inis, File.Delete);
-            string msg;
-            var login = new LoginBiz().Login(new User_Param { Username = "13800000000", Password = "abc123456", LoginType = LoginTypeEnum.Account }, out msg);
-            Assert.Equal(1, login.Result);
-            foreach (var key in new[] { "UserName", "NickName", "UserId", "FilesId", "ParentUserId", "Total", "FileSizeSUM", "IsManager" })
-                FileTools.WriteSysSetIniString(key, Convert.ToString(typeof(LoginResult).GetProperty(key).GetValue(login.Msg)));
-            FileTools.WriteSysSetIniString("PassWord", DEncrypt.ParametEncrypt("abc123456"));
+            server.Start().SignIn(StandIn.MainName);
+            var main = server.User(StandIn.MainName);
+            foreach (var key in new[] { "Total=" + main.Total, "FileSizeSUM=0", "NickName=" + main.NickName, "IsManager=1" })
+                File.AppendAllText(inis[0], key + Environment.NewLine);
             File.Copy(inis[0], inis[1], true);
         }
 

@@ -3,65 +3,106 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text.RegularExpressions;
-
-// The client keeps its session in the one SysSet.ini of the program's folder and its host in a
-// static field, so tests that use them run one at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+using RALVORIA.Common;
+using RALVORIA.StubServer;
 
 namespace RALVORIA.Tests
 {
     /// <summary>
-    /// Test helper: the server stand-in (stubs/Server) in its own Mono process, on free ports and
-    /// with an empty data folder (a new state with the seed account 13800000000 / abc123456).
+    /// Test helper: the server stand-in run by mono on a free port with a data folder of its own,
+    /// holding main account 13800000000 and the sub-accounts named (password abc123456 each) and
+    /// the files added before Start; SignIn writes SysSet.ini as a login of that account does.
     /// </summary>
     sealed class StandIn : IDisposable
     {
-        public readonly string Url;
-        public readonly string DataDir;
-        readonly string dir;
-        readonly Process process;
+        public const string MainName = "13800000000", Password = "abc123456";
 
-        public StandIn()
+        public readonly string Url, Dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+
+        public readonly State State;
+
+        readonly int port;
+
+        Process process;
+
+        public StandIn(params string[] subAccounts)
         {
-            string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/Server/bin/Debug/net48"));
-            dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
-            DataDir = Path.Combine(dir, "data");
-            Directory.CreateDirectory(DataDir);
-            foreach (string file in Directory.GetFiles(bin))
-                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
-            int port = FreePort();
-            string config = Path.Combine(dir, "RALVORIA.StubServer.exe.config");
-            string text = File.ReadAllText(config);
-            text = Regex.Replace(text, "key=\"Port\" value=\"\\d*\"", "key=\"Port\" value=\"" + port + "\"");
-            text = Regex.Replace(text, "key=\"PushPort\" value=\"\\d*\"", "key=\"PushPort\" value=\"" + FreePort() + "\"");
-            text = Regex.Replace(text, "key=\"DataDir\" value=\"[^\"]*\"", "key=\"DataDir\" value=\"" + DataDir + "\"");
-            File.WriteAllText(config, text);
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             Url = "http://127.0.0.1:" + port + "/";
-            process = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            Directory.CreateDirectory(Path.Combine(Dir, "data"));
+            foreach (string file in new[] { "RALVORIA.StubServer.exe", "RALVORIA.Common.dll", "Newtonsoft.Json.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Dir, file));
+            File.WriteAllText(Path.Combine(Dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /></appSettings></configuration>");
+            State = State.Load(Path.Combine(Dir, "data", "state.json"));
+            User main = State.Users[0];
+            main.UserName = main.Phone = MainName;
+            main.NickName = "演示企业";
+            main.PassWord = DEncrypt.EncryptMD5(Password);
+            foreach (string name in subAccounts)
+                State.AddUser(new User { ParentUserId = main.Id, UserName = name, NickName = name, PassWord = DEncrypt.EncryptMD5(Password) });
+        }
+
+        /// <summary>A file of owner's root folder with its bytes in the object store.</summary>
+        public FileItem AddFile(string owner, string name, byte[] bytes)
+        {
+            User u = User(owner);
+            FileItem f = State.AddFile(State.FileById(u.FilesId), name, State.File, u.Id, State.LevelOrdinary);
+            f.FileSize = Math.Max(1, bytes.Length / 1024);
+            string path = Path.Combine(Dir, "data", "oss", "ralvoria", f.Path);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, bytes);
+            return f;
+        }
+
+        public StandIn Start()
+        {
+            State.Save();
+            process = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            process.OutputDataReceived += (s, e) => { };
             process.BeginOutputReadLine();
-            for (int i = 0; i < 100 && !Answers(port); i++)
-                System.Threading.Thread.Sleep(100);
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (var client = new TcpClient("127.0.0.1", port))
+                        break;
+                }
+                catch (SocketException)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            Client.Helper.Server.HostUrl = Url;
+            return this;
+        }
+
+        public User User(string name)
+        {
+            return State.Users.Find(u => u.UserName == name);
+        }
+
+        /// <summary>The keys of SysSet.ini that a login of name writes and the calls read.</summary>
+        public void SignIn(string name)
+        {
+            User u = User(name);
+            bool sub = u.ParentUserId != State.Empty;
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + name,
+                "PassWord=" + DEncrypt.ParametEncrypt(Password), "ParentLoginUserName=" + (sub ? MainName : ""), "UserId=" + u.Id,
+                "ParentUserId=" + u.ParentUserId, "FilesId=" + u.FilesId, "WxScanQr=False" });
         }
 
         public void Dispose()
         {
-            try { process.Kill(); process.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(dir, true); } catch (Exception) { }
-        }
-
-        static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        static bool Answers(int port)
-        {
-            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
+            if (process != null)
+            {
+                try { process.Kill(); } catch (Exception) { }
+                process.WaitForExit(5000);
+            }
+            try { Directory.Delete(Dir, true); } catch (Exception) { }
         }
     }
 }
