@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Quartz;
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace RALVORIA.WinService
 {
@@ -16,7 +17,7 @@ namespace RALVORIA.WinService
         /// 同步数据库中的数据
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             // Runs only at 23:59 or when SysSet.ini flags a new plan. Otherwise the server is not
             // contacted.
@@ -87,7 +88,7 @@ namespace RALVORIA.WinService
                 if (num == 0) return false;
                 // The counter is reset before syncing. If the sync then fails, it is not retried
                 // until 23:59 or until the flag is set again.
-                FileTools.INI.WritePrivateProfileString("SysSet", "AddUploadPlanNum", "0", AppDomain.CurrentDomain.BaseDirectory + "\\SysSet.ini");
+                RALVORIA.Common.FileTools.INI.WritePrivateProfileString("SysSet", "AddUploadPlanNum", "0", AppDomain.CurrentDomain.BaseDirectory + "\\SysSet.ini");
                 return true;
             }
             catch (Exception)

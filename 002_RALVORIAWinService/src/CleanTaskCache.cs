@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Quartz;
 using System;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace RALVORIA.WinService
 {
@@ -12,7 +13,7 @@ namespace RALVORIA.WinService
     /// </summary>
     public class CleanTaskCache : IJob
     {
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             var logger = log4net.LogManager.GetLogger("CleanTask");
             try

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Quartz;
 using log4net;
 using System.Data.SqlClient;
@@ -14,7 +15,7 @@ namespace RALVORIA.WinService
     /// </summary>
     public class ExecDbBackup : IJob
     {
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             ILog logger = LogManager.GetLogger("ExecDbBackup");
             string tempPath = Path.GetTempPath();

@@ -2,6 +2,7 @@ using RALVORIA.Common;
 using Newtonsoft.Json;
 using Quartz;
 using System;
+using System.Threading.Tasks;
 
 namespace RALVORIA.WinService
 {
@@ -15,7 +16,7 @@ namespace RALVORIA.WinService
         /// 备份本地数据
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             var logger = log4net.LogManager.GetLogger("ExecLocalBackup");
             string tempPath = System.IO.Path.GetTempPath();

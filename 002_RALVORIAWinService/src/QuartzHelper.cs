@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Quartz;
 using RALVORIA.Common;
 using Quartz.Impl;
@@ -29,20 +30,20 @@ namespace RALVORIA.WinService
         {
             IScheduler s = ServicesRunner.scheduler;
             List<PlanEntity> lstJobs = new List<PlanEntity>();
-            var jobGroups = s.GetJobGroupNames();
+            var jobGroups = s.GetJobGroupNames().GetAwaiter().GetResult();
             foreach (var jobGroup in jobGroups)
             {
                 // Lists every job in every group, the service's own jobs included. Callers filter
                 // those out.
-                var jobKeys = s.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals(jobGroup));
+                var jobKeys = s.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals(jobGroup)).GetAwaiter().GetResult();
                 foreach (var jobKey in jobKeys)
                 {
                     var jobName = jobKey.Name;
                     var jobGroupName = jobKey.Group;
 
-                    var triggers = s.GetTriggersOfJob(jobKey);
+                    var triggers = s.GetTriggersOfJob(jobKey).GetAwaiter().GetResult().ToList();
                     // Indexing assumes each job has at least one trigger.
-                    var triggerState = s.GetTriggerState(triggers[0].Key);
+                    var triggerState = s.GetTriggerState(triggers[0].Key).GetAwaiter().GetResult();
                     // Only Id is filled in.
                     lstJobs.Add(new PlanEntity()
                     {
@@ -66,7 +67,7 @@ namespace RALVORIA.WinService
             {
                 // Any job with the same ID is deleted first, so re-adding replaces it. With an
                 // invalid cron, the old job is still gone and false is returned.
-                if (scheduler.CheckExists(new JobKey(plain.Id))) scheduler.DeleteJob(new JobKey(plain.Id));
+                if (scheduler.CheckExists(new JobKey(plain.Id)).GetAwaiter().GetResult()) scheduler.DeleteJob(new JobKey(plain.Id)).Wait();
                 if (ValidExpression(plain.ExecTime))
                 {
                     //创建任务
@@ -89,7 +90,7 @@ namespace RALVORIA.WinService
                         MisfireInstruction = MisfireInstruction.CronTrigger.DoNothing //错过的执行不再补执行
                     };
                     // JobKey(Id) uses the default group, which is what the other methods look up.
-                    scheduler.ScheduleJob(jobDetail, trigger);
+                    scheduler.ScheduleJob(jobDetail, trigger).Wait();
                     return true;
                 }
                 return false;
@@ -109,7 +110,7 @@ namespace RALVORIA.WinService
         {
             JobKey jobKey = new JobKey(plain.Id);
             // A missing job is added, which also schedules it to run.
-            if (scheduler.CheckExists(jobKey)) scheduler.ResumeJob(jobKey); else AddTask(plain);
+            if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult()) scheduler.ResumeJob(jobKey).Wait(); else AddTask(plain);
         }
 
         /// <summary>
@@ -120,10 +121,10 @@ namespace RALVORIA.WinService
         {
             JobKey jobKey = new JobKey(palin.Id);
             // A missing job is added and then paused at once.
-            if (scheduler.CheckExists(jobKey)) scheduler.PauseJob(jobKey); else
+            if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult()) scheduler.PauseJob(jobKey).Wait(); else
             {
                 AddTask(palin);
-                scheduler.PauseJob(jobKey);
+                scheduler.PauseJob(jobKey).Wait();
             }
         }
 
@@ -135,10 +136,10 @@ namespace RALVORIA.WinService
         {
             JobKey jobKey = new JobKey(task.Id);
             // Behaves the same as StopTask.
-            if (scheduler.CheckExists(jobKey)) scheduler.PauseJob(jobKey); else
+            if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult()) scheduler.PauseJob(jobKey).Wait(); else
             {
                 AddTask(task);
-                scheduler.PauseJob(jobKey);
+                scheduler.PauseJob(jobKey).Wait();
             }
 
         }
@@ -151,10 +152,10 @@ namespace RALVORIA.WinService
             try
             {
                 JobKey jobKey = new JobKey(task.Id);
-                if (scheduler.CheckExists(jobKey))
+                if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult())
                 {
                     // Returns false when no such job exists, and CheckTask logs that as a failure.
-                    scheduler.DeleteJob(jobKey);
+                    scheduler.DeleteJob(jobKey).Wait();
                     return true;
                 }
                 return false;

@@ -3,6 +3,7 @@ using Quartz;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace RALVORIA.WinService
 {
@@ -19,7 +20,7 @@ namespace RALVORIA.WinService
         /// </summary>
         public static List<string> guidIdList = new List<string>();
 
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             log4net.ILog logger = log4net.LogManager.GetLogger("RetryTask");
             try

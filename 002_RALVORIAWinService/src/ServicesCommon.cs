@@ -352,6 +352,8 @@ namespace RALVORIA.WinService
                                         // Only an exact 1.0 is treated as complete.
                                         if (proc == 1.0)
                                         {
+                                            RetryTask.guidIdList.Remove(jsonObj.ID);
+                                            JsonHelper.DeleteCompleteFile(jsonObj.ID);
                                             SendApi.GetSignParam<string>(new UploadComplete() { FileId = completeFileUpload }, ConfigurationManager.AppSettings.Get("HostUrl") + "UploadFile/UpdateState");
                                             Logger.InfoOneInSecond(new PlanLog()
                                             {
@@ -573,7 +575,7 @@ namespace RALVORIA.WinService
                         byte[] data = new byte[4096];
                         // The entry name is the full path with the drive root removed. For
                         // example, C:\data\a.txt is stored as data\a.txt.
-                        ZipEntry entry = new ZipEntry(fse.Replace(Path.GetPathRoot(fse), ""));
+                        ZipEntry entry = new ZipEntry(fse.Substring(Path.GetPathRoot(fse).Length));
                         entry.DateTime = DateTime.Now;
                         zipStream.PutNextEntry(entry);
                         int bytes;

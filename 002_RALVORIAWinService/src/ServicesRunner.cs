@@ -31,8 +31,8 @@ namespace RALVORIA.WinService
                     lock (obj)
                     {
                         ISchedulerFactory sf = new StdSchedulerFactory();
-                        _scheduler = sf.GetScheduler();
-                        _scheduler.Start();
+                        _scheduler = sf.GetScheduler().GetAwaiter().GetResult();
+                        _scheduler.Start().Wait();
                     }
                 }
                 return _scheduler;
@@ -49,29 +49,29 @@ namespace RALVORIA.WinService
             //每分钟
             CronTriggerImpl planCheckTrigger = new CronTriggerImpl() { CronExpressionString = "0 * * * * ? ", Name = "CheckDbTask", Description = "CheckDbTask" };
 
-            scheduler.ScheduleJob(jobDetail, planCheckTrigger);
+            scheduler.ScheduleJob(jobDetail, planCheckTrigger).Wait();
         }
         public bool Start(HostControl hostControl)
         {
             // Calling Start on a scheduler that is already started is allowed by Quartz.
-            scheduler.Start();
+            scheduler.Start().Wait();
             return true;
         }
         public bool Stop(HostControl hostControl)
         {
             // false: shutdown does not wait for running jobs.
-            scheduler.Shutdown(false);
+            scheduler.Shutdown(false).Wait();
             return true;
         }
 
         public bool Continue(HostControl hostControl)
         {
-            scheduler.ResumeAll();
+            scheduler.ResumeAll().Wait();
             return true;
         }
         public bool Pause(HostControl hostControl)
         {
-            scheduler.PauseAll();
+            scheduler.PauseAll().Wait();
             return true;
         }
     }
