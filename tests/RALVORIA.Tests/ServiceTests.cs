@@ -105,6 +105,10 @@ namespace RALVORIA.Tests
         public void Dispose()
         {
             Directory.Delete(Path.GetDirectoryName(src), true);
+            // The zips the runs left where the service puts them (it keeps them).
+            string zips = Path.GetTempPath() + "\\BackUpTemp\\" + Path.GetDirectoryName(src);
+            if (Directory.Exists(zips))
+                Directory.Delete(zips, true);
         }
 
         void Flag(string addUploadPlanNum)
