@@ -19,6 +19,7 @@ namespace RALVORIA.Tests
     public class FileJobTests : IDisposable
     {
         readonly StandIn server = new StandIn();
+        readonly string hostUrl = Client.Helper.Server.HostUrl;
 
         // FileTools keeps SysSet.ini beside the entry program (here the test host), SendApi beside
         // the program's assemblies; in the client both are one folder.
@@ -37,6 +38,7 @@ namespace RALVORIA.Tests
         {
             Array.ForEach(inis, File.Delete);
             server.Dispose();
+            Client.Helper.Server.HostUrl = hostUrl;
         }
 
         /// <summary>The listing of the root folder, as the main window asks for it.</summary>
