@@ -299,7 +299,7 @@ namespace RALVORIA.Client
                 // y adds the heights of the rows from the first visible one down to the clicked
                 // row. For example, header 30 and two rows of 38 above give 106, then 29 more is
                 // added so the menu sits under the row.
-                for (int i = skinDgv_main.FirstDisplayedCell.RowIndex; i < e.RowIndex; i++)
+                for (int i = skinDgv_main.FirstDisplayedScrollingRowIndex; i < e.RowIndex; i++)
                 {//获取Y坐标
                     y += skinDgv_main.Rows[i].Height;
                 }
@@ -331,7 +331,7 @@ namespace RALVORIA.Client
             }
             if (x < 0) x = 0;
             int y = skinDgv_main.ColumnHeadersHeight;
-            for (int i = skinDgv_main.FirstDisplayedCell.RowIndex; i < e.RowIndex; i++)
+            for (int i = skinDgv_main.FirstDisplayedScrollingRowIndex; i < e.RowIndex; i++)
             {//获取Y坐标
                 y += skinDgv_main.Rows[i].Height;
             }

@@ -572,7 +572,7 @@ namespace RALVORIA.Client
         {
             foreach (var item in message)
             {
-                foreach (DataGridViewRow groupItem in skinDgv_main.Rows)
+                foreach (DataGridViewRow groupItem in skinDgv_main.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     if (((FilesEntity)groupItem.Tag).Id == item.filesid)
                     {

@@ -520,7 +520,7 @@ namespace RALVORIA.Client
             if (x < 0)
                 x = 0;
             int y = skinDgv_favorites.ColumnHeadersHeight;
-            for (int j = skinDgv_favorites.FirstDisplayedCell.RowIndex; j < e.RowIndex; j++)
+            for (int j = skinDgv_favorites.FirstDisplayedScrollingRowIndex; j < e.RowIndex; j++)
             {
                 y += skinDgv_favorites.Rows[j].Height;
             }

@@ -210,6 +210,7 @@ namespace RALVORIA.Client
             // 
             // ReName_Form
             // 
+            this.AcceptButton = this.skinBtn_sure;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
