@@ -2,6 +2,7 @@
 # Starts the server stand-in (stubs/Server) in the background unless 127.0.0.1:<Port of its
 # App.config> already answers, and waits until it does. Its output goes to stubs/Server/data/server.log.
 # Sourced by start-client.sh and start-service.sh, which then use $HOST_URL.
+# It starts the SQL Server stand-in (stubs/SqlServer) the same way (output: stubs/SqlServer/data/sqlserver.log).
 set -euo pipefail
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 PORT="$(sed -n 's/.*key="Port" value="\([0-9]*\)".*/\1/p' "$ROOT/stubs/Server/App.config")"
@@ -17,6 +18,13 @@ if ! answers; then
   answers || { echo "server stand-in did not start, see stubs/Server/data/server.log" >&2; exit 1; }
 fi
 echo "server stand-in: $HOST_URL"
+
+# The SQL Server stand-in (stubs/SqlServer) for database backup plans, likewise.
+SQL_PORT="$(sed -n 's/.*key="Port" value="\([0-9]*\)".*/\1/p' "$ROOT/stubs/SqlServer/App.config")"
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$SQL_PORT") 2>/dev/null; then
+  dotnet build -nologo -v q "$ROOT/stubs/SqlServer/RALVORIA.StubSqlServer.csproj"
+  (cd "$ROOT/stubs/SqlServer/bin/Debug/net48" && nohup mono RALVORIA.StubSqlServer.exe >> "$ROOT/stubs/SqlServer/data/sqlserver.log" 2>&1 &)
+fi
 
 # Points the program whose .exe.config is $1 at the stand-in (appSettings HostUrl).
 set_host_url() {
