@@ -86,7 +86,7 @@ namespace RALVORIA.Client
             this.skinTxt_server.Name = "skinTxt_server";
             this.skinTxt_server.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_server.TabIndex = 1;
-            this.skinTxt_server.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
+            this.skinTxt_server.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
             // skinLbl_user
             // 
@@ -102,7 +102,7 @@ namespace RALVORIA.Client
             this.skinTxt_user.Name = "skinTxt_user";
             this.skinTxt_user.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_user.TabIndex = 3;
-            this.skinTxt_user.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
+            this.skinTxt_user.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
             // skinLbl_dbpwd
             // 
@@ -119,7 +119,7 @@ namespace RALVORIA.Client
             this.skinTxt_dbpwd.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_dbpwd.TabIndex = 5;
             this.skinTxt_dbpwd.IsPasswordChat = '*';
-            this.skinTxt_dbpwd.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
+            this.skinTxt_dbpwd.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
             // skinLbl_db
             // 
