@@ -190,6 +190,8 @@ namespace RALVORIA.Client
         public void RemoveItem(List<DataGridViewRow> rows)
         {
             foreach (DataGridViewRow row in rows) skinDgv_plan.Rows.Remove(row);
+            // The service drops the deleted plans at its next check.
+            FileTools.AddUploadPlan();
         }
 
         public void Show_DeleteErr(string message)

@@ -24,6 +24,12 @@ namespace RALVORIA.StubSqlServer
 
         public static string Password;
 
+        /// <summary>
+        /// A backup path is read as SQL Server on Windows reads it, "\" a separator, which is how the service
+        /// sees it under MONO_IOMAP=all; false takes it as it is (for a caller without MONO_IOMAP).
+        /// </summary>
+        public static bool WindowsPaths = true;
+
         public static void Main(string[] args)
         {
             DataDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["DataDir"]));

@@ -228,8 +228,7 @@ namespace RALVORIA.StubSqlServer
             if (!File.Exists(source)) return Error(proc, 911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
             try
             {
-                // The path is the caller's, as SQL Server on the same machine would read it.
-                File.Copy(source, file.Replace('\\', '/'), true);
+                File.Copy(source, Program.WindowsPaths ? file.Replace('\\', '/') : file, true);
             }
             catch (Exception ex)
             {

@@ -14,9 +14,6 @@ using RALVORIA.Client.Tools;
 using RALVORIA.Common;
 using Xunit;
 
-// The plan forms and SendApiTests share SysSet.ini of the tests' folder, and forms want one thread at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace RALVORIA.Tests
 {
     /// <summary>
@@ -25,7 +22,7 @@ namespace RALVORIA.Tests
     /// </summary>
     public class BackupPlanTests : IDisposable
     {
-        static readonly string Server = StartSqlServer();
+        public static readonly string Server = StartSqlServer();
         static readonly string Ini = Path.Combine(Application.StartupPath, "SysSet.ini");
         readonly Dictionary<string, JObject> sent = new Dictionary<string, JObject>();
         readonly List<string> boxes = new List<string>();
@@ -209,6 +206,45 @@ namespace RALVORIA.Tests
             // No hour chosen: nothing to save; a monthly plan needs its day.
             Assert.Equal("", write.Invoke(null, new object[] { null, "15", "", "30", 1 }));
             Assert.Equal("", write.Invoke(null, new object[] { null, "", "8", "30", 9 }));
+        }
+    }
+
+    /// <summary>A database plan run by the service (job 26) against the server and SQL Server stand-ins.</summary>
+    public class DatabasePlanRunTests : IClassFixture<ServiceStandIn>
+    {
+        readonly ServiceStandIn server;
+
+        public DatabasePlanRunTests(ServiceStandIn server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task A_database_plans_run_backs_the_database_up_through_SQL_Server_and_zips_it_with_the_password()
+        {
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + ServiceStandIn.MainName,
+                "PassWord=" + DEncrypt.ParametEncrypt(ServiceStandIn.Password), "WxScanQr=False", "AddUploadPlanNum=1" });
+            StubSqlServer.Program.WindowsPaths = false; // the service runs here without MONO_IOMAP
+            string source = "Data Source=" + BackupPlanTests.Server + ";Initial Catalog=Sales;User ID=sa;Password=Sa123456;";
+            var plan = new Client.Model.UploadplanParam(2, source, "0 0 1 * * ?", "pw-9", server.Backup.Id, server.Backup.Path, CommonMethod.GetBIOSNumber(), 30);
+            Assert.Equal(1, new Client.Biz.SetMessageBiz().Insert_SetMessage(new List<Client.Model.UploadplanParam> { plan }).Result);
+            string planId = server.Until(s => s.Plans.Any(p => p.Source == source)).Plans.Single(p => p.Source == source).Id;
+
+            await new WinService.CheckTask().Execute(null);
+            await WinService.ServicesRunner.scheduler.TriggerJob(new Quartz.JobKey(planId));
+
+            // Without MONO_IOMAP (as the service runs) the zip's name keeps the backslashes of its path, which
+            // the server refuses to store; the zip itself is checked.
+            string zip = server.Until(s => s.UploadLogs.Count(l => l.PlanId == planId) >= 3).UploadLogs.First(l => l.PlanId == planId && l.Log == "备份开始!").BackUpFileName;
+            using (var file = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip) { Password = "pw-9" })
+            {
+                var entry = file.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Single();
+                Assert.True(entry.IsCrypted);
+                Assert.Matches(@"Sales_\d+\.bak$", entry.Name);
+                Assert.Equal("sales data", new StreamReader(file.GetInputStream(entry)).ReadToEnd());
+            }
+            File.Delete(zip);
+            File.Delete(zip.Substring(0, zip.Length - 4));
         }
     }
 }
