@@ -72,8 +72,6 @@ namespace RALVORIA.Client
             // 
             // PlanLog
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(800, 400);
             this.Controls.Add(this.skinDgv_log);

@@ -86,6 +86,7 @@ namespace RALVORIA.Client
             this.skinTxt_server.Name = "skinTxt_server";
             this.skinTxt_server.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_server.TabIndex = 1;
+            this.skinTxt_server.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_server.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
             // skinLbl_user
@@ -102,6 +103,7 @@ namespace RALVORIA.Client
             this.skinTxt_user.Name = "skinTxt_user";
             this.skinTxt_user.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_user.TabIndex = 3;
+            this.skinTxt_user.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_user.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
             // skinLbl_dbpwd
@@ -118,6 +120,7 @@ namespace RALVORIA.Client
             this.skinTxt_dbpwd.Name = "skinTxt_dbpwd";
             this.skinTxt_dbpwd.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_dbpwd.TabIndex = 5;
+            this.skinTxt_dbpwd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_dbpwd.IsPasswordChat = '*';
             this.skinTxt_dbpwd.SkinTxt.TextChanged += new System.EventHandler(this.skinTxt_login_TextChanged);
             // 
@@ -139,7 +142,7 @@ namespace RALVORIA.Client
             // skinLbl_state
             // 
             this.skinLbl_state.AutoSize = true;
-            this.skinLbl_state.Location = new System.Drawing.Point(313, 144);
+            this.skinLbl_state.Location = new System.Drawing.Point(345, 144);
             this.skinLbl_state.Name = "skinLbl_state";
             this.skinLbl_state.TabIndex = 8;
             this.skinLbl_state.Text = "";
@@ -219,6 +222,7 @@ namespace RALVORIA.Client
             this.skinTxt_pwd.Name = "skinTxt_pwd";
             this.skinTxt_pwd.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_pwd.TabIndex = 18;
+            this.skinTxt_pwd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_pwd.IsPasswordChat = '*';
             // 
             // skinLbl_days
@@ -272,8 +276,6 @@ namespace RALVORIA.Client
             // 
             // SetDbForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(420, 430);
             this.Controls.Add(this.skinLbl_server);

@@ -93,6 +93,7 @@ namespace RALVORIA.Client
             this.skinTxt_source.Name = "skinTxt_source";
             this.skinTxt_source.Size = new System.Drawing.Size(220, 24);
             this.skinTxt_source.TabIndex = 3;
+            this.skinTxt_source.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_source.ReadOnly = true;
             // 
             // skinBtn_browse
@@ -179,6 +180,7 @@ namespace RALVORIA.Client
             this.skinTxt_pwd.Name = "skinTxt_pwd";
             this.skinTxt_pwd.Size = new System.Drawing.Size(200, 24);
             this.skinTxt_pwd.TabIndex = 14;
+            this.skinTxt_pwd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.skinTxt_pwd.IsPasswordChat = '*';
             // 
             // skinLbl_days
@@ -232,8 +234,6 @@ namespace RALVORIA.Client
             // 
             // SetFileForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(420, 350);
             this.Controls.Add(this.skinLbl_type);

@@ -183,8 +183,6 @@ namespace RALVORIA.Client
             // 
             // SetForm_Bak
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(780, 400);
             this.Controls.Add(this.skinBtn_all);
