@@ -343,6 +343,7 @@ namespace RALVORIA.Client
             // values read back from the settings file.
             client.IsRemember = skinChk_zSavePwd.Checked ? "1" : "-1";
             client.ParentLoginUserName = string.Empty;
+            client.LoginType = LoginTypeEnum.Account;
             if (string.IsNullOrWhiteSpace(client.Username))
             {
                 ShowToolTip(this.skinTxt_zName, "用户名不能为空");
@@ -370,6 +371,7 @@ namespace RALVORIA.Client
             client.Password = this.skinTxt_cPwd.Text.Trim();
             client.IsRemember = skinChk_cSavePwd.Checked ? "1" : "-1";
             client.ParentLoginUserName = this.skinTxt_pName.Text.Trim();
+            client.LoginType = LoginTypeEnum.CAccount;
             // Fields are checked in on-screen order: the main account first, then the sub-account,
             // then the password. Only the first empty field gets a tooltip.
             if (string.IsNullOrWhiteSpace(client.ParentLoginUserName))

@@ -278,12 +278,14 @@ namespace RALVORIA.Client
                 // The share form opens only when both IsEditor and IsVisible are non-zero, even
                 // though the Share tag is already true.
                 if (tmpFileEntity.IsEditor != 0 && tmpFileEntity.IsVisible != 0)
+                // A lambda, so that Mono loads the share form (and its WPF host) only on a click on Share.
+                new Action(() =>
                 {
                     ShareFileForm_v43 frm43 = new ShareFileForm_v43 { Tag = new List<FilesEntity> { skinDgv_main.Rows[e.RowIndex].Tag as FilesEntity } };
                     frm43.putTextHandler = new ShareFileForm_v43.PutHandler(RefrenchCatlogList);
                     if (frm43.ShowDialog() == DialogResult.OK)
                         frm43.Dispose();
-                }
+                })();
                 #endregion
             }
             else if (skinDgv_main.Columns[e.ColumnIndex].DataPropertyName.ToLower() == "more")

@@ -312,6 +312,8 @@ namespace RALVORIA.Client
                         checkBoxCell.Style.ForeColor = Color.White;
                         checkBoxCell.Style.SelectionForeColor = Color.WhiteSmoke;
                         skinDgv_main.Rows[i].Cells["FileSel"] = checkBoxCell;
+                        // Mono inserts the new cell before the old one instead of replacing it.
+                        if (skinDgv_main.Rows[i].Cells.Count > skinDgv_main.ColumnCount) skinDgv_main.Rows[i].Cells.RemoveAt(skinDgv_main.Columns["FileSel"].Index + 1);
                     }
                     switch (filelist[i].Type)
                     {
