@@ -47,8 +47,6 @@ namespace RALVORIA.Client
 
         private void Main_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SendHandlerMain.eventSend -= ReceiveParam;
-            SendHandlerMain.callBackEventSend -= ReceiveParam;
             notifyIcon_msg.Visible = false;
         }
 
@@ -109,6 +107,18 @@ namespace RALVORIA.Client
             acc.ViewInfo = 1;
             EditAccountForm form = new EditAccountForm(null) { Tag = acc };
             form.ExitAppFunc = ExitAppFunc;
+            form.ShowDialog();
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// 基本设置
+        /// </summary>
+        private void base_MenuItem_Click(object sender, EventArgs e)
+        {
+            AccResultParam acc = GetAccInfo();
+            if (acc == null) return;
+            SetForm_Base form = new SetForm_Base { Tag = acc };
             form.ShowDialog();
             form.Dispose();
         }

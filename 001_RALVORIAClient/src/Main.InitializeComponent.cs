@@ -13,6 +13,8 @@ namespace RALVORIA.Client
         {
             if (disposing && (components != null))
             {
+                SendHandler.SendHandlerMain.eventSend -= ReceiveParam;
+                SendHandler.SendHandlerMain.callBackEventSend -= ReceiveParam;
                 components.Dispose();
                 // Mono's NotifyIcon(IContainer) does not add itself to the container.
                 notifyIcon_msg.Dispose();
@@ -104,6 +106,7 @@ namespace RALVORIA.Client
             this.version_MenuItem = NewMenuItem("version_MenuItem", "版本信息");
             this.skinContextMenuStrip_setting = new SkinContextMenuStrip { Name = "skinContextMenuStrip_setting", Font = font };
             this.skinContextMenuStrip_setting.Items.AddRange(new ToolStripItem[] { this.base_MenuItem, this.acc_MenuItem, this.bak_MenuItem, this.version_MenuItem });
+            this.base_MenuItem.Click += new System.EventHandler(this.base_MenuItem_Click);
             this.bak_MenuItem.Click += new System.EventHandler(this.bak_MenuItem_Click);
 
             this.ret_MenuItem = NewMenuItem("ret_MenuItem", "打开主界面");
@@ -441,6 +444,8 @@ namespace RALVORIA.Client
             this.Load += new System.EventHandler(this.Main_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
+            // Mono lets a worker thread skip Invoke while Load runs unless the handle exists before.
+            this.CreateHandle();
         }
 
         #endregion

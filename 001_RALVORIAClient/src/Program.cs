@@ -43,7 +43,10 @@ namespace RALVORIA.Client
                 Server.WxqrHostUrl = config.Msg.WxqrHostUrl;
                 Server.TestVersion = config.Msg.TestVersion;
             }
-            Application.Run(new Login());
+            Login login = new Login();
+            // Mono lets a worker thread skip Invoke while Load runs unless the handle exists before.
+            IntPtr handle = login.Handle;
+            Application.Run(login);
         }
 
         /// <summary>

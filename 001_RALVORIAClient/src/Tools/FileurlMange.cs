@@ -480,9 +480,8 @@ namespace RALVORIA.Client.Tools
         /// </summary>
         public void ForwardClick()
         {
-            // Forward takes from index 0 while Back appends to the end, so this reads the forward
-            // list in insertion order, not from its top.
-            List<Fileurl_Param> catch_Fileurl = Logforwordurl[0];
+            // Back appends to the end, so forward takes the last entry: the folder left last.
+            List<Fileurl_Param> catch_Fileurl = Logforwordurl[Logforwordurl.Count - 1];
             Logbackurl.Add(ObjectCopy.Clone(catch_Fileurl));
             Logforwordurl.Remove(catch_Fileurl);
             Fileurl = ObjectCopy.Clone(Logbackurl[Logbackurl.Count - 1]);
