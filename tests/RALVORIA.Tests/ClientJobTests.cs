@@ -36,6 +36,27 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
+        public void The_program_starts_at_the_login_form_with_the_server_page_addresses() => Run(server, Start);
+
+        internal static void Start()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.OfType<Login>().Any(f => f.Visible))
+                    Application.Exit();
+            };
+            timer.Start();
+            Environment.CurrentDirectory = "/";
+            typeof(Login).Assembly.GetType("RALVORIA.Client.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new[] { "-s" } });
+            string host = Server.HostUrl;
+            Assert.Equal(new[] { host + "PayPage", host + "SharePage/Index", host + "InvitePage/Index", host + "WxQrPage/Index", "false" },
+                new[] { Server.AgentHostUrl, Server.ShareHostUrl, Server.OpenHostUrl, Server.WxqrHostUrl, Server.TestVersion });
+            Assert.Equal(Application.StartupPath, Environment.CurrentDirectory);
+        }
+
+        [Fact]
         public void Account_login_opens_the_main_window_with_the_root_and_the_quota() => Run(server, AccountLogin);
 
         internal static void AccountLogin()
