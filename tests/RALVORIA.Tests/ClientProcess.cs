@@ -15,9 +15,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// The tests share the program folder's SysSet.ini and .exe.config, so they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace RALVORIA.Tests
 {
     /// <summary>
