@@ -96,6 +96,8 @@ namespace RALVORIA.Tests
             var psi = new ProcessStartInfo("mono", "RALVORIA.Tests.exe " + step.Method.DeclaringType.FullName + " " + step.Method.Name)
             { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["RALVORIA_HOST"] = server.Url;
+            // As start-client.sh runs the client: its paths use "\\".
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             var output = new System.Text.StringBuilder();
             using (Process child = new Process { StartInfo = psi })
             {
