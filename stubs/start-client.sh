@@ -8,4 +8,6 @@ BIN="$ROOT/001_RALVORIAClient/bin/Debug/net48"
 set_host_url "$BIN/RALVORIA.Client.exe.config"
 cd "$BIN"
 export MONO_IOMAP=all
+# No sound card: the client's sounds go to a null device (see alsa-null.conf).
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$ROOT/stubs/alsa-null.conf"
 if [ -n "${DISPLAY:-}" ]; then exec mono RALVORIA.Client.exe "$@"; else exec xvfb-run -a mono RALVORIA.Client.exe "$@"; fi

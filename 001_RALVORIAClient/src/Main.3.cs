@@ -576,7 +576,7 @@ namespace RALVORIA.Client
                 {
                     if (((FilesEntity)groupItem.Tag).Id == item.filesid)
                     {
-                        skinDgv_main.Rows.Remove(groupItem);
+                        ((System.Data.DataRowView)groupItem.DataBoundItem).Row.Delete(); // Rows.Remove leaves the data row under Mono
                     }
                 }
             }

@@ -116,30 +116,31 @@ namespace RALVORIA.Client
         }
 
         /// <summary>
-        /// Starts the registered uploads (UploadParamList), three at a time, each on a thread named
-        /// by its file id; a finished, failed or cancelled one leaves both lists.
+        /// Starts the next registered upload (UploadParamList) when none is running, on a thread
+        /// named by its file id; a finished, failed or cancelled one leaves both lists. One at a
+        /// time, so that the list refresh each upload ends with sees the ones before it.
+        /// UploadingFileList is replaced, not changed, as the upload pool reads it meanwhile.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
-            foreach (UploadFilesParm parm in MainThreadEvent.UploadParamList.Except(MainThreadEvent.UploadingFileList).Take(3 - MainThreadEvent.UploadingFileList.Count).ToList())
+            UploadFilesParm parm = MainThreadEvent.UploadParamList.FirstOrDefault();
+            if (parm == null || MainThreadEvent.UploadingFileList.Count > 0) return;
+            MainThreadEvent.UploadingFileList = new List<UploadFilesParm> { parm };
+            Thread thread = new Thread(() => threadevent.TimerUpload(parm, done =>
             {
-                MainThreadEvent.UploadingFileList.Add(parm);
-                Thread thread = new Thread(() => threadevent.TimerUpload(parm, done =>
+                try
                 {
-                    try
+                    BeginInvoke(new Action(() =>
                     {
-                        BeginInvoke(new Action(() =>
-                        {
-                            MainThreadEvent.UploadParamList.Remove(done);
-                            MainThreadEvent.UploadingFileList.Remove(done);
-                            UpLoadFileList.RemoveAll(t => t.Name == done.Id);
-                        }));
-                    }
-                    catch (InvalidOperationException) { } // the window is gone (exit)
-                })) { Name = parm.Id, IsBackground = true };
-                UpLoadFileList.Add(thread);
-                thread.Start();
-            }
+                        MainThreadEvent.UploadParamList.Remove(done);
+                        MainThreadEvent.UploadingFileList = MainThreadEvent.UploadingFileList.Where(p => p != done).ToList();
+                        UpLoadFileList.RemoveAll(t => t.Name == done.Id);
+                    }));
+                }
+                catch (InvalidOperationException) { } // the window is gone (exit)
+            })) { Name = parm.Id, IsBackground = true };
+            UpLoadFileList.Add(thread);
+            thread.Start();
         }
 
         #endregion

@@ -98,6 +98,8 @@ namespace RALVORIA.Tests
             psi.EnvironmentVariables["RALVORIA_HOST"] = server.Url;
             // As start-client.sh runs the client: its paths use "\\".
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            if (!Directory.Exists("/dev/snd"))
+                psi.EnvironmentVariables["ALSA_CONFIG_PATH"] = Path.GetFullPath(Path.Combine(Bin, "../../../../../stubs/alsa-null.conf"));
             var output = new System.Text.StringBuilder();
             using (Process child = new Process { StartInfo = psi })
             {

@@ -32,15 +32,19 @@ namespace RALVORIA.Tests
         /// <summary>Folder of the files a step uploads and downloads (the client's download folder).</summary>
         static readonly string Work = Path.Combine(Bin, "filejobs");
 
-        /// <summary>Answers of the dialogs a step opens, one each, in order (a message box gets OK); the texts of the message boxes.</summary>
-        static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        /// <summary>
+        /// Answers of the dialogs a step opens, in order: each is tried on the dialog in front until
+        /// it is done (gives true). A message box gets OK; its text goes to boxes.
+        /// </summary>
+        static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
         static readonly List<string> boxes = new List<string>();
 
         /// <summary>Logs in, with a timer that answers the dialogs.</summary>
         static Main Start()
         {
-            if (Directory.Exists(Work))
-                Directory.Delete(Work, true);
+            foreach (string dir in new[] { Work, Path.Combine(Bin, "TransmissionRecord") })
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
             Directory.CreateDirectory(Path.Combine(Work, "down"));
             CfgHelper.AddConfig(new Dictionary<string, string> { { "AppDownloadPath", Path.Combine(Work, "down") } });
             var answered = new HashSet<Form>();
@@ -48,25 +52,24 @@ namespace RALVORIA.Tests
             timer.Tick += (s, e) =>
             {
                 // The last one opened is the one whose modal loop runs; an earlier one closes after it.
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MsgBox_Form || f is CopyForm || f is ReName_Form || f is SelectFolder_Form)).Reverse().Take(1).Where(answered.Add).ToList())
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is MsgBox_Form || f is CopyForm || f is ReName_Form || f is SelectFolder_Form));
+                if (dialog is MsgBox_Form && answered.Add(dialog))
                 {
-                    if (dialog is MsgBox_Form)
-                    {
-                        boxes.Add(dialog.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                        Click(dialog.Controls.Find("skinBtn_OK", true)[0]);
-                    }
-                    else
-                        answers.Dequeue()(dialog);
+                    boxes.Add(dialog.Controls.Find("richTxt_AlertInfo", true)[0].Text);
+                    Click(dialog.Controls.Find("skinBtn_OK", true)[0]);
                 }
+                else if (dialog != null && !(dialog is MsgBox_Form) && answers.Count > 0 && answers.Peek()(dialog))
+                    answers.Dequeue();
             };
             timer.Start();
             LogIn("13800000000", "abc123456");
             return WaitForMain();
         }
 
-        static void Press(Form dialog, string button)
+        static bool Press(Form dialog, string button)
         {
             ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
+            return true;
         }
 
         /// <summary>Quits as the tray menu does (the transfers are saved, the window goes).</summary>
@@ -80,6 +83,12 @@ namespace RALVORIA.Tests
             return Get<DataGridView>(main, "skinDgv_main");
         }
 
+        /// <summary>Waits until the list, loaded, no longer shows names.</summary>
+        static void Gone(Main main, params string[] names)
+        {
+            Until(() => !Get<Control>(main, "gifBox1").Visible && !Rows(main).Intersect(names).Any(), "the list to lose " + string.Join(", ", names));
+        }
+
         static FilesEntity Row(Main main, string name)
         {
             return Grid(main).Rows.Cast<DataGridViewRow>().Select(r => (FilesEntity)r.Tag).FirstOrDefault(f => f != null && f.Name == name && f.State == FileState.ok);
@@ -88,7 +97,7 @@ namespace RALVORIA.Tests
         /// <summary>Waits until the list shows names (uploaded, not "上传中").</summary>
         static void Listed(Main main, params string[] names)
         {
-            Until(() => names.All(n => Row(main, n) != null), "the list to show " + string.Join(", ", names));
+            Until(() => !Get<Control>(main, "gifBox1").Visible && names.All(n => Row(main, n) != null), "the list to show " + string.Join(", ", names));
         }
 
         static string MakeFile(string name, int size)
@@ -99,6 +108,12 @@ namespace RALVORIA.Tests
             new Random().NextBytes(bytes);
             File.WriteAllBytes(path, bytes);
             return path;
+        }
+
+        /// <summary>Waits until no upload is queued or running.</summary>
+        static void Idle()
+        {
+            Until(() => Client.Controller.MainThreadEvent.UploadParamList.Count == 0 && Client.Controller.MainThreadEvent.UploadingFileList.Count == 0, "the uploads to end");
         }
 
         /// <summary>The finished rows of a transfer list.</summary>
@@ -119,11 +134,17 @@ namespace RALVORIA.Tests
             typeof(Main).GetMethod("UploadPaths", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { paths });
         }
 
-        /// <summary>The row menu on a file, as its More cell or a right click opens it.</summary>
+        /// <summary>The row menu on a file, as a right click opens it over the row the mouse entered.</summary>
         static void Menu(Main main, string name, string item)
         {
-            Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = Row(main, name);
-            Get<ToolStripMenuItem>(main, item).PerformClick();
+            Listed(main, name);
+            DataGridView grid = Grid(main);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => ((FilesEntity)r.Tag).Name == name).Index;
+            typeof(Main).GetMethod("skinDgv_main_CellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["FileName"].Index, row) });
+            Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = grid.Rows[row].Tag;
+            ToolStripMenuItem menuItem = Get<ToolStripMenuItem>(main, item);
+            Assert.True(menuItem.Enabled, item + " on " + name);
+            menuItem.PerformClick();
         }
 
         static void Tick(Main main, params string[] names)
@@ -165,6 +186,7 @@ namespace RALVORIA.Tests
             string a = MakeFile("甲.bin", 3 * 1024 * 1024 + 7), b = MakeFile("资料/乙.txt", 10), c = MakeFile("资料/内/丙.bin", 200000);
             Upload(main, a, Path.Combine(Work, "up", "资料"));
             Until(() => Done(main, "skinPanel_UploadList") == 3, "the uploads in the transfer list");
+            Idle();
             Listed(main, "甲.bin", "资料");
             Tick(main, "甲.bin", "资料");
             Get<ToolStripButton>(main, "toolStripBtn_download").PerformClick();
@@ -172,6 +194,127 @@ namespace RALVORIA.Tests
             // Downloaded again, a file keeps the first copy and takes a free name.
             Menu(main, "甲.bin", "down_MenuItem");
             Until(() => Same(a, "甲(1).bin") && Done(main, "skinPanel_DownLoadList") == 4, "the second download");
+            Quit(main);
+        }
+
+        [Fact]
+        public void A_taken_name_asks_CopyForm_whose_choice_covers_skips_or_renames_and_may_hold_for_the_batch() => Run(server, Duplicates);
+
+        /// <summary>CopyForm's answer: a button, and whether it holds for the later conflicts of the batch.</summary>
+        static Func<Form, bool> Choose(string button, bool all = false)
+        {
+            return form =>
+            {
+                Get<CheckBox>(form, "skinChk_SaveHandle").Checked = all;
+                return Press(form, button);
+            };
+        }
+
+        internal static void Duplicates()
+        {
+            Main main = Start();
+            string a = MakeFile("一.txt", 100), b = MakeFile("二.txt", 200);
+            Upload(main, a, b);
+            Idle();
+            Listed(main, "一.txt", "二.txt");
+            byte[] first = File.ReadAllBytes(b);
+            MakeFile("一.txt", 300);
+            MakeFile("二.txt", 400);
+            // Cover the first, skip the second.
+            answers.Enqueue(Choose("skinBtn_Cover"));
+            answers.Enqueue(Choose("skinBtn_skip"));
+            Upload(main, a, b);
+            Until(() => answers.Count == 0 && Done(main, "skinPanel_UploadList") == 3, "the cover");
+            Idle();
+            Listed(main, "一.txt");
+            // Rename, for the rest of the batch too: one question.
+            answers.Enqueue(Choose("skinBtn_Rename", all: true));
+            Upload(main, a, b);
+            Idle();
+            Listed(main, "一(1).txt", "二(1).txt");
+            // The next batch asks again.
+            answers.Enqueue(Choose("skinBtn_skip"));
+            answers.Enqueue(Choose("skinBtn_skip"));
+            Upload(main, a, b);
+            Until(() => answers.Count == 0, "the questions of the last batch");
+            Tick(main, "一.txt", "二.txt");
+            Get<ToolStripButton>(main, "toolStripBtn_download").PerformClick();
+            Until(() => Same(a, "一.txt") && File.Exists(Path.Combine(Work, "down", "二.txt")), "the downloads");
+            Assert.Equal(first, File.ReadAllBytes(Path.Combine(Work, "down", "二.txt")));
+            Assert.Equal(1, Rows(main).Count(n => n == "一.txt"));
+            Until(() => Done(main, "skinPanel_DownLoadList") == 2, "the downloads' rows");
+            Quit(main);
+        }
+
+        [Fact]
+        public void Rename_move_copy_and_delete_from_the_row_menu_and_the_toolbar() => Run(server, Manage);
+
+        /// <summary>SelectFolder_Form's answer: opens the tree down to folder and takes it.</summary>
+        static Func<Form, bool> Target(params string[] path)
+        {
+            return form =>
+            {
+                TreeView tree = Get<TreeView>(form, "senseTreeView_folder");
+                if (tree.Nodes.Count == 0)
+                    return false;
+                TreeNode node = tree.Nodes[0];
+                foreach (string name in path)
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                }
+                tree.SelectedNode = node;
+                return Press(form, "skinBtn_save");
+            };
+        }
+
+        static Func<Form, bool> Rename(string name)
+        {
+            return form =>
+            {
+                form.Controls.Find("skinTxt_name", true)[0].Text = name;
+                return Press(form, "skinBtn_sure");
+            };
+        }
+
+        internal static void Manage()
+        {
+            Main main = Start();
+            string[] files = { MakeFile("合同草稿.docx", 1000), MakeFile("附件.zip", 2000), MakeFile("说明.txt", 10), MakeFile("旧.txt", 10) };
+            Upload(main, files);
+            Listed(main, "合同草稿.docx", "附件.zip", "说明.txt", "旧.txt");
+            // Rename, then to a name the folder holds already.
+            answers.Enqueue(Rename("合同.docx"));
+            Menu(main, "合同草稿.docx", "rename_MenuItem");
+            Listed(main, "合同.docx");
+            answers.Enqueue(Rename("附件.zip"));
+            answers.Enqueue(form => boxes.Count == 1 && Press(form, "skinBtn_cancel"));
+            Menu(main, "合同.docx", "rename_MenuItem");
+            // Move one into 项目资料/2026年; a folder into its own child is refused.
+            answers.Enqueue(Target("项目资料", "2026年"));
+            Menu(main, "合同.docx", "move_MenuItem");
+            Gone(main, "合同.docx");
+            Listed(main, "附件.zip", "项目资料");
+            Tick(main, "附件.zip", "项目资料");
+            answers.Enqueue(Target("项目资料", "2026年", "合同"));
+            answers.Enqueue(form => boxes.Count == 2 && form.Controls.Find("skinBtn_cancel", true)[0].Enabled && Press(form, "skinBtn_cancel"));
+            Get<ToolStripButton>(main, "toolStripBtn_move").PerformClick();
+            // Copy one into 项目资料/2026年/合同.
+            Listed(main, "附件.zip");
+            Tick(main, "附件.zip");
+            answers.Enqueue(Target("项目资料", "2026年", "合同"));
+            Get<ToolStripButton>(main, "toolStripBtn_copy").PerformClick();
+            string msg;
+            Until(() => new Client.Biz.FileMessageBiz().GetSchearLogList("附件", out msg).Msg.Count == 2, "the copy");
+            // Delete one from the row menu, two from the toolbar.
+            Menu(main, "说明.txt", "delete_MenuItem");
+            Gone(main, "说明.txt");
+            Listed(main, "旧.txt", "项目资料");
+            Tick(main, "旧.txt", "项目资料");
+            Get<ToolStripButton>(main, "toolStripBtn_delete").PerformClick();
+            Gone(main, "旧.txt", "项目资料");
+            Assert.Equal(new[] { "该名称已存在", "不能移动或复制到自身或其子文件夹中", "确认删除?", "确认删除?" }, boxes);
+            Assert.Single(new Client.Biz.FileMessageBiz().GetSchearLogList("附件", out msg).Msg);
             Quit(main);
         }
     }
