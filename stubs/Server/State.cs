@@ -41,7 +41,8 @@ namespace RALVORIA.StubServer
 
         public static string NewId()
         {
-            return Uuid.NewUuid().ToString();
+            // 32 hex digits: the client cuts "{id}/" (33 characters) off the front of a path (Main.4.cs).
+            return Guid.NewGuid().ToString("N");
         }
 
         /// <summary>Reads state.json; a new state holds the seed main account of App.config.</summary>
