@@ -21,6 +21,11 @@ namespace RALVORIA.Client
     {
         AccountThreadEvent threadevent;
 
+        /// <summary>
+        /// 退出登录（修改当前登录账号的密码后）
+        /// </summary>
+        public EditAccountForm.ExitAppHandler ExitAppFunc;
+
         #region Form初始化事件
         /// <summary>
         /// 构造函数
@@ -255,7 +260,7 @@ namespace RALVORIA.Client
                     }
                 }
 
-                var form = new EditAccountForm(RefreshDgv_account) { Tag = acc };
+                var form = new EditAccountForm(RefreshDgv_account) { Tag = acc, ExitAppFunc = ExitAppFunc };
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     form.Dispose();
