@@ -104,7 +104,7 @@ namespace CCWin.SkinControl
 
         public ChatListBox()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             Items = new ChangeCollection<ChatListItem>(item =>
             {
                 if (item != null)

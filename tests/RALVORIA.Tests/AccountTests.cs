@@ -1,0 +1,435 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CCWin.SkinControl;
+using RALVORIA.Client;
+using RALVORIA.Client.Biz;
+using RALVORIA.Client.Entity;
+using RALVORIA.Client.Model;
+using RALVORIA.Client.SendHandler.HelperClass;
+using RALVORIA.Client.UI_Base;
+using RALVORIA.Common;
+using RALVORIA.StubServer;
+using Xunit;
+
+// The tests share SysSet.ini of the tests' folder, and forms want one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RALVORIA.Tests
+{
+    /// <summary>
+    /// Accounts, departments, folder visibility and rights, settings, password, phone and a
+    /// backup's password (jobs 21-25, 28-30), through the client's forms and Biz classes against
+    /// the server stand-in; message boxes are answered OK and their texts kept.
+    /// </summary>
+    public class AccountTests : IDisposable
+    {
+        const string Main = "13800000000", Pwd = "abc123456";
+        readonly string dir = Path.Combine(Path.GetTempPath(), "ralvoria-acc-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> boxes = new List<string>();
+        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+        Process server;
+        State state;
+
+        public AccountTests()
+        {
+            answerer.Tick += (s, e) =>
+            {
+                foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(b => b.Visible && b.Tag == null).ToList())
+                {
+                    box.Tag = true;
+                    boxes.Add(F<RichTextBox>(box, "richTxt_AlertInfo").Text);
+                    F<SkinButton>(box, F<SkinButton>(box, "skinBtn_OK").Visible ? "skinBtn_OK" : "skinBtn_Yes").PerformClick();
+                }
+            };
+            answerer.Start();
+        }
+
+        public void Dispose()
+        {
+            answerer.Dispose();
+            try { server?.Kill(); server?.WaitForExit(5000); } catch (Exception) { }
+            try { Directory.Delete(dir, true); } catch (Exception) { }
+            foreach (string folder in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
+                File.Delete(Path.Combine(folder, "SysSet.ini"));
+        }
+
+        /// <summary>
+        /// The stand-in on a free port: main account 13800000000, departments 研发部 and 市场部, the
+        /// sub-accounts named (password abc123456, in 研发部), and what seed adds.
+        /// </summary>
+        void Start(Action<State> seed, params string[] subs)
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "data"));
+            foreach (string file in new[] { "RALVORIA.StubServer.exe", "RALVORIA.Common.dll", "Newtonsoft.Json.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(dir, file));
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"SeedUserName\" value=\"" + Main + "\" /><add key=\"SeedPassword\" value=\"" + Pwd + "\" /></appSettings></configuration>");
+            state = State.Load(Path.Combine(dir, "data", "state.json"));
+            User main = state.Users[0];
+            main.UserName = main.Phone = Main;
+            main.PassWord = DEncrypt.EncryptMD5(Pwd);
+            main.NickName = "演示企业";
+            foreach (string name in new[] { "研发部", "市场部" })
+                state.Roles.Add(new Role { Id = State.NewId(), Name = name, ParentId = main.Id, CreatedTime = DateTime.Now });
+            foreach (string name in subs)
+                state.AddUser(new User { ParentUserId = main.Id, UserName = name, NickName = name, PassWord = DEncrypt.EncryptMD5(Pwd), RoleId = state.Roles[0].Id });
+            seed?.Invoke(state);
+            state.Save();
+            server = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            server.BeginOutputReadLine();
+            Client.Helper.Server.HostUrl = "http://127.0.0.1:" + port + "/";
+            Client.Helper.Server.OpenHostUrl = Client.Helper.Server.HostUrl + "InvitePage/Index";
+            Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
+        }
+
+        /// <summary>The server's state as it saved it last.</summary>
+        State Saved => State.Load(Path.Combine(dir, "data", "state.json"));
+
+        User U(string name) => Saved.Users.First(u => u.UserName == name);
+
+        /// <summary>SysSet.ini as a login of name writes it, where the client reads it and where SendApi signs from it.</summary>
+        void SignIn(string name, string pwd = Pwd)
+        {
+            User u = U(name);
+            bool sub = u.ParentUserId != State.Empty;
+            foreach (string folder in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
+                File.WriteAllLines(Path.Combine(folder, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + name, "PassWord=" + DEncrypt.ParametEncrypt(pwd),
+                    "ParentLoginUserName=" + (sub ? Main : ""), "UserId=" + u.Id, "ParentUserId=" + u.ParentUserId, "FilesId=" + u.FilesId, "UserCount=5", "WxScanQr=False" });
+        }
+
+        /// <summary>A login as the login form makes it: its Result, and the error text in msg.</summary>
+        static int Login(string name, string pwd, out string msg)
+        {
+            return new LoginBiz().Login(new User_Param { Username = name, Password = pwd, ParentLoginUserName = name == Main ? null : Main, LoginType = name == Main ? LoginTypeEnum.Account : LoginTypeEnum.CAccount }, out msg).Result;
+        }
+
+        static AccResultParam Account(string userId)
+        {
+            string msg;
+            return AccountBiz.GetAccountInfo(new AccRequestParam { UserId = userId }, out msg).Msg;
+        }
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>SearchList/CheckFileAuthority as MainThreadEvent.CheckFileAuthority asks it of a folder.</summary>
+        static List<FilesEntity> CheckFileAuthority(FileItem folder)
+        {
+            var param = new CheckFileAuthorityParam { Id = folder.Id, Path = folder.Path, PathId = folder.PathId, UserId = folder.UserId, ParentId = folder.ParentId };
+            return ((ApiResult<List<FilesEntity>>)Call(new FileMessageBiz(), "CheckFileAuthority", param)).Msg;
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void Accounts_are_listed_one_added_in_AddAccountForm_logs_in_and_a_deleted_one_cannot()
+        {
+            Start(null, "li");
+            SignIn(Main);
+            using (var list = new MForm_Account())
+            {
+                list.Show();
+                DataGridView grid = F<DataGridView>(list, "skinDgv_account");
+                Pump(() => grid.Rows.Count == 2);
+                Assert.Equal(new[] { Main, "li" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((AccResultParam)r.Tag).UserName));
+                list.Close();
+            }
+            var form = new AddAccountForm(null, 2);
+            form.Show();
+            SkinComboBox roles = F<SkinComboBox>(form, "skinCombo_permit");
+            Pump(() => roles.Items.Count == 3);
+            F<SkinTextBox>(form, "skinTxt_pwd").Text = F<SkinTextBox>(form, "skinTxt_repwd").Text = "Zhao@123";
+            roles.SelectedIndex = 2;
+            F<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
+            Assert.False(F<GifBox>(form, "gifBox_loading").Visible);
+            F<SkinTextBox>(form, "skinTxt_name").Text = "zhao";
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+            Assert.Equal(new[] { "创建成功" }, boxes);
+            Assert.Equal("市场部", Account(U("zhao").Id).AccountRoleName);
+            string msg;
+            Assert.Equal(1, Login("zhao", "Zhao@123", out msg));
+
+            Assert.Equal(1, AccountBiz.DeleteSubAccount(new AccRequestParam { UserIds = new List<string> { U("zhao").Id } }, out msg).Result);
+            Assert.NotEqual(1, Login("zhao", "Zhao@123", out msg));
+        }
+
+        [Fact]
+        public void The_licence_user_count_holds_for_adding_and_for_approving_an_invitee()
+        {
+            // with the main account 5 active users, the licence's count, and one invitee waiting
+            Start(s => s.AddUser(new User { ParentUserId = s.Users[0].Id, UserName = "p1", NickName = "p1", PassWord = DEncrypt.EncryptMD5(Pwd), IsDelete = -1 }), "a1", "a2", "a3", "a4");
+            SignIn(Main);
+            string msg;
+            var add = new UserRequestParam { ChildUserName = "a5", Password = DEncrypt.EncryptMD5(Pwd), RoleId = state.Roles[0].Id };
+            Assert.NotEqual(1, AccountBiz.CreatedSubAccount(add, out msg).Result);
+            Assert.Contains("剩余可建用户数：0个", msg);
+            User p1 = U("p1");
+            var approve = new UserRequestParam { ChildAccountID = p1.Id, UserId = p1.Id, ChildUserName = "p1", Password = p1.PassWord, RoleId = state.Roles[0].Id };
+            Assert.NotEqual(1, AccountBiz.UpdateSubAccount(approve, out msg).Result);
+            Assert.Equal(-1, U("p1").IsDelete);
+
+            AccountBiz.DeleteSubAccount(new AccRequestParam { UserIds = new List<string> { U("a4").Id } }, out msg);
+            Assert.Equal(1, AccountBiz.UpdateSubAccount(approve, out msg).Result);
+            Assert.Equal(1, Login("p1", Pwd, out msg));
+        }
+
+        [Fact]
+        public void An_invite_link_signs_up_an_account_that_waits_for_approval_in_EditAccountForm()
+        {
+            Start(null);
+            SignIn(Main);
+            string link, msg;
+            using (var invite = new InviAccountForm())
+            {
+                invite.Show();
+                link = F<SkinTextBox>(invite, "skinText_link").Text;
+                Assert.StartsWith(Client.Helper.Server.OpenHostUrl + "?user=", link);
+                invite.Close();
+            }
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                Assert.Contains("演示企业", web.DownloadString(link));
+                web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                Assert.Contains("申请已提交", web.UploadString(link, "name=wu&pwd=Wu%40123456&phone=13900000001"));
+            }
+            Assert.NotEqual(1, Login("wu", "Wu@123456", out msg));
+            Assert.Contains("审核", msg);
+
+            AccResultParam pending = AccountBiz.GetChildAccountList(new AccRequestParam(), out msg).Msg.Single(a => a.UserName == "wu");
+            Assert.Equal(-1, pending.IsDelete);
+            var form = new EditAccountForm(null) { Tag = pending };
+            form.Show();
+            SkinComboBox roles = F<SkinComboBox>(form, "skinCombo_permit");
+            Pump(() => roles.Items.Count == 3);
+            roles.SelectedIndex = 1;
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+            Assert.Equal(new[] { "审核成功" }, boxes);
+            Assert.Equal(1, Login("wu", "Wu@123456", out msg));
+        }
+        [Fact]
+        public void Departments_are_added_and_renamed_in_EditRoleForm_and_a_deleted_one_is_gone()
+        {
+            Start(null);
+            SignIn(Main);
+            var form = new EditRoleForm(null) { Text = "新增部门" };
+            form.Show();
+            F<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
+            Assert.True(F<SkinButton>(form, "skinBtn_sure").Enabled);
+            F<SkinTextBox>(form, "skinTxt_name").Text = "财务部";
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+            string msg;
+            RoleResultParam role = AccountRoleBiz.GetRoleList(new SearchRoleRequestParam(), out msg).Msg.Single(r => r.Name == "财务部");
+            form = new EditRoleForm(null) { Tag = role };
+            form.Show();
+            F<SkinTextBox>(form, "skinTxt_name").Text = "研发部"; // taken
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => boxes.Count == 2);
+            Assert.Contains("已存在", boxes[1]);
+            F<SkinTextBox>(form, "skinTxt_name").Text = "财务中心";
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+            Assert.Equal(new[] { "保存成功", boxes[1], "保存成功" }, boxes);
+
+            Assert.Equal(1, AccountRoleBiz.DeleteRoleList(new AccRequestParam { RoleIds = new List<string> { role.Id } }, out msg).Result);
+            Assert.Equal(new[] { "研发部", "市场部" }, AccountRoleBiz.GetRoleList(new SearchRoleRequestParam(), out msg).Msg.Select(r => r.Name));
+        }
+
+        [Fact]
+        public void A_company_folder_set_visible_in_SetForm_Visible_is_listed_for_that_department_only()
+        {
+            Start(s => s.AddUser(new User { ParentUserId = s.Users[0].Id, UserName = "ma", NickName = "ma", PassWord = DEncrypt.EncryptMD5(Pwd), RoleId = s.Roles[1].Id }), "yan");
+            State saved = Saved;
+            FileItem shared = saved.Special(saved.Users[0], State.LevelInternal);
+            SignIn(Main);
+            string msg;
+            new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = shared.Id, foldername = "市场资料" }, out msg);
+            FileItem folder = Saved.Files.Single(f => f.Name == "市场资料");
+            var form = new SetForm_Visible(new FilesEntity { Id = folder.Id });
+            form.Show();
+            ChatListBox roles = F<ChatListBox>(form, "chatListBox_role");
+            Pump(() => roles.Items.Count == 1 && roles.Items[0].SubItems.Count == 2);
+            Call(form, "chatListBox_DoubleClickSubItem", roles, new ChatListEventArgs(roles.Items[0].SubItems.Cast<ChatListSubItem>().Single(i => i.NicName == "市场部")),
+                new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            F<SkinTextBox>(form, "skinText_code").Text = "x";
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Assert.Equal(new[] { "验证码不正确" }, boxes);
+            F<SkinTextBox>(form, "skinText_code").Text = F<SkinCode>(form, "skinCode").CodeStr;
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+
+            SignIn("ma");
+            Assert.Contains(new FileMessageBiz().SearchFilesList_InternalShare_v42(shared.Id, out msg).Msg, f => f.Name == "市场资料");
+            SignIn("yan");
+            Assert.DoesNotContain(new FileMessageBiz().SearchFilesList_InternalShare_v42(shared.Id, out msg).Msg, f => f.Name == "市场资料");
+        }
+
+        [Fact]
+        public void Folder_rights_reach_the_folders_below_and_replace_those_set_below_before()
+        {
+            Start(s =>
+            {
+                FileItem folder = s.Special(s.Users[0], State.LevelInternal);
+                foreach (string name in new[] { "X", "Y", "Z" })
+                    folder = s.AddFile(folder, name, State.Folder, s.Users[0].Id, State.LevelOrdinary);
+            }, "li", "wang");
+            State saved = Saved;
+            User main = saved.Users[0];
+            FileItem x = saved.Files.Single(f => f.Name == "X"), y = saved.Files.Single(f => f.Name == "Y"), z = saved.Files.Single(f => f.Name == "Z");
+            SignIn(Main);
+            string msg;
+            var biz = new AccountBiz();
+            string li = U("li").Id, wang = U("wang").Id;
+            Func<string, FilesPermissionEntity> right = id => new FilesPermissionEntity { FilesId = y.Id, UserId = id, IsVisible = 1, IsEditor = 0 };
+            Assert.Equal(1, biz.SetAuthorityUser(new SetAuthorityUserParam { FileId = y.Id, AuthorityUsers = new List<FilesPermissionEntity> { right(li) } }, out msg).Result);
+
+            Func<string, FileItem, FilesEntity> seen = (name, folder) =>
+            {
+                SignIn(name);
+                return new FileMessageBiz().GetFileList(new SearchFilesListParam(folder.Id, main.Id, false, FileLevel.internalsharing), out msg).Msg.SingleOrDefault();
+            };
+            Assert.Equal(0, seen("li", y).IsEditor); // Z: inherited from Y, view only
+            Assert.Null(seen("wang", y));
+            Assert.Equal("X", seen("wang", saved.Special(main, State.LevelInternal)).Name);
+
+            SignIn(Main);
+            List<FilesEntity> check = CheckFileAuthority(x);
+            Assert.Equal(new[] { "内部共享/X/Y" }, check.Select(f => f.Path.Substring(33)));
+            var both = new List<FilesPermissionEntity> { right(li), right(wang) };
+            both[1].IsEditor = 1;
+            biz.SetAuthorityUser(new SetAuthorityUserParam { FileId = x.Id, LstFileIds = check.Select(f => f.Id).ToList(), AuthorityUsers = both }, out msg);
+            Assert.Equal(1, seen("wang", y).IsEditor);
+            Assert.Equal(0, seen("li", y).IsEditor);
+            SignIn(Main);
+            Assert.Empty(CheckFileAuthority(x));
+        }
+
+        [Fact]
+        public void SetForm_Base_keeps_the_SMS_reminder_on_the_server()
+        {
+            Start(null);
+            SignIn(Main);
+            var form = new SetForm_Base { Tag = Account(U(Main).Id) };
+            form.Show();
+            DateTime loaded = DateTime.Now.AddSeconds(1); // the reminder as the server has it comes in on its own
+            Pump(() => DateTime.Now > loaded);
+            Call(form, "SMS_PictureBox_Click", null, EventArgs.Empty);
+            Assert.True(F<SkinCheckBox>(form, "SMS_CheckBox").Checked);
+            F<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Pump(() => form.IsDisposed);
+            Assert.True(U(Main).MesReminder);
+            string msg;
+            Assert.Equal("True", AccountBiz.GetBackupReminder(out msg).Msg);
+        }
+
+        [Fact]
+        public void ModifyPasswordForm_checks_the_old_password_and_the_new_ones_strength_then_signs_out()
+        {
+            Start(null, "li");
+            SignIn("li");
+            int signedOut = 0;
+            var form = new ModifyPasswordForm { Tag = Account(U("li").Id), ExitAppFunc = () => signedOut++ };
+            form.Tag.GetType().GetProperty("ViewInfo").SetValue(form.Tag, 1);
+            form.Show();
+            F<SkinTextBox>(form, "skintxt_pwd").Text = "wrong1";
+            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
+            F<SkinButton>(form, "skinbtn_commit").PerformClick();
+            F<SkinTextBox>(form, "skintxt_pwd").Text = Pwd;
+            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "li 26"; // short, with a blank
+            F<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Assert.True(F<SkinPanel>(form, "skinPal_newpwd").Visible);
+            string msg;
+            Assert.Equal(1, Login("li", Pwd, out msg));
+            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
+            F<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Pump(() => signedOut == 1);
+            form.Close();
+            Assert.Equal(new[] { "修改成功，立即重新登录！" }, boxes);
+            Assert.NotEqual(1, Login("li", Pwd, out msg));
+            Assert.Equal(1, Login("li", "Li@2026", out msg));
+        }
+
+        [Fact]
+        public void PhoneForm_binds_the_phone_once_the_SMS_code_sent_is_typed()
+        {
+            Start(null, "li");
+            SignIn("li");
+            string bound = null;
+            var form = new PhoneForm { Tag = Account(U("li").Id), callBack = phone => bound = phone };
+            form.Show();
+            F<SkinTextBox>(form, "skintxt_phone").Text = "13900000002";
+            F<SkinButton>(form, "skinbtn_verify").PerformClick();
+            string sms = Path.Combine(dir, "data", "sms.log");
+            Pump(() => File.Exists(sms) && !F<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
+            string code = File.ReadAllText(sms).Split('：').Last().Trim();
+            F<SkinTextBox>(form, "skintxt_verify").Text = code == "000000" ? "111111" : "000000";
+            F<SkinButton>(form, "skinbtn_commit").PerformClick(); // wrong code
+            Assert.Null(U("li").Phone);
+            F<SkinButton>(form, "skinbtn_verify").PerformClick();
+            Pump(() => File.ReadAllLines(sms).Length == 2 && !F<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
+            F<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
+            F<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Pump(() => form.IsDisposed);
+            Assert.Equal("13900000002", bound);
+            Assert.Equal("13900000002", U("li").Phone);
+        }
+
+        [Fact]
+        public void GetPwd_shows_a_backups_password_after_the_SMS_check_and_for_a_day_without_it()
+        {
+            Start(null);
+            SignIn(Main);
+            var backup = new FilesEntity { Name = "db.zip", PassWord = "zip-7788" };
+            var form = new GetPwd { Tag = backup };
+            form.Show();
+            Pump(() => F<SkinPanel>(form, "skinPanel_valid").Visible);
+            Assert.Equal(Main, F<SkinTextBox>(form, "skinText_tel").Text);
+            F<SkinButton>(form, "skinBtn_sendcode").PerformClick();
+            string sms = Path.Combine(dir, "data", "sms.log");
+            Pump(() => File.Exists(sms) && F<SkinButton>(form, "skinBtn_sendcode").Text.EndsWith("s"));
+            string code = File.ReadAllText(sms).Split('：').Last().Trim();
+            F<SkinTextBox>(form, "skinText_vcode").Text = code == "000000" ? "111111" : "000000";
+            F<SkinButton>(form, "skinBtn_valid").PerformClick();
+            Assert.Equal(new[] { "验证码输入错误" }, boxes);
+            F<SkinTextBox>(form, "skinText_vcode").Text = code;
+            F<SkinButton>(form, "skinBtn_valid").PerformClick();
+            Assert.Equal("zip-7788", F<SkinTextBox>(form, "skinText_pwd").Text);
+            Pump(() => Saved.FilePwdChecked.ContainsKey(U(Main).Id));
+            Call(form, "skinPicBox_close_Click", null, EventArgs.Empty);
+
+            form = new GetPwd { Tag = backup };
+            form.Show();
+            Pump(() => F<SkinPanel>(form, "skinPanel_showpwd").Visible);
+            Assert.Equal("zip-7788", F<SkinTextBox>(form, "skinText_pwd").Text);
+            Call(form, "skinPicBox_close_Click", null, EventArgs.Empty);
+        }
+    }
+}
