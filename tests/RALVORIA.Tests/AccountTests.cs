@@ -21,9 +21,6 @@ using RALVORIA.Common;
 using RALVORIA.StubServer;
 using Xunit;
 
-// The tests share SysSet.ini of the tests' folder, and forms want one thread at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace RALVORIA.Tests
 {
     /// <summary>
@@ -206,6 +203,10 @@ namespace RALVORIA.Tests
             Start(null);
             SignIn(Main);
             string link, msg;
+            // Mono's HttpUtility (the form's UrlEncode) puts System.Web's configuration in place of
+            // the program's, whose appSettings the later tests read: it is put back afterwards.
+            FieldInfo config = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object appConfig = config.GetValue(null);
             using (var invite = new InviAccountForm())
             {
                 invite.Show();
@@ -213,12 +214,9 @@ namespace RALVORIA.Tests
                 Assert.StartsWith(Client.Helper.Server.OpenHostUrl + "?user=", link);
                 invite.Close();
             }
-            using (var web = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                Assert.Contains("演示企业", web.DownloadString(link));
-                web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                Assert.Contains("申请已提交", web.UploadString(link, "name=wu&pwd=Wu%40123456&phone=13900000001"));
-            }
+            config.SetValue(null, appConfig);
+            Assert.Contains("演示企业", Client.Helper.Server.DoPost(link, null));
+            Assert.Contains("申请已提交", Client.Helper.Server.DoPost(link, new { name = "wu", pwd = "Wu@123456", phone = "13900000001" }));
             Assert.NotEqual(1, Login("wu", "Wu@123456", out msg));
             Assert.Contains("审核", msg);
 
