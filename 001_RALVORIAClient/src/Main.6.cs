@@ -104,9 +104,7 @@ namespace RALVORIA.Client
         {
             AccResultParam acc = GetAccInfo();
             if (acc == null) return;
-            acc.ViewInfo = 1;
-            EditAccountForm form = new EditAccountForm(null) { Tag = acc };
-            form.ExitAppFunc = ExitAppFunc;
+            AccountInfoForm form = new AccountInfoForm { Tag = acc, ExitAppFunc = ExitAppFunc };
             form.ShowDialog();
             form.Dispose();
         }

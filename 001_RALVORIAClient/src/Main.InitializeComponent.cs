@@ -107,6 +107,7 @@ namespace RALVORIA.Client
             this.skinContextMenuStrip_setting = new SkinContextMenuStrip { Name = "skinContextMenuStrip_setting", Font = font };
             this.skinContextMenuStrip_setting.Items.AddRange(new ToolStripItem[] { this.base_MenuItem, this.acc_MenuItem, this.bak_MenuItem, this.version_MenuItem });
             this.base_MenuItem.Click += new System.EventHandler(this.base_MenuItem_Click);
+            this.acc_MenuItem.Click += new System.EventHandler(this.acc_MenuItem_Click);
             this.bak_MenuItem.Click += new System.EventHandler(this.bak_MenuItem_Click);
 
             this.ret_MenuItem = NewMenuItem("ret_MenuItem", "打开主界面");
@@ -129,6 +130,7 @@ namespace RALVORIA.Client
             this.delete_MenuItem = NewMenuItem("delete_MenuItem", "删除");
             this.skinContextMenuStrip_more = new SkinContextMenuStrip { Name = "skinContextMenuStrip_more", Font = font };
             this.skinContextMenuStrip_more.Items.AddRange(new ToolStripItem[] { this.open_MenuItem, this.down_MenuItem, this.move_MenuItem, this.copy_MenuItem, this.rename_MenuItem, this.share_MenuItem, this.favorites_MenuItem, this.visible_MenuItem, this.delete_MenuItem });
+            this.visible_MenuItem.Click += new System.EventHandler(this.visible_MenuItem_Click);
 
             this.open_MenuItem_favorites = NewMenuItem("open_MenuItem_favorites", "打开");
             this.download_MenuItem_favorites = NewMenuItem("download_MenuItem_favorites", "下载");

@@ -230,6 +230,8 @@ namespace RALVORIA.Client
                 var isparent = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString("ParentUserId")) || FileTools.ReadSysSetIniString("ParentUserId") == (string)Uuid.Empty;
                 Check_AccInfo(isparent);
                 Check_DiskTip(isparent);
+                Check_UserInfo(isparent);
+                Check_SetAccPwdInfo();
             };
         }
 

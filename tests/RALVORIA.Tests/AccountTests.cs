@@ -431,3 +431,55 @@ namespace RALVORIA.Tests
         }
     }
 }
+
+namespace RALVORIA.Tests
+{
+    /// <summary>The entries of the main window to the account windows (the client in a child process, ClientProcess).</summary>
+    public class AccountMenuTests : IClassFixture<StubServerFixture>
+    {
+        readonly StubServerFixture server;
+
+        public AccountMenuTests(StubServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void The_settings_menu_the_account_icon_and_the_row_menu_open_the_account_windows() => ClientProcess.Run(server, Openers);
+
+        internal static void Openers()
+        {
+            ClientProcess.LogIn("13800000000", "abc123456");
+            Main main = ClientProcess.WaitForMain();
+            var opened = new List<string>();
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MForm_Account || f is AccountInfoForm || f is SetForm_Visible)).ToList())
+                {
+                    if (form is MForm_Account && ClientProcess.Get<DataGridView>(form, "skinDgv_account").Rows.Count < 2)
+                        continue;
+                    opened.Add(form.GetType().Name);
+                    form.Close();
+                }
+            };
+            closer.Start();
+            ClientProcess.Get<ToolStripMenuItem>(main, "acc_MenuItem").PerformClick();
+            ClientProcess.Click(ClientProcess.Get<Control>(main, "skinPicbox_info"));
+
+            DataGridView grid = ClientProcess.Get<DataGridView>(main, "skinDgv_main");
+            int row = Array.IndexOf(ClientProcess.Rows(main), "内部共享");
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            ClientProcess.Until(() => ClientProcess.PathBar(main).Length == 2, "内部共享");
+            string error;
+            new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = Main.urlparm.FileId, foldername = "制度", parentuserid = Uuid.Empty.ToString() }, out error);
+            ClientProcess.Get<ToolStripButton>(main, "toolStripBtn_ref").PerformClick();
+            ClientProcess.Until(() => ClientProcess.Rows(main).Contains("制度"), "the new folder");
+            typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
+            ClientProcess.Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = grid.Rows[0].Tag;
+            ClientProcess.Get<ToolStripMenuItem>(main, "visible_MenuItem").PerformClick();
+            Assert.Equal(new[] { "MForm_Account", "AccountInfoForm", "SetForm_Visible" }, opened);
+        }
+    }
+}

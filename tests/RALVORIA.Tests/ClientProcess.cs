@@ -20,7 +20,7 @@ namespace RALVORIA.Tests
     /// <summary>
     /// Test helper: the server stand-in in a child process, on a free port, with a data folder of
     /// its own: main account 13800000000/abc123456 (folders 项目资料/2026年/合同 and a 1 GB file) and
-    /// its sub-account zhangsan/zs123456.
+    /// its sub-account zhangsan/zs123456 (phone 13900000001, so no reminder to add one shows at its start).
     /// </summary>
     public sealed class StubServerFixture : IDisposable
     {
@@ -41,7 +41,7 @@ namespace RALVORIA.Tests
 
             State state = new State();
             User main = state.AddUser(new User { UserName = "13800000000", Phone = "13800000000", PassWord = DEncrypt.EncryptMD5("abc123456"), NickName = "演示企业" });
-            state.AddUser(new User { ParentUserId = main.Id, UserName = "zhangsan", PassWord = DEncrypt.EncryptMD5("zs123456"), NickName = "张三" });
+            state.AddUser(new User { ParentUserId = main.Id, UserName = "zhangsan", PassWord = DEncrypt.EncryptMD5("zs123456"), NickName = "张三", Phone = "13900000001" });
             FileItem root = state.FileById(main.FilesId);
             FileItem year = state.AddFile(state.AddFile(root, "项目资料", State.Folder, main.Id, State.LevelOrdinary), "2026年", State.Folder, main.Id, State.LevelOrdinary);
             state.AddFile(year, "合同", State.Folder, main.Id, State.LevelOrdinary);
