@@ -429,6 +429,36 @@ namespace RALVORIA.Tests
             Assert.Equal("zip-7788", F<SkinTextBox>(form, "skinText_pwd").Text);
             Call(form, "skinPicBox_close_Click", null, EventArgs.Empty);
         }
+        [Fact]
+        public void AddPhoneForm_gives_a_WeChat_main_account_a_phone_not_taken_as_its_login()
+        {
+            Start(s => s.AddUser(new User { NickName = "微信企业", WxUnionId = "union-1", WxOpenId = "open-1" }));
+            User wx = Saved.Users.Single(u => u.WxUnionId == "union-1");
+            foreach (string folder in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
+                File.WriteAllLines(Path.Combine(folder, "SysSet.ini"), new[] { "[SysSet]", "UserName=", "PassWord=", "WxUnionId=union-1", "WxOpenId=open-1",
+                    "WxScanQr=True", "UserId=" + wx.Id, "ParentUserId=" + State.Empty });
+            int signedOut = 0;
+            var form = new AddPhoneForm { Tag = Account(wx.Id), callBack = () => signedOut++ };
+            form.Show();
+            string sms = Path.Combine(dir, "data", "sms.log");
+            Action<string> bind = phone =>
+            {
+                F<SkinTextBox>(form, "skintxt_phone").Text = phone;
+                F<SkinButton>(form, "skinbtn_verify").PerformClick();
+                Pump(() => File.Exists(sms) && File.ReadAllText(sms).Contains(phone) && F<SkinButton>(form, "skinbtn_verify").Text.EndsWith("s"));
+                F<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
+                F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Wx@12345";
+                F<SkinButton>(form, "skinbtn_commit").PerformClick();
+            };
+            bind(Main); // the login of another company
+            Pump(() => boxes.Count == 1);
+            Assert.Contains("已注册", boxes[0]);
+            bind("13700000001");
+            Pump(() => signedOut == 1);
+            form.Close();
+            string msg;
+            Assert.Equal(1, new LoginBiz().Login(new User_Param { Username = "13700000001", Password = "Wx@12345", LoginType = LoginTypeEnum.Account }, out msg).Result);
+        }
     }
 }
 
