@@ -9,6 +9,7 @@ using Xunit;
 namespace RALVORIA.Tests
 {
     /// <summary>SendApi signs with SysSet.ini of the program's folder (here the tests' folder).</summary>
+    [Collection("SysSet.ini")]
     public class SendApiTests : IDisposable
     {
         readonly string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini");
