@@ -23,7 +23,6 @@ namespace RALVORIA.Tests
     /// tabs are followed below it: the requests are built as its handlers build them and go
     /// through ShareThreadEvent, ShareBiz and InternalShareViewModel to the server stand-in.
     /// </summary>
-    [Collection("SysSet.ini")]
     public class ShareTests
     {
         static readonly byte[] Bytes = Encoding.UTF8.GetBytes("季度报表");
