@@ -279,13 +279,13 @@ namespace RALVORIA.Client
                 // though the Share tag is already true.
                 if (tmpFileEntity.IsEditor != 0 && tmpFileEntity.IsVisible != 0)
                 // A lambda, so that Mono loads the share form (and its WPF host) only on a click on Share.
-                new Action(() =>
+                ShareDialog(() =>
                 {
                     ShareFileForm_v43 frm43 = new ShareFileForm_v43 { Tag = new List<FilesEntity> { skinDgv_main.Rows[e.RowIndex].Tag as FilesEntity } };
                     frm43.putTextHandler = new ShareFileForm_v43.PutHandler(RefrenchCatlogList);
                     if (frm43.ShowDialog() == DialogResult.OK)
                         frm43.Dispose();
-                })();
+                });
                 #endregion
             }
             else if (skinDgv_main.Columns[e.ColumnIndex].DataPropertyName.ToLower() == "more")
@@ -587,6 +587,9 @@ namespace RALVORIA.Client
                         dgv.Rows[e.RowIndex].Cells["GetPwd"].Tag = true;
                     }
 
+                    // The row's Share column acts when the share menu item does.
+                    dgv.Rows[e.RowIndex].Cells["Share"].ToolTipText = share_MenuItem.Enabled ? "分享" : null;
+                    dgv.Rows[e.RowIndex].Cells["Share"].Tag = share_MenuItem.Enabled;
                     // More is enabled last, so an exception in the steps above leaves it disabled
                     // for this row.
                     dgv.Rows[e.RowIndex].Cells["More"].Value = Properties.Resources.more;

@@ -105,11 +105,14 @@ namespace RALVORIA.Client
                 return;
             }
 
+            ShareDialog(() =>
+            {
             ShareFileForm_v43 f = new ShareFileForm_v43();
             // The share dialog reads its files from Tag, so Tag has to be set before ShowDialog.
             f.Tag = list;
             if (f.ShowDialog() == DialogResult.OK)
                 f.Dispose();
+            });
         }
 
         /// <summary>

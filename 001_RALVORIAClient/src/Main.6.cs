@@ -243,7 +243,11 @@ namespace RALVORIA.Client
         public void Show_ShareCount(int count)
         {
             if (count > 0)
+            {
                 notifyIcon_msg.ShowBalloonTip(1000, "分享提示！", string.Format("您有{0}个新的分享文件", count), ToolTipIcon.Info);
+                // Once told, they count as read, so the tip does not ring again at the next start.
+                ThreadPool.QueueUserWorkItem(o => { string msg; new ShareBiz().SetUnReadShareStatus(new ShareCountParam { UserId = FileTools.ReadSysSetIniString("UserId") }, out msg); });
+            }
         }
 
         public void OnlineEdit_OpenDocFuc(OpenFileParam param)

@@ -125,6 +125,8 @@ namespace RALVORIA.Client
             this.rename_MenuItem = NewMenuItem("rename_MenuItem", "重命名");
             this.share_MenuItem = NewMenuItem("share_MenuItem", "分享");
             this.favorites_MenuItem = NewMenuItem("favorites_MenuItem", "收藏");
+            this.share_MenuItem.Click += new System.EventHandler(this.share_MenuItem_Click);
+            this.favorites_MenuItem.Click += new System.EventHandler(this.favorites_MenuItem_Click);
             this.visible_MenuItem = NewMenuItem("visible_MenuItem", "可见范围");
             this.delete_MenuItem = NewMenuItem("delete_MenuItem", "删除");
             this.skinContextMenuStrip_more = new SkinContextMenuStrip { Name = "skinContextMenuStrip_more", Font = font };
@@ -211,6 +213,7 @@ namespace RALVORIA.Client
             this.toolStripBtn_upload.DropDownItems.AddRange(new ToolStripItem[] { this.toolStripItem_uploadfile, this.toolStripItem_uploadfolder });
             this.toolStripBtn_open = NewToolButton("toolStripBtn_open", "打开");
             this.toolStripBtn_share = NewToolButton("toolStripBtn_share", "分享");
+            this.toolStripBtn_share.Click += new System.EventHandler(this.toolStripBtn_share_Click);
             this.toolStripBtn_download = NewToolButton("toolStripBtn_download", "下载");
             this.toolStripBtn_move = NewToolButton("toolStripBtn_move", "移动");
             this.toolStripBtn_copy = NewToolButton("toolStripBtn_copy", "复制");

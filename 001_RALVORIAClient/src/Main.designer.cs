@@ -398,7 +398,8 @@ namespace RALVORIA.Client
 
         private void skinBtn_shareRef_Click(object sender, EventArgs e)
         {
-            if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
+            // A button's click by keyboard (and under Mono any click) comes without mouse data.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button != MouseButtons.Left) return;
 
             if (skinTabControlShare.SelectedTab == skinTabPage_folder)//文件夹
             {
@@ -412,7 +413,8 @@ namespace RALVORIA.Client
 
         private void skinBtn_sharecancel_Click(object sender, EventArgs e)
         {
-            if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
+            // A button's click by keyboard (and under Mono any click) comes without mouse data.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button != MouseButtons.Left) return;
 
             List<string> ids = new List<string>();
 
