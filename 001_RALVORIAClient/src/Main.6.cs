@@ -128,6 +128,9 @@ namespace RALVORIA.Client
         /// </summary>
         private void bak_MenuItem_Click(object sender, EventArgs e)
         {
+            SetForm_Bak form = new SetForm_Bak();
+            form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>

@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using RALVORIA.Client;
+using RALVORIA.Client.Tools;
+using RALVORIA.Common;
+using Xunit;
+
+namespace RALVORIA.Tests
+{
+    /// <summary>
+    /// Backup plans (jobs 26, 27) through the plan forms: the server is a local fake that records each
+    /// request, the SQL Server is the stand-in on a free local port.
+    /// </summary>
+    public class BackupPlanTests : IDisposable
+    {
+        public static readonly string Server = StartSqlServer();
+        static readonly string Ini = Path.Combine(Application.StartupPath, "SysSet.ini");
+        readonly Dictionary<string, JObject> sent = new Dictionary<string, JObject>();
+        readonly List<string> boxes = new List<string>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly LocalHttp api;
+        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        static string StartSqlServer()
+        {
+            StubSqlServer.Program.DataDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ralvoria-sql-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(StubSqlServer.Program.DataDir, "Sales.mdf"), "sales data");
+            TcpListener listener = StubSqlServer.Program.Start(0, "sa", "Sa123456");
+            return "127.0.0.1," + ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        public BackupPlanTests()
+        {
+            File.WriteAllLines(Ini, new[] { "[SysSet]", "UserName=13800000000", "PassWord=" + DEncrypt.ParametEncrypt("abc123"),
+                "userid=U1", "ParentUserId=" + Uuid.Empty, "WxScanQr=False" });
+            api = new LocalHttp((req, body) =>
+            {
+                string path = req.Url.AbsolutePath;
+                sent[path] = JObject.Parse(Encoding.UTF8.GetString(body));
+                if (path == "/SearchList/SearchfilesByLevel") return Answer("[{\"Id\":\"F1\",\"Name\":\"备份文件\"}]");
+                if (path == "/Uploadplan/UploadplanSearch")
+                    return Answer("[{\"Id\":\"P1\",\"Type\":1,\"Source\":\"" + Path.GetTempPath().Replace("\\", "\\\\") + "\",\"ExecTime\":\"0 0 0/3 * * ?\",\"SavaDataDays\":7},"
+                        + "{\"Id\":\"P2\",\"Type\":2,\"Source\":\"Data Source=db1;Initial Catalog=Sales;User ID=sa;Password=x;\",\"ExecTime\":\"0 30 8 15 * ?\",\"SavaDataDays\":30}]");
+                if (path == "/UploadLog/LogSearchList")
+                    return Answer("[{\"PlanId\":\"P1\",\"Log\":\"备份开始!\",\"Type\":1},{\"PlanId\":\"P1\",\"Log\":\"压缩文件失败\",\"Type\":2}]");
+                return Answer("\"ok\"");
+            });
+            Client.Helper.Server.HostUrl = api.Url;
+            // Answers each message box with OK, noting its text.
+            answerer.Tick += (s, e) =>
+            {
+                foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(answered.Add).ToList())
+                {
+                    boxes.Add(box.Controls.Find("richTxt_AlertInfo", true)[0].Text);
+                    Click(box.Controls.Find("skinBtn_OK", true)[0]);
+                }
+            };
+            answerer.Start();
+        }
+
+        public void Dispose()
+        {
+            answerer.Dispose();
+            api.Dispose();
+            File.Delete(Ini);
+        }
+
+        static Tuple<int, string> Answer(string msg)
+        {
+            return Tuple.Create(200, "{\"Result\":1,\"Msg\":" + msg + ",\"ErrorMsg\":null}");
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(15); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void A_folder_plan_is_saved_with_its_schedule_and_target_and_the_service_is_told()
+        {
+            using (var form = new SetFileForm())
+            {
+                form.Show();
+                Pump(() => Find<Control>(form, "skinLbl_pathvalue").Text.EndsWith("备份文件"));
+                Click(Find<Control>(form, "skinBtn_sure"));
+                Assert.False(sent.ContainsKey("/Uploadplan/UploadplanInsert")); // no source chosen yet
+
+                Find<Control>(form, "skinTxt_source").Text = Path.GetTempPath();
+                Find<ComboBox>(form, "comBox_cycle").SelectedIndex = 2; // every Monday
+                Find<ComboBox>(form, "comBox_hour").Text = "3";
+                Find<ComboBox>(form, "comBox_min").Text = "5";
+                Click(Find<Control>(form, "skinBtn_sure"));
+                Pump(() => form.IsDisposed);
+            }
+            JToken plan = sent["/Uploadplan/UploadplanInsert"]["UploadPlanList"][0];
+            Assert.Equal(1, (int)plan["Type"]);
+            Assert.Equal(Path.GetTempPath(), (string)plan["Source"]);
+            Assert.Equal("0 5 3 ? * 2", (string)plan["ExecTime"]);
+            Assert.Equal("F1", (string)plan["UploadPathAPI"]);
+            Assert.Equal("U1/备份文件", (string)plan["UploadPathOSS"]);
+            Assert.Equal(30, (int)plan["SavaDataDays"]);
+            Assert.Equal(CommonMethod.GetBIOSNumber(), (string)plan["BIOSNumber"]);
+            Assert.Contains(boxes, b => b.Contains("保存成功"));
+            Assert.Equal("1", FileTools.ReadSysSetIniString("AddUploadPlanNum"));
+        }
+
+        [Fact]
+        public void A_database_plan_lists_the_servers_databases_and_a_wrong_password_is_refused_on_save()
+        {
+            using (var form = new SetDbForm())
+            {
+                form.Show();
+                Pump(() => Find<Control>(form, "skinLbl_pathvalue").Text != "");
+                Find<Control>(form, "skinTxt_server").Text = Server;
+                Find<Control>(form, "skinTxt_user").Text = "sa";
+                Find<Control>(form, "skinTxt_dbpwd").Text = "wrong";
+                var databases = Find<Client.CustomView.Combox.ComCheckBoxList>(form, "comCheck_db");
+                databases.btnSelect_Click(null, EventArgs.Empty);
+                Pump(() => boxes.Count == 1); // the list cannot be had
+
+                Find<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
+                databases.btnSelect_Click(null, EventArgs.Empty);
+                Pump(() => databases.frmCheckList.Visible);
+                CheckedListBox list = databases.frmCheckList.Controls[0].Controls.OfType<CheckedListBox>().Single();
+                Assert.Equal(new object[] { "Sales" }, list.Items.Cast<object>().ToArray());
+                databases.SetText("Sales");
+
+                Find<Control>(form, "skinTxt_dbpwd").Text = "wrong";
+                Click(Find<Control>(form, "skinBtn_sure"));
+                Pump(() => boxes.Count == 2);
+                Assert.Contains("数据库连接失败", boxes[1]);
+                Assert.False(sent.ContainsKey("/Uploadplan/UploadplanInsert"));
+
+                Find<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
+                Click(Find<Control>(form, "skinBtn_sure"));
+                Pump(() => form.IsDisposed);
+            }
+            JToken plan = sent["/Uploadplan/UploadplanInsert"]["UploadPlanList"][0];
+            Assert.Equal(2, (int)plan["Type"]);
+            Assert.Equal("Data Source=" + Server + ";Initial Catalog=Sales;User ID=sa;Password=Sa123456;", (string)plan["Source"]);
+            Assert.Equal("0 0 2 * * ?", (string)plan["ExecTime"]);
+        }
+
+        [Fact]
+        public void The_plan_list_shows_each_type_and_schedule_deletes_by_id_and_opens_a_plans_log()
+        {
+            using (var form = new SetForm_Bak())
+            {
+                form.Show();
+                var grid = Find<DataGridView>(form, "skinDgv_plan");
+                Pump(() => grid.Rows.Count == 2);
+                Assert.Equal(new object[] { "文件夹", Path.GetTempPath(), "每3小时", "7天", "P1" }, new[] { 0, 1, 2, 4, 5 }.Select(i => grid.Rows[0].Cells[i].Value).ToArray());
+                Assert.Equal(new object[] { "数据库", "db1 / Sales", "每月15日 8:30", "P2" }, new[] { 0, 1, 2, 5 }.Select(i => grid.Rows[1].Cells[i].Value).ToArray());
+                Assert.Equal(0, (int)sent["/Uploadplan/UploadplanSearch"]["Type"]);
+
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Click(Find<Control>(form, "skinBtn_delete"));
+                Pump(() => grid.Rows.Count == 1);
+                Assert.Equal(new[] { "P2" }, sent["/Uploadplan/UploadplanDelete"]["Ids"].ToObject<string[]>());
+
+                using (var log = new PlanLog { Tag = "P1" })
+                {
+                    log.Show();
+                    var rows = Find<DataGridView>(log, "skinDgv_log").Rows;
+                    Pump(() => rows.Count == 2);
+                    Assert.Equal("P1", (string)sent["/UploadLog/LogSearchList"]["PlanId"]);
+                    Assert.Equal(new object[] { "信息", "错误" }, new[] { rows[0].Cells[1].Value, rows[1].Cells[1].Value });
+                    log.Close();
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Each_schedule_the_plan_forms_write_reads_back_as_the_same_period_and_time()
+        {
+            MethodInfo write = typeof(ExecTime).Assembly.GetType("RALVORIA.Client.Animation.CycleSelection").GetMethod("DoDataSelectionResult");
+            for (int cycle = 0; cycle <= 9; cycle++)
+            {
+                string cron = (string)write.Invoke(null, new object[] { null, "15", "8", "30", cycle }), day, hour, min;
+                Assert.Equal(cycle, ExecTime.ParametDecrypt(cron, out day, out hour, out min));
+                Assert.Equal(cycle == 0 ? new[] { "", "8", "" } : new[] { cycle == 9 ? "15" : "", "8", "30" }, new[] { day, hour, min });
+            }
+            // No hour chosen: nothing to save; a monthly plan needs its day.
+            Assert.Equal("", write.Invoke(null, new object[] { null, "15", "", "30", 1 }));
+            Assert.Equal("", write.Invoke(null, new object[] { null, "", "8", "30", 9 }));
+        }
+    }
+
+    /// <summary>A database plan run by the service (job 26) against the server and SQL Server stand-ins.</summary>
+    public class DatabasePlanRunTests : IClassFixture<ServiceStandIn>
+    {
+        readonly ServiceStandIn server;
+
+        public DatabasePlanRunTests(ServiceStandIn server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task A_database_plans_run_backs_the_database_up_through_SQL_Server_and_zips_it_with_the_password()
+        {
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + ServiceStandIn.MainName,
+                "PassWord=" + DEncrypt.ParametEncrypt(ServiceStandIn.Password), "WxScanQr=False", "AddUploadPlanNum=1" });
+            StubSqlServer.Program.WindowsPaths = false; // the service runs here without MONO_IOMAP
+            string source = "Data Source=" + BackupPlanTests.Server + ";Initial Catalog=Sales;User ID=sa;Password=Sa123456;";
+            var plan = new Client.Model.UploadplanParam(2, source, "0 0 1 * * ?", "pw-9", server.Backup.Id, server.Backup.Path, CommonMethod.GetBIOSNumber(), 30);
+            Assert.Equal(1, new Client.Biz.SetMessageBiz().Insert_SetMessage(new List<Client.Model.UploadplanParam> { plan }).Result);
+            string planId = server.Until(s => s.Plans.Any(p => p.Source == source)).Plans.Single(p => p.Source == source).Id;
+
+            await new WinService.CheckTask().Execute(null);
+            await WinService.ServicesRunner.scheduler.TriggerJob(new Quartz.JobKey(planId));
+
+            // Without MONO_IOMAP (as the service runs) the zip's name keeps the backslashes of its path, which
+            // the server refuses to store; the zip itself is checked.
+            string zip = server.Until(s => s.UploadLogs.Count(l => l.PlanId == planId) >= 3).UploadLogs.First(l => l.PlanId == planId && l.Log == "备份开始!").BackUpFileName;
+            using (var file = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip) { Password = "pw-9" })
+            {
+                var entry = file.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Single();
+                Assert.True(entry.IsCrypted);
+                Assert.Matches(@"Sales_\d+\.bak$", entry.Name);
+                Assert.Equal("sales data", new StreamReader(file.GetInputStream(entry)).ReadToEnd());
+            }
+            File.Delete(zip);
+            File.Delete(zip.Substring(0, zip.Length - 4));
+        }
+    }
+}
