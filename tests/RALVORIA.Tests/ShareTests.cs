@@ -85,7 +85,7 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void A_share_to_a_colleague_chosen_in_the_view_model_reaches_that_colleague_alone_until_cancelled()
+        public void A_share_to_a_colleague_chosen_in_the_view_model_reaches_that_colleague_alone_until_he_removes_it()
         {
             using (var s = new StandIn("li", "wang"))
             {
@@ -115,12 +115,13 @@ namespace RALVORIA.Tests
                 Assert.Equal("0", new ShareBiz().GetUnReadShareCount(new ShareCountParam(), out msg).Msg);
                 Assert.Empty(new ShareBiz().GetShareFolderList(new SearchFileParam(), out msg).Msg);
 
-                s.SignIn(StandIn.MainName);
-                SharedfoldersEntity mine = new ShareBiz().SearchShareFiles(new SharedFileOpeParam(), out msg).Msg.Single();
-                Assert.Equal("li", mine.UserName);
-                Assert.Equal(1, new ShareBiz().DeleteShareFiles(new SharedFileOpeParam { ids = new List<string> { mine.Id } }, out msg).Result);
+                // The recipient removes it from what was shared with him; the sharer's file stays.
                 s.SignIn("li");
+                Assert.Equal(1, new ShareBiz().DeleteShareFile(new ShareDelFileParam { FolderIds = new List<string> { doc.Id } }, out msg).Result);
                 Assert.Empty(new ShareBiz().GetShareFolderList(new SearchFileParam(), out msg).Msg);
+                s.SignIn(StandIn.MainName);
+                Assert.Empty(new ShareBiz().SearchShareFiles(new SharedFileOpeParam(), out msg).Msg);
+                Assert.Equal(1, new FileMessageBiz().GetFileInfoByFileID(new SearchFilesParam { FileId = doc.Id }, out msg).Result);
             }
         }
 
