@@ -121,7 +121,7 @@ namespace UpdateTool
                   Convert.ToBase64String(Encoding.UTF8.GetBytes(updateTempDir)) + " " +
                   Convert.ToBase64String(Encoding.UTF8.GetBytes(appDir)) + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.SoftName)) + " " +
                   Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.AppVersion.ToString())) + " " +
-                   (string.IsNullOrEmpty(upinfo.Desc) ? string.Empty : Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.Desc))) + " " +
+                   (string.IsNullOrEmpty(upinfo.Desc) ? Convert.ToBase64String(Encoding.UTF8.GetBytes("null")) : Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.Desc))) + " " +
                   Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.ResourceName)) + " " +
                   Convert.ToBase64String(Encoding.UTF8.GetBytes(upinfo.ServiceName)) + " " +
                   Convert.ToInt32(upinfo.ForcedUp) + " " + Convert.ToInt32(upinfo.ifTestVersion);

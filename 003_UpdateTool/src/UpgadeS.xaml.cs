@@ -1,4 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -94,11 +93,7 @@ namespace UpdateTool
 
         public void DownloadUpdateFile(string filename)
         {
-            string fileremotepath = Constants.RemoteUrl;
-
-            string tempPath = UpdateFileInfo.updatefileinfo.ifTestVersion ? Path.Combine("UpdateTest", UpdateFileInfo.updatefileinfo.SoftExeName) : UpdateFileInfo.updatefileinfo.SoftExeName;
-
-            fileremotepath = Path.Combine(fileremotepath, (tempPath ?? ""), filename + ".zip");
+            string fileremotepath = UpHelper.GetDownloadUrl(filename);
 
             WebClient webClient = new WebClient();
             webClient.DownloadProgressChanged += (object sender, DownloadProgressChangedEventArgs e) => {
@@ -131,7 +126,7 @@ namespace UpdateTool
                     {
                         this.txtDes.Text = "正在解压资源文件...\r\n";
                     }));
-                    UnZipFile(zipFilePath, targetDir);
+                    UpHelper.UnZipFile(zipFilePath, targetDir, ShowError);
                     //此时需要将这些文件复制到安装目录.
                     Dispatcher.Invoke(new Action(() =>
                     {
@@ -140,19 +135,19 @@ namespace UpdateTool
 
                     if (Directory.Exists(Path.Combine(targetDir, filename)))
                     {
-                        CopyDirectory(Path.Combine(targetDir, filename), UpdateFileInfo.updatefileinfo.AppDir);
+                        UpHelper.CopyDirectory(Path.Combine(targetDir, filename), UpdateFileInfo.updatefileinfo.AppDir, ShowError);
                     }
 
                     if (Directory.Exists(targetDir))
                     {
-                        this.CopyDirectory(targetDir, UpdateFileInfo.updatefileinfo.AppDir);
+                        UpHelper.CopyDirectory(targetDir, UpdateFileInfo.updatefileinfo.AppDir, ShowError);
                     }
 
                     //将客户自定义更新程序文件拷贝至网管云程序目录下面
                     var customerUpdateDir = Path.Combine(UpdateFileInfo.updatefileinfo.AppDir, "cachefile", "grupdatefile", "App");
                     if (Directory.Exists(customerUpdateDir))
                     {
-                        this.CopyDirectory(customerUpdateDir, UpdateFileInfo.updatefileinfo.AppDir);
+                        UpHelper.CopyDirectory(customerUpdateDir, UpdateFileInfo.updatefileinfo.AppDir, ShowError);
                     }
                     Dispatcher.Invoke(new Action(() =>
                     {
@@ -160,14 +155,7 @@ namespace UpdateTool
                         try
                         {
                             //清空目录,保证每次只有一个发布文件.
-                            string dir = UpdateFileInfo.updatefileinfo.UpdateFileDir.Substring(0, UpdateFileInfo.updatefileinfo.UpdateFileDir.LastIndexOf(Path.DirectorySeparatorChar));
-                            foreach (var item in Directory.EnumerateDirectories(dir))
-                            {
-                                if (!item.ToLower().Equals(UpdateFileInfo.updatefileinfo.UpdateFileDir.ToLower()))
-                                {
-                                    Directory.Delete(item, true);
-                                }
-                            }
+                            UpHelper.ClearOtherUpdateDirs();
                         }
                         catch (Exception ex)
                         {
@@ -199,67 +187,17 @@ namespace UpdateTool
         }
 
         /// <summary>
-        /// 解压缩文件到目标文件夹.
+        /// 解压或复制更新包出错的提示.
         /// </summary>
-        /// <param name="zipFilePath">zip文件路径.</param>
-        /// <param name="targetDir">目标文件夹.</param>
-        public static void UnZipFile(string zipFilePath, string targetDir)
+        private static void ShowError(Exception ex)
         {
-            try
-            {
-                //这个相当于缓存，防止解压缩过程中弹出解压缩窗口.
-                FastZipEvents events = new FastZipEvents();
-                //usezip类，实现文件的压缩和解压缩
-                FastZip fz = new FastZip(events);
-                //调用解压方法，第三个参数相当于zip压缩文件的密码，如果没有密码，传入的是null
-                fz.ExtractZip(zipFilePath, targetDir, "");
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "解压缩更新包出错", MessageBoxButton.OK);
-            }
+            MessageBox.Show(ex.Message, "解压缩更新包出错", MessageBoxButton.OK);
         }
 
         public void UpdateProcess(long current, long total)
         {
             this.SuccessRate = (int)((current * 100.0F) / total);
         }
-
-        /// <summary>
-        /// 自定义的文件并且的方法.
-        /// </summary>
-        /// <param name="sourceDirName">源目录.</param>
-        /// <param name="destDirName">目标目录.</param>
-        public void CopyDirectory(string sourceDirName, string destDirName)
-        {
-            try
-            {
-                if (!Directory.Exists(destDirName))
-                {
-                    Directory.CreateDirectory(destDirName);    //创建目录
-                    System.IO.File.SetAttributes(destDirName, System.IO.File.GetAttributes(sourceDirName));
-                }
-                if (destDirName[destDirName.Length - 1] != Path.DirectorySeparatorChar)
-                    destDirName = destDirName + Path.DirectorySeparatorChar;
-                string[] files = Directory.GetFiles(sourceDirName);
-                foreach (string file in files)
-                {
-                    System.IO.File.Copy(file, destDirName + Path.GetFileName(file), true);
-                    System.IO.File.SetAttributes(destDirName + Path.GetFileName(file), FileAttributes.Normal);
-                }
-                string[] direc = Directory.GetDirectories(sourceDirName);
-                foreach (string dir in direc)
-                {
-                    this.CopyDirectory(dir, destDirName + Path.GetFileName(dir));
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "解压缩更新包出错", MessageBoxButton.OK);
-            }
-
-        }
-
 
         private void UpdateVersionInfo(string exePath)
         {

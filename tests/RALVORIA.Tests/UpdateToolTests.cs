@@ -1,6 +1,10 @@
+using ICSharpCode.SharpZipLib.Zip;
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Text;
 using UpdateTool;
+using UpdateTool.Base;
 using Xunit;
 
 namespace RALVORIA.Tests
@@ -36,6 +40,56 @@ namespace RALVORIA.Tests
             Assert.False(info.ifTestVersion);
             Assert.Throws<FormatException>(() => StartUp.ParseArgs(new[] { "UpdateApp", "not base64!", B64("b"), B64("c"), B64("d"), B64("1.0"), B64("e"), B64("f"), B64("g") }));
             Assert.Throws<IndexOutOfRangeException>(() => StartUp.ParseArgs(new[] { "UpdateApp", B64("a") }));
+        }
+
+        [Fact]
+        public void Package_url_is_the_remote_url_with_the_test_channel_and_the_exe_name()
+        {
+            UpdateFileInfo.updatefileinfo = new UpdateFileInfo { SoftExeName = "RALVORIA.Client", ifTestVersion = true };
+            Assert.Equal("http://product-upgrade.example/UpdateTest/RALVORIA.Client/20240101.zip", new Uri(UpHelper.GetDownloadUrl("20240101")).AbsoluteUri);
+            UpdateFileInfo.updatefileinfo.ifTestVersion = false;
+            Assert.Equal("http://product-upgrade.example/RALVORIA.Client/20240101.zip", new Uri(UpHelper.GetDownloadUrl("20240101")).AbsoluteUri);
+        }
+
+        [Fact]
+        public void Package_is_unzipped_copied_over_the_app_folder_and_older_caches_are_removed()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "upd" + Guid.NewGuid().ToString("N"));
+            string appDir = Path.Combine(root, "app"), cache = Path.Combine(appDir, "cachefile"), updateDir = Path.Combine(cache, "new");
+            string pkg = Path.Combine(root, "pkg");
+            Directory.CreateDirectory(Path.Combine(pkg, "20240101", "lib"));
+            Directory.CreateDirectory(Path.Combine(cache, "old"));
+            Directory.CreateDirectory(Path.Combine(appDir, "lib"));
+            Directory.CreateDirectory(updateDir);
+            File.WriteAllText(Path.Combine(pkg, "20240101", "lib", "a.dll"), "new");
+            File.WriteAllText(Path.Combine(pkg, "readme.txt"), "top");
+            File.WriteAllText(Path.Combine(appDir, "lib", "a.dll"), "old");
+            string zip = Path.Combine(updateDir, "20240101.zip"), temp = Path.Combine(updateDir, "temp");
+            new FastZip().CreateZip(zip, pkg, true, null);
+            UpdateFileInfo.updatefileinfo = new UpdateFileInfo { UpdateFileDir = updateDir, AppDir = appDir };
+            var errors = new List<Exception>();
+            try
+            {
+                // The steps of UpgadeS once the package is downloaded, in its order.
+                UpHelper.UnZipFile(zip, temp, errors.Add);
+                UpHelper.CopyDirectory(Path.Combine(temp, "20240101"), appDir, errors.Add);
+                UpHelper.CopyDirectory(temp, appDir, errors.Add);
+                UpHelper.ClearOtherUpdateDirs();
+                Assert.Empty(errors);
+                Assert.Equal("new", File.ReadAllText(Path.Combine(appDir, "lib", "a.dll")));
+                Assert.Equal("top", File.ReadAllText(Path.Combine(appDir, "readme.txt")));
+                Assert.False(Directory.Exists(Path.Combine(cache, "old")));
+                Assert.True(File.Exists(zip));
+
+                // A broken package is reported to the caller, not thrown.
+                File.WriteAllText(zip, "not a zip");
+                UpHelper.UnZipFile(zip, temp, errors.Add);
+                Assert.Single(errors);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
         }
     }
 }
