@@ -1,6 +1,7 @@
 // Part of the server stand-in (see Program.cs): Login/Login.
 using RALVORIA.Common;
 using System;
+using System.Configuration;
 using System.Linq;
 
 namespace RALVORIA.StubServer.Controllers
@@ -77,10 +78,10 @@ namespace RALVORIA.StubServer.Controllers
                 Total = main.Total,
                 EndTime = main.EndTime.ToString("yyyy-MM-dd HH:mm:ss"),
                 FileSizeSUM = (int)State.UsedKB(u),
-                Version = string.Empty,
+                Version = ConfigurationManager.AppSettings["ClientVersion"] ?? string.Empty,
                 RoleId = u.RoleId ?? string.Empty,
                 IsManager = u.IsManager,
-                DownLoadPath = string.Empty,
+                DownLoadPath = Program.BaseUrl + "Upgrade/Files/" + ConfigurationManager.AppSettings["ClientPackage"],
                 FilesId = u.FilesId
             });
         }
