@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Text;
 using RALVORIA.Client.Biz;
 using RALVORIA.Common;
 using System.ServiceProcess;
@@ -87,6 +88,26 @@ namespace RALVORIA.Client.Helper
                  }
              };
             clientReq.DownloadDataAsync(new Uri(url));
+        }
+
+        /// <summary>
+        /// 升级程序(UpdateTool.exe)的启动参数
+        /// </summary>
+        public static string GetUpdateArguments(string softExeName, string updatebaseDir, string cachedir, SoftUpdateInfo suf)
+        {
+            // These are positional, single-space-separated fields whose order the updater relies
+            // on. Base64 contains no spaces. An empty Desc travels as "null", which the updater
+            // shows as no notes. A null name or version throws.
+            return UpgradeType.UpdateApp.ToString() + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(softExeName)) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(updatebaseDir)) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(cachedir)) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.SoftName)) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.AppVersion.ToString())) + " " +
+                (string.IsNullOrEmpty(suf.Desc) ? Convert.ToBase64String(Encoding.UTF8.GetBytes("null")) : Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.Desc))) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.ResourceName)) + " " +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.ServiceName)) + " " +
+                Convert.ToInt32(true).ToString() + " " +Convert.ToInt32(suf.ifTestVersion).ToString();
         }
     }
 }

@@ -98,19 +98,7 @@ namespace RALVORIA.Client.UI_Base.WPF
             processinfo.Verb = "runas";
 
             processinfo.WorkingDirectory = copydir.Substring(0, copydir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-            // These are positional, single-space-separated fields whose order the updater relies
-            // on. Base64 contains no spaces. An empty Desc leaves an empty field between two
-            // spaces. A null name or version throws.
-            processinfo.Arguments = UpgradeType.UpdateApp.ToString() + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(this.SoftExeName)) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(updatebaseDir)) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(cachedir)) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.SoftName)) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.AppVersion.ToString())) + " " +
-                (string.IsNullOrEmpty(suf.Desc) ? string.Empty : Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.Desc))) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.ResourceName)) + " " +
-                Convert.ToBase64String(Encoding.UTF8.GetBytes(suf.ServiceName)) + " " +
-                Convert.ToInt32(true).ToString() + " " +Convert.ToInt32(suf.ifTestVersion).ToString();
+            processinfo.Arguments = UpgradeHelper.GetUpdateArguments(this.SoftExeName, updatebaseDir, cachedir, suf);
             Process.Start(processinfo);
             _flg = true;
             this.Close();
