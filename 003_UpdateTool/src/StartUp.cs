@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using RALVORIA.Client.UI_Base.WPF.Base;
 using System.Windows;
@@ -66,6 +67,13 @@ namespace UpdateTool
 
                     UpdateFileInfo updateFileInfo = ParseArgs(args);
                     UpdateFileInfo.updatefileinfo = updateFileInfo;
+                    // This copy runs from AppDir\cachefile\<guid>: the libraries it uses (SharpZipLib) are loaded
+                    // from AppDir, from their bytes so that the update can replace the files.
+                    AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+                    {
+                        string dll = Path.Combine(updateFileInfo.AppDir, new AssemblyName(e.Name).Name + ".dll");
+                        return File.Exists(dll) ? Assembly.Load(File.ReadAllBytes(dll)) : null;
+                    };
                     // SoftName is not included in this log line.
                     string str = String.Format("SoftExeName:{0};\r\n                                UpdateFileDir:{1};\r\n                                AppDir:{2};\r\n                                AppVersion:{3};\r\n                                Desc:{4};\r\n                                ResourceName:{5};\r\n                                ServiceName:{6};\r\n                                ForcedUp:{7};\r\n                                TestVersion:{8};",
                     updateFileInfo.SoftExeName,

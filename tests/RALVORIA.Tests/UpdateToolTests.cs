@@ -1,4 +1,5 @@
 using ICSharpCode.SharpZipLib.Zip;
+using RALVORIA.Client.Helper;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,30 +7,13 @@ using System.Text;
 using UpdateTool;
 using UpdateTool.Base;
 using Xunit;
+using SoftUpdateInfo = RALVORIA.Client.UI_Base.WPF.Base.SoftUpdateInfo;
 
 namespace RALVORIA.Tests
 {
     public class UpdateToolTests
     {
         static string B64(string s) => Convert.ToBase64String(Encoding.UTF8.GetBytes(s));
-
-        [Fact]
-        public void ParseArgs_decodes_each_field_in_order_and_the_flags()
-        {
-            var args = new[] { "UpdateApp", B64("RALVORIA.Client"), B64(@"C:\App\cachefile\g"), B64(@"C:\App\"), B64("企业云盘"),
-                B64("4.2.0.1"), B64("1.修复"), B64("20240101"), B64("RalvoriaService"), "1", "0" };
-            UpdateFileInfo info = StartUp.ParseArgs(args);
-            Assert.Equal("RALVORIA.Client", info.SoftExeName);
-            Assert.Equal(@"C:\App\cachefile\g", info.UpdateFileDir);
-            Assert.Equal(@"C:\App\", info.AppDir);
-            Assert.Equal("企业云盘", info.SoftName);
-            Assert.Equal("4.2.0.1", info.AppVersion);
-            Assert.Equal("1.修复", info.Desc);
-            Assert.Equal("20240101", info.ResourceName);
-            Assert.Equal("RalvoriaService", info.ServiceName);
-            Assert.True(info.ForcedUp);
-            Assert.False(info.ifTestVersion);
-        }
 
         [Fact]
         public void ParseArgs_leaves_flags_false_without_trailing_args_and_throws_on_bad_input()
@@ -40,6 +24,30 @@ namespace RALVORIA.Tests
             Assert.False(info.ifTestVersion);
             Assert.Throws<FormatException>(() => StartUp.ParseArgs(new[] { "UpdateApp", "not base64!", B64("b"), B64("c"), B64("d"), B64("1.0"), B64("e"), B64("f"), B64("g") }));
             Assert.Throws<IndexOutOfRangeException>(() => StartUp.ParseArgs(new[] { "UpdateApp", B64("a") }));
+        }
+
+        [Fact]
+        public void Client_arguments_reach_the_tool_in_place_also_with_an_empty_desc()
+        {
+            foreach (string desc in new[] { "", "1.修复" })
+            {
+                var suf = new SoftUpdateInfo { SoftName = "企业云盘", AppVersion = new Version("4.2.0.1"), Desc = desc, ResourceName = "20240101", ServiceName = "RalvoriaService", ifTestVersion = true };
+                string line = UpgradeHelper.GetUpdateArguments("RALVORIA.Client", @"C:\App\cachefile\g", @"C:\App\", suf);
+                // The command line as the tool's Main gets it: blanks between arguments collapse.
+                string[] args = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal("UpdateApp", args[0]);
+                UpdateFileInfo info = StartUp.ParseArgs(args);
+                Assert.Equal("RALVORIA.Client", info.SoftExeName);
+                Assert.Equal(@"C:\App\cachefile\g", info.UpdateFileDir);
+                Assert.Equal(@"C:\App\", info.AppDir);
+                Assert.Equal("企业云盘", info.SoftName);
+                Assert.Equal("4.2.0.1", info.AppVersion);
+                Assert.Equal(desc == "" ? "null" : desc, info.Desc);
+                Assert.Equal("20240101", info.ResourceName);
+                Assert.Equal("RalvoriaService", info.ServiceName);
+                Assert.True(info.ForcedUp);
+                Assert.True(info.ifTestVersion);
+            }
         }
 
         [Fact]
