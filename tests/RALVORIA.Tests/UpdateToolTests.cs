@@ -1,8 +1,13 @@
 using ICSharpCode.SharpZipLib.Zip;
+using RALVORIA.Client.Controller;
 using RALVORIA.Client.Helper;
+using RALVORIA.Client.Model;
+using RALVORIA.Client.SendHandler;
+using RALVORIA.Client.SendHandler.HelperClass;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using UpdateTool;
 using UpdateTool.Base;
@@ -98,6 +103,45 @@ namespace RALVORIA.Tests
             {
                 Directory.Delete(root, true);
             }
+        }
+    }
+
+    /// <summary>
+    /// The login-time version check against the server stand-in, whose ClientVersion is 1.0.0.0
+    /// (the tests' client Version, so the other login tests go on to the main window).
+    /// </summary>
+    public class LoginUpgradeTests : IClassFixture<StubServerFixture>
+    {
+        readonly StubServerFixture server;
+
+        public LoginUpgradeTests(StubServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void A_login_with_another_version_than_the_server_answers_offers_its_download()
+        {
+            // The client's Version setting, as the client reads it at its start.
+            string config = Path.Combine(ClientProcess.Bin, "RALVORIA.Tests.exe.config"), text = File.ReadAllText(config);
+            File.WriteAllText(config, text.Replace("<add key=\"Version\" value=\"1.0.0.0\" />", "<add key=\"Version\" value=\"0.9.0.0\" />"));
+            try
+            {
+                ClientProcess.Run(server, OlderClientLogsIn);
+            }
+            finally
+            {
+                File.WriteAllText(config, text);
+            }
+        }
+
+        internal static void OlderClientLogsIn()
+        {
+            var sent = new List<Tuple<FromEnum, string>>();
+            SendHandlerLogin.eventSend += (data, msg) => sent.Add(Tuple.Create((FromEnum)msg, data.ToString()));
+            new LoginThreadEvent(null).Login(new User_Param { Username = "13800000000", Password = "abc123456", LoginType = LoginTypeEnum.Account, ParentLoginUserName = "" });
+            Assert.Equal(FromEnum.Upgrade_App, sent.Single().Item1);
+            Assert.Equal(Server.HostUrl + "Upgrade/Files/RALVORIA.Client.zip", sent.Single().Item2);
         }
     }
 }
