@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Controller;
 using RALVORIA.Client.Entity;
@@ -39,8 +38,9 @@ namespace RALVORIA.Tests
 
                 ShareLinkParam sent = Link(doc, true, 7);
                 Assert.Equal(FromEnum.Show_ShareLink, Run(ShareThreadEvent.GenerateShareLink, sent).Item2);
-                // Show_ShareLink of the form builds the link so.
-                string link = ClientServer.ShareHostUrl + "?id=" + HttpUtility.UrlEncode(DEncrypt.Encrypt(sent.Id));
+                // The link Show_ShareLink builds (it escapes the id with HttpUtility, which under Mono
+                // puts System.Web's configuration in place of the tests'; the page reads either).
+                string link = ClientServer.ShareHostUrl + "?id=" + Uri.EscapeDataString(DEncrypt.Encrypt(sent.Id));
 
                 Assert.Contains("请输入提取码", Get(link));
                 Assert.Contains("提取码错误", Get(link + "&pwd=0"));
@@ -74,8 +74,8 @@ namespace RALVORIA.Tests
                 string host = s.Url + "SharePage/Index?id=";
 
                 Assert.Equal("", open.ExtractCode);
-                Assert.Contains("报表.txt", Get(host + HttpUtility.UrlEncode(DEncrypt.Encrypt(open.Id))));
-                Assert.Contains("分享已过期", Get(host + HttpUtility.UrlEncode(DEncrypt.Encrypt(expired.Id))));
+                Assert.Contains("报表.txt", Get(host + Uri.EscapeDataString(DEncrypt.Encrypt(open.Id))));
+                Assert.Contains("分享已过期", Get(host + Uri.EscapeDataString(DEncrypt.Encrypt(expired.Id))));
                 Assert.Contains("分享不存在", Get(host + "garbage"));
                 Assert.Equal(2, new ShareBiz().SearchShareLinks(new SharedlinksOpeParam(), out msg).Msg.Count);
 
