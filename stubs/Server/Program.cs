@@ -143,6 +143,8 @@ namespace RALVORIA.StubServer
             response.StatusCode = raw.Status;
             if (raw.Location != null)
                 response.RedirectLocation = raw.Location;
+            if (raw.FileName != null)
+                response.AddHeader("Content-Disposition", "attachment; filename=\"" + raw.FileName + "\"");
             byte[] bytes = raw.Bytes ?? Encoding.UTF8.GetBytes(raw.Text ?? string.Empty);
             response.ContentType = raw.ContentType;
             response.ContentLength64 = bytes.Length;
@@ -162,5 +164,8 @@ namespace RALVORIA.StubServer
         public byte[] Bytes;
 
         public string Location;
+
+        /// <summary>The name bytes are sent under (Content-Disposition).</summary>
+        public string FileName;
     }
 }
