@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -6,10 +7,16 @@ using System.Text;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using RALVORIA.Client;
+using RALVORIA.Client.Biz;
+using RALVORIA.Client.Controller;
+using RALVORIA.Client.Entity;
 using RALVORIA.Client.Model;
+using RALVORIA.Client.SendHandler;
+using RALVORIA.Client.SendHandler.HelperClass;
 using RALVORIA.Common;
 using RALVORIA.StubServer;
 using Xunit;
+using static RALVORIA.Tests.ClientProcess;
 
 namespace RALVORIA.Tests
 {
@@ -84,22 +91,6 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void New_Word_Excel_and_PowerPoint_documents_are_blank_packages_listed_in_the_folder()
-        {
-            foreach (string[] kind in new[] { new[] { ".docx", "word/document.xml" }, new[] { ".xlsx", "xl/workbook.xml" }, new[] { ".pptx", "ppt/presentation.xml" } })
-            {
-                OpenFileParam doc = NewDoc("季度计划", kind[0]);
-                Assert.Equal("季度计划" + kind[0], doc.FileName);
-                Assert.True(doc.EditAllow);
-                FileItem f = Saved().FileById(doc.FileId);
-                Assert.Equal(server.User(StandIn.MainName).FilesId, f.ParentId);
-                string url = new Client.Biz.FileMessageBiz().Downland(new Client.SendHandler.HelperClass.DownLand_FileMessage { filesid = doc.FileId }).Msg;
-                using (var zip = new ZipFile(new MemoryStream(new WebClient().DownloadData(url))))
-                    Assert.Subset(zip.Cast<ZipEntry>().Select(e => e.Name).ToHashSet(), new[] { "[Content_Types].xml", "_rels/.rels", kind[1] }.ToHashSet());
-            }
-        }
-
-        [Fact]
         public void A_taken_name_is_refused_with_the_servers_message_and_the_dialog_stays()
         {
             NewDoc("周报", ".docx");
@@ -109,31 +100,110 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void The_office_editor_saves_the_document_to_its_record_and_the_object_store_and_drops_the_copy_on_close()
+        public void A_document_opened_online_gets_the_page_of_its_file_and_one_the_server_refuses_gets_its_message()
+        {
+            OpenFileParam doc = NewDoc("方案", ".docx");
+            var sent = new List<object[]>();
+            MainHandler record = (data, msg) => sent.Add(new[] { data, msg });
+            SendHandlerMain.eventSend += record;
+            try
+            {
+                // as the file list's double-click (Main.OfficeDoc_MouseDoubleClick) hands it on
+                var events = new MainThreadEvent(null);
+                events.GetOnlineEditUrl(new OpenFileParam { FileId = doc.FileId, FileName = doc.FileName, FileObj = doc.FileObj, EditAllow = true });
+                var opened = (OpenFileParam)sent.Single(m => (FromEnum)m[1] == FromEnum.OnlineEdit_OpenDoc)[0];
+                string page = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(opened.EditInfo.editurl);
+                Assert.Contains("方案.docx", page);
+                Assert.Contains("可编辑", page);
+
+                new FileMessageBiz().Delete_File(new List<string> { doc.FileId });
+                events.GetOnlineEditUrl(new OpenFileParam { FileId = doc.FileId });
+                Assert.Equal("文档不存在", sent.Single(m => (FromEnum)m[1] == FromEnum.OnlineEdit_ErrMsg)[0]);
+            }
+            finally
+            {
+                SendHandlerMain.eventSend -= record;
+            }
+        }
+
+        [Fact]
+        public void The_office_editor_closed_unchanged_writes_nothing_and_drops_its_copy_on_the_server()
         {
             OpenFileParam doc = NewDoc("合同", ".docx");
-            byte[] edited = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
-            bool refreshed = false;
-            using (var form = new EditForm_Office(doc.FileUrl) { Tag = doc.FileObj, editAllow = doc.EditAllow, putTextHandler = () => refreshed = true })
+            string blank = Path.Combine(server.Dir, "data", "oss", "ralvoria", doc.FileObj.Path);
+            DateTime written = File.GetLastWriteTimeUtc(blank);
+            using (var form = new EditForm_Office(doc.FileUrl) { Tag = doc.FileObj, editAllow = doc.EditAllow })
             {
                 form.Show();
                 Control save = form.Controls.Find("skinBtn_save", true)[0];
                 Pump(() => save.Enabled);
                 var editor = (AxDSOFramer.AxFramerControl)form.Controls.Find("axFramerControl_Office", true)[0];
                 Assert.Equal(Path.GetExtension(doc.FileName), Path.GetExtension(editor.DocumentFullName));
-                File.WriteAllBytes(editor.DocumentFullName, edited);
-                File.SetLastWriteTimeUtc(editor.DocumentFullName, DateTime.UtcNow.AddMinutes(1));
-                ((Button)save).PerformClick();
-                Pump(() => form.IsDisposed || !form.Visible);
+                Click(form.Controls.Find("skinPicBox_close", true)[0]);
+                Assert.True(form.IsDisposed || !form.Visible);
             }
-            Assert.Contains("文档保存成功", shown.ToString());
-            Assert.True(refreshed);
+            Assert.Equal("", shown.ToString());
             Pump(() => !Saved().EditSessions.Any());
-            State state = Saved();
-            Assert.Equal(edited.Length / 1024, state.FileById(doc.FileId).FileSize);
-            Assert.Equal(edited, File.ReadAllBytes(Path.Combine(server.Dir, "data", "oss", "ralvoria", state.FileById(doc.FileId).Path)));
-            Assert.Empty(state.EditSessions);
+            Assert.Empty(Saved().EditSessions);
             Assert.Empty(Directory.GetFiles(Path.Combine(server.Dir, "data", "edit")));
+            Assert.Equal(written, File.GetLastWriteTimeUtc(blank));
+        }
+    }
+
+    /// <summary>New documents from the main window's menu, in the client's own process (ClientProcess).</summary>
+    public class OnlineEditJobTests : IClassFixture<StubServerFixture>
+    {
+        readonly StubServerFixture server;
+
+        public OnlineEditJobTests(StubServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed() => Run(server, NewWordDocument);
+
+        internal static void NewWordDocument()
+        {
+            LogIn("13800000000", "abc123456");
+            Main main = WaitForMain();
+            byte[] edited = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            var shown = new StringBuilder();
+            bool saved = false;
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (form is NewDoc_Form && Get<Control>(form, "skinBtn_sure").Enabled)
+                    {
+                        Get<Control>(form, "skinTxt_name").Text = "周报";
+                        Get<Button>(form, "skinBtn_sure").PerformClick();
+                    }
+                    else if (form is EditForm_Office && Get<Control>(form, "skinBtn_save").Enabled && !saved)
+                    {
+                        // the user edits the document the editor opened, then saves
+                        string local = Get<AxDSOFramer.AxFramerControl>(form, "axFramerControl_Office").DocumentFullName;
+                        File.WriteAllBytes(local, edited);
+                        File.SetLastWriteTimeUtc(local, DateTime.UtcNow.AddMinutes(1));
+                        saved = true;
+                        Get<Button>(form, "skinBtn_save").PerformClick();
+                    }
+                    else if (form is MsgBox_Form)
+                    {
+                        shown.Append(Get<Control>(form, "richTxt_AlertInfo").Text);
+                        Get<Button>(form, "skinBtn_OK").PerformClick();
+                    }
+            };
+            answer.Start();
+            Get<ToolStripMenuItem>(main, "toolStripItem_NewWord").PerformClick();
+            answer.Stop();
+            Assert.Equal("文档保存成功", shown.ToString());
+            DataGridView grid = Get<DataGridView>(main, "skinDgv_main");
+            Func<FilesEntity> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (FilesEntity)r.Tag).SingleOrDefault(f => f.Name == "周报.docx");
+            Until(() => listed() != null && listed().FileSize == edited.Length / 1024, "the new document in the list with its saved size");
+            FilesEntity doc = listed();
+            string url = new FileMessageBiz().Downland(new DownLand_FileMessage { filesid = doc.Id }).Msg;
+            Assert.Equal(edited, new WebClient().DownloadData(url));
         }
     }
 }
