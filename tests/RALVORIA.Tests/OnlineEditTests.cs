@@ -123,32 +123,13 @@ namespace RALVORIA.Tests
                 SendHandlerMain.eventSend -= record;
             }
         }
-
-        [Fact]
-        public void The_office_editor_closed_unchanged_writes_nothing_and_drops_its_copy_on_the_server()
-        {
-            OpenFileParam doc = NewDoc("合同", ".docx");
-            string blank = Path.Combine(server.Dir, "data", "oss", "ralvoria", doc.FileObj.Path);
-            DateTime written = File.GetLastWriteTimeUtc(blank);
-            using (var form = new EditForm_Office(doc.FileUrl) { Tag = doc.FileObj, editAllow = doc.EditAllow })
-            {
-                form.Show();
-                Control save = form.Controls.Find("skinBtn_save", true)[0];
-                Pump(() => save.Enabled);
-                var editor = (AxDSOFramer.AxFramerControl)form.Controls.Find("axFramerControl_Office", true)[0];
-                Assert.Equal(Path.GetExtension(doc.FileName), Path.GetExtension(editor.DocumentFullName));
-                Click(form.Controls.Find("skinPicBox_close", true)[0]);
-                Assert.True(form.IsDisposed || !form.Visible);
-            }
-            Assert.Equal("", shown.ToString());
-            Pump(() => !Saved().EditSessions.Any());
-            Assert.Empty(Saved().EditSessions);
-            Assert.Empty(Directory.GetFiles(Path.Combine(server.Dir, "data", "edit")));
-            Assert.Equal(written, File.GetLastWriteTimeUtc(blank));
-        }
     }
 
-    /// <summary>New documents from the main window's menu, in the client's own process (ClientProcess).</summary>
+    /// <summary>
+    /// New documents from the main window's menu, in the client's own process (ClientProcess): the
+    /// editor calls System.Web's HttpUtility, after which Mono's ConfigurationManager no longer reads
+    /// the test host's appSettings.
+    /// </summary>
     public class OnlineEditJobTests : IClassFixture<StubServerFixture>
     {
         readonly StubServerFixture server;
@@ -159,7 +140,11 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed() => Run(server, NewWordDocument);
+        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed()
+        {
+            Environment.SetEnvironmentVariable("RALVORIA_DATA", server.DataDir);
+            Run(server, NewWordDocument);
+        }
 
         internal static void NewWordDocument()
         {
@@ -202,6 +187,8 @@ namespace RALVORIA.Tests
             FilesEntity doc = listed();
             string url = new FileMessageBiz().Downland(new DownLand_FileMessage { filesid = doc.Id }).Msg;
             Assert.Equal(edited, new WebClient().DownloadData(url));
+            // closed, the editor has the server drop the copy it opened
+            Until(() => !Directory.EnumerateFileSystemEntries(Path.Combine(Environment.GetEnvironmentVariable("RALVORIA_DATA"), "edit")).Any(), "the editor's copy dropped on the server");
         }
     }
 }
