@@ -26,6 +26,7 @@ namespace RALVORIA.Tests
     {
         public readonly string Url;
         readonly string dir = Path.Combine(Path.GetTempPath(), "ralvoria-tests-" + Guid.NewGuid().ToString("N"));
+        public string DataDir => Path.Combine(dir, "data");
         readonly Process server;
 
         public StubServerFixture()
