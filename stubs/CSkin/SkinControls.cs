@@ -2,7 +2,8 @@
 // (CCWin.SkinControl.SkinButton, SkinLabel, SkinPanel, SkinPictureBox, SkinCheckBox, SkinRadioButton,
 // SkinComboBox, SkinDataGridView, SkinTabControl, SkinTabPage, SkinToolStrip, SkinContextMenuStrip,
 // SkinProgressBar, SkinListBox, SkinListBoxItem). Each is the WinForms control it extends; the styling
-// members are stored only. Owner-drawn combo and list boxes draw their items' text themselves.
+// members are stored only. A SkinButton of DrawStyle.Img paints its back image, a thin frame and its
+// text. Owner-drawn combo and list boxes draw their items' text themselves.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -32,6 +33,28 @@ namespace CCWin.SkinControl
         public bool IsDrawGlass { get; set; }
         public Size BorderInflate { get; set; }
         public Color GlowColor { get; set; }
+
+        private bool hover, down;
+
+        protected override void OnMouseEnter(EventArgs e) { hover = true; Invalidate(); base.OnMouseEnter(e); }
+        protected override void OnMouseLeave(EventArgs e) { hover = false; Invalidate(); base.OnMouseLeave(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { down = true; Invalidate(); base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { down = false; Invalidate(); base.OnMouseUp(e); }
+
+        /// <summary>
+        /// DrawStyle.Img: the state's back image stretched over the button, a thin frame and the text.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Image back = DrawType == DrawStyle.Img ? (down ? DownBack : hover ? MouseBack : null) ?? NormlBack : null;
+            if (back == null) { base.OnPaint(e); return; }
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+            e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+            e.Graphics.DrawImage(back, ClientRectangle);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     public class SkinLabel : Label
