@@ -206,6 +206,9 @@ namespace RALVORIA.Client
             this.toolStripItem_NewWord = NewMenuItem("toolStripItem_NewWord", "Word文档");
             this.toolStripItem_NewExcel = NewMenuItem("toolStripItem_NewExcel", "Excel表格");
             this.toolStripItem_NewPpt = NewMenuItem("toolStripItem_NewPpt", "PPT演示文稿");
+            this.toolStripItem_NewWord.Click += new System.EventHandler(this.toolStripItem_NewWord_Click);
+            this.toolStripItem_NewExcel.Click += new System.EventHandler(this.toolStripItem_NewExcel_Click);
+            this.toolStripItem_NewPpt.Click += new System.EventHandler(this.toolStripItem_NewPpt_Click);
             this.toolStripBtn_newitem = new ToolStripDropDownButton { Name = "toolStripBtn_newitem", Text = "新建", DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
             this.toolStripBtn_newitem.DropDownItems.AddRange(new ToolStripItem[] { this.toolStripItem_NewFolder, this.toolStripItem_NewWord, this.toolStripItem_NewExcel, this.toolStripItem_NewPpt });
             this.toolStripItem_uploadfile = NewMenuItem("toolStripItem_uploadfile", "上传文件");
