@@ -19,7 +19,9 @@ namespace RALVORIA.Client
         }
 
         /// <summary>
-        /// 可见范围：内部共享下第一层的文件夹按部门设置可见，更深的文件夹按人员设置权限
+        /// 可见范围：内部共享下第一层的文件夹按部门设置可见，更深的文件夹按人员设置权限。The rights
+        /// window is WPF in an ElementHost, which Mono cannot load (no WindowsFormsIntegration):
+        /// that is told instead of ending the program.
         /// </summary>
         private void visible_MenuItem_Click(object sender, EventArgs e)
         {
@@ -32,7 +34,17 @@ namespace RALVORIA.Client
                 form.Dispose();
             }
             else
-                ThreadPool.QueueUserWorkItem(threadevent.CheckFileAuthority, file);
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        threadevent.CheckFileAuthority(o);
+                    }
+                    catch (Exception ex) when (ex.GetBaseException() is TypeLoadException)
+                    {
+                        BeginInvoke(new Action(() => MsgBox.Show("此系统缺少 WPF 宿主组件（WindowsFormsIntegration），无法打开权限设置窗口", "错误提示", MsgBoxIcon.Error)));
+                    }
+                }, file);
         }
     }
 }

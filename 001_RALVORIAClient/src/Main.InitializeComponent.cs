@@ -109,6 +109,7 @@ namespace RALVORIA.Client
             this.base_MenuItem.Click += new System.EventHandler(this.base_MenuItem_Click);
             this.acc_MenuItem.Click += new System.EventHandler(this.acc_MenuItem_Click);
             this.bak_MenuItem.Click += new System.EventHandler(this.bak_MenuItem_Click);
+            this.version_MenuItem.Click += new System.EventHandler(this.version_MenuItem_Click);
 
             this.ret_MenuItem = NewMenuItem("ret_MenuItem", "打开主界面");
             this.exit_MenuItem = NewMenuItem("exit_MenuItem", "注销");
@@ -126,6 +127,8 @@ namespace RALVORIA.Client
             this.rename_MenuItem = NewMenuItem("rename_MenuItem", "重命名");
             this.share_MenuItem = NewMenuItem("share_MenuItem", "分享");
             this.favorites_MenuItem = NewMenuItem("favorites_MenuItem", "收藏");
+            this.share_MenuItem.Click += new System.EventHandler(this.share_MenuItem_Click);
+            this.favorites_MenuItem.Click += new System.EventHandler(this.favorites_MenuItem_Click);
             this.visible_MenuItem = NewMenuItem("visible_MenuItem", "可见范围");
             this.delete_MenuItem = NewMenuItem("delete_MenuItem", "删除");
             this.skinContextMenuStrip_more = new SkinContextMenuStrip { Name = "skinContextMenuStrip_more", Font = font };
@@ -205,6 +208,9 @@ namespace RALVORIA.Client
             this.toolStripItem_NewWord = NewMenuItem("toolStripItem_NewWord", "Word文档");
             this.toolStripItem_NewExcel = NewMenuItem("toolStripItem_NewExcel", "Excel表格");
             this.toolStripItem_NewPpt = NewMenuItem("toolStripItem_NewPpt", "PPT演示文稿");
+            this.toolStripItem_NewWord.Click += new System.EventHandler(this.toolStripItem_NewWord_Click);
+            this.toolStripItem_NewExcel.Click += new System.EventHandler(this.toolStripItem_NewExcel_Click);
+            this.toolStripItem_NewPpt.Click += new System.EventHandler(this.toolStripItem_NewPpt_Click);
             this.toolStripBtn_newitem = new ToolStripDropDownButton { Name = "toolStripBtn_newitem", Text = "新建", DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
             this.toolStripBtn_newitem.DropDownItems.AddRange(new ToolStripItem[] { this.toolStripItem_NewFolder, this.toolStripItem_NewWord, this.toolStripItem_NewExcel, this.toolStripItem_NewPpt });
             this.toolStripItem_uploadfile = NewMenuItem("toolStripItem_uploadfile", "上传文件");
@@ -213,6 +219,7 @@ namespace RALVORIA.Client
             this.toolStripBtn_upload.DropDownItems.AddRange(new ToolStripItem[] { this.toolStripItem_uploadfile, this.toolStripItem_uploadfolder });
             this.toolStripBtn_open = NewToolButton("toolStripBtn_open", "打开");
             this.toolStripBtn_share = NewToolButton("toolStripBtn_share", "分享");
+            this.toolStripBtn_share.Click += new System.EventHandler(this.toolStripBtn_share_Click);
             this.toolStripBtn_download = NewToolButton("toolStripBtn_download", "下载");
             this.toolStripBtn_move = NewToolButton("toolStripBtn_move", "移动");
             this.toolStripBtn_copy = NewToolButton("toolStripBtn_copy", "复制");

@@ -485,8 +485,14 @@ namespace RALVORIA.Tests
             var closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MForm_Account || f is AccountInfoForm || f is SetForm_Visible)).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MForm_Account || f is AccountInfoForm || f is SetForm_Visible || f is MsgBox_Form)).ToList())
                 {
+                    if (form is MsgBox_Form)
+                    {
+                        opened.Add(ClientProcess.Get<RichTextBox>(form, "richTxt_AlertInfo").Text);
+                        ClientProcess.Get<Button>(form, "skinBtn_OK").PerformClick();
+                        continue;
+                    }
                     if (form is MForm_Account && ClientProcess.Get<DataGridView>(form, "skinDgv_account").Rows.Count < 2)
                         continue;
                     opened.Add(form.GetType().Name);
@@ -498,18 +504,27 @@ namespace RALVORIA.Tests
             ClientProcess.Click(ClientProcess.Get<Control>(main, "skinPicbox_info"));
 
             DataGridView grid = ClientProcess.Get<DataGridView>(main, "skinDgv_main");
-            int row = Array.IndexOf(ClientProcess.Rows(main), "内部共享");
-            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            Action<string> open = name => typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, Array.IndexOf(ClientProcess.Rows(main), name), 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            // 可见范围 on a new folder of the current one: the departments at the top of 内部共享, the people below
+            Action<string> visible = name =>
+            {
+                string error;
+                new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = Main.urlparm.FileId, foldername = name, parentuserid = Uuid.Empty.ToString() }, out error);
+                ClientProcess.Get<ToolStripButton>(main, "toolStripBtn_ref").PerformClick();
+                ClientProcess.Until(() => ClientProcess.Rows(main).SequenceEqual(new[] { name }), name);
+                typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                ClientProcess.Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = grid.Rows[0].Tag;
+                ClientProcess.Get<ToolStripMenuItem>(main, "visible_MenuItem").PerformClick();
+            };
+            open("内部共享");
             ClientProcess.Until(() => ClientProcess.PathBar(main).Length == 2, "内部共享");
-            string error;
-            new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = Main.urlparm.FileId, foldername = "制度", parentuserid = Uuid.Empty.ToString() }, out error);
-            ClientProcess.Get<ToolStripButton>(main, "toolStripBtn_ref").PerformClick();
-            ClientProcess.Until(() => ClientProcess.Rows(main).Contains("制度"), "the new folder");
-            typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
-            ClientProcess.Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = grid.Rows[0].Tag;
-            ClientProcess.Get<ToolStripMenuItem>(main, "visible_MenuItem").PerformClick();
-            Assert.Equal(new[] { "MForm_Account", "AccountInfoForm", "SetForm_Visible" }, opened);
+            visible("制度");
+            open("制度");
+            ClientProcess.Until(() => ClientProcess.PathBar(main).Length == 3, "制度");
+            visible("细则");
+            ClientProcess.Until(() => opened.Count == 4, "the rights window, which Mono cannot load");
+            Assert.Equal(new[] { "MForm_Account", "AccountInfoForm", "SetForm_Visible", "此系统缺少 WPF 宿主组件（WindowsFormsIntegration），无法打开权限设置窗口" }, opened);
         }
     }
 }
