@@ -104,9 +104,7 @@ namespace RALVORIA.Client
         {
             AccResultParam acc = GetAccInfo();
             if (acc == null) return;
-            acc.ViewInfo = 1;
-            EditAccountForm form = new EditAccountForm(null) { Tag = acc };
-            form.ExitAppFunc = ExitAppFunc;
+            AccountInfoForm form = new AccountInfoForm { Tag = acc, ExitAppFunc = ExitAppFunc };
             form.ShowDialog();
             form.Dispose();
         }
@@ -246,7 +244,11 @@ namespace RALVORIA.Client
         public void Show_ShareCount(int count)
         {
             if (count > 0)
+            {
                 notifyIcon_msg.ShowBalloonTip(1000, "分享提示！", string.Format("您有{0}个新的分享文件", count), ToolTipIcon.Info);
+                // Once told, they count as read, so the tip does not ring again at the next start.
+                ThreadPool.QueueUserWorkItem(o => { string msg; new ShareBiz().SetUnReadShareStatus(new ShareCountParam { UserId = FileTools.ReadSysSetIniString("UserId") }, out msg); });
+            }
         }
 
         public void OnlineEdit_OpenDocFuc(OpenFileParam param)
