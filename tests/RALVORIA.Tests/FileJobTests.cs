@@ -39,10 +39,10 @@ namespace RALVORIA.Tests
         static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
         static readonly List<string> boxes = new List<string>();
 
-        /// <summary>Logs in, with a timer that answers the dialogs.</summary>
-        static Main Start()
+        /// <summary>Logs in (as name), with a timer that answers the dialogs; fresh: no files or history of a former step.</summary>
+        static Main Start(bool fresh = true, string name = "13800000000", string password = "abc123456", string parent = null)
         {
-            foreach (string dir in new[] { Work, Path.Combine(Bin, "TransmissionRecord") })
+            foreach (string dir in fresh ? new[] { Work, Path.Combine(Bin, "TransmissionRecord") } : new string[0])
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
             Directory.CreateDirectory(Path.Combine(Work, "down"));
@@ -62,7 +62,7 @@ namespace RALVORIA.Tests
                     answers.Dequeue();
             };
             timer.Start();
-            LogIn("13800000000", "abc123456");
+            LogIn(name, password, parent);
             return WaitForMain();
         }
 
@@ -145,6 +145,13 @@ namespace RALVORIA.Tests
             ToolStripMenuItem menuItem = Get<ToolStripMenuItem>(main, item);
             Assert.True(menuItem.Enabled, item + " on " + name);
             menuItem.PerformClick();
+        }
+
+        static void Open(Main main, string name)
+        {
+            Listed(main, name);
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Grid(main), new object[] { new DataGridViewCellMouseEventArgs(2, Array.IndexOf(Rows(main), name), 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
         }
 
         static void Tick(Main main, params string[] names)
@@ -315,6 +322,130 @@ namespace RALVORIA.Tests
             Gone(main, "旧.txt", "项目资料");
             Assert.Equal(new[] { "该名称已存在", "不能移动或复制到自身或其子文件夹中", "确认删除?", "确认删除?" }, boxes);
             Assert.Single(new Client.Biz.FileMessageBiz().GetSchearLogList("附件", out msg).Msg);
+            Quit(main);
+        }
+
+        [Fact]
+        public void Transfers_cancel_resume_at_the_next_start_and_keep_a_clearable_history()
+        {
+            Run(server, QueueCancelAndQuit);
+            Run(server, Resumed, fresh: false);
+            Run(server, History, fresh: false);
+            Assert.Equal("[]", File.ReadAllText(Directory.GetFiles(Path.Combine(Bin, "TransmissionRecord")).Single()));
+        }
+
+        static TaskList TransferRow(Main main, string name)
+        {
+            return Get<Control>(main, "skinPanel_UploadList").Controls.OfType<TaskList>().SingleOrDefault(t => t.GetBaseParamFunc().showname == name);
+        }
+
+        internal static void QueueCancelAndQuit()
+        {
+            Main main = Start();
+            // Registered, not yet moved: the timer that starts the transfers waits.
+            Get<Timer>(main, "timer").Enabled = false;
+            Upload(main, MakeFile("待传.bin", 5000), MakeFile("取消.bin", 5000));
+            Until(() => TransferRow(main, "待传.bin") != null && TransferRow(main, "取消.bin") != null, "the queued rows");
+            Click(Get<Control>(TransferRow(main, "取消.bin"), "filedel"));
+            Until(() => TransferRow(main, "取消.bin") == null, "the cancel");
+            Assert.Equal(new[] { "是否删除上传任务?" }, boxes);
+            Gone(main, "取消.bin");
+            // Quitting with a transfer left asks, and saves it for the next start.
+            Quit(main);
+            Assert.Equal("有上传或下载任务正在进行中，是否继续退出?", boxes.Last());
+        }
+
+        internal static void Resumed()
+        {
+            Main main = Start(fresh: false);
+            Listed(main, "待传.bin");
+            Idle();
+            Until(() => TransferRow(main, "待传.bin") != null && TransferRow(main, "待传.bin").GetBaseParamFunc().iscompleted, "the resumed upload");
+            Assert.DoesNotContain("取消.bin", Rows(main));
+            Tick(main, "待传.bin");
+            Get<ToolStripButton>(main, "toolStripBtn_download").PerformClick();
+            Until(() => Same(Path.Combine(Work, "up", "待传.bin"), "待传.bin") && Done(main, "skinPanel_DownLoadList") == 1, "the download");
+            Quit(main);
+        }
+
+        internal static void History()
+        {
+            Main main = Start(fresh: false);
+            Until(() => Done(main, "skinPanel_UploadList") == 1 && Done(main, "skinPanel_DownLoadList") == 1, "the history");
+            Click(Get<Control>(main, "skinLbl_clear"));
+            Assert.Empty(Get<Control>(main, "skinPanel_UploadList").Controls.OfType<TaskList>());
+            Assert.Empty(Get<Control>(main, "skinPanel_DownLoadList").Controls.OfType<TaskList>());
+            Quit(main);
+        }
+
+        [Fact]
+        public void The_row_menu_offers_what_the_row_allows() => Run(server, Rights);
+
+        /// <summary>The row menu's items a row enables when the mouse enters it.</summary>
+        static string[] Offered(Main main, string name)
+        {
+            Until(() => !Get<Control>(main, "gifBox1").Visible && Rows(main).Contains(name), "the row " + name);
+            DataGridView grid = Grid(main);
+            int row = Array.IndexOf(Rows(main), name);
+            typeof(Main).GetMethod("skinDgv_main_CellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(2, row) });
+            return Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Items.OfType<ToolStripMenuItem>().Where(i => i.Enabled).Select(i => i.Name.Replace("_MenuItem", "")).ToArray();
+        }
+
+        internal static void Rights()
+        {
+            Main main = Start();
+            MakeFile("分类/说明.txt", 10);
+            Upload(main, MakeFile("清单.xlsx", 100), Path.Combine(Work, "up", "分类"));
+            Listed(main, "清单.xlsx", "分类");
+            Assert.Equal(new[] { "open", "down", "move", "rename", "share", "favorites", "delete" }, Offered(main, "清单.xlsx"));
+            Assert.Equal(new[] { "down", "move", "rename", "share", "delete" }, Offered(main, "分类"));
+            // The company's folders at the top: no rename or share, no download or delete icon.
+            Assert.Empty(Offered(main, "备份文件").Intersect(new[] { "rename", "share" }));
+            DataGridViewRow backup = Grid(main).Rows[Array.IndexOf(Rows(main), "备份文件")];
+            Assert.False((bool)backup.Cells["Delete"].Tag || (bool)backup.Cells["DownLoad"].Tag);
+            // A file still uploading can only go.
+            Get<Timer>(main, "timer").Enabled = false;
+            Upload(main, MakeFile("大文件.bin", 100));
+            Until(() => TransferRow(main, "大文件.bin") != null, "the queued upload");
+            Get<ToolStripButton>(main, "toolStripBtn_ref").PerformClick();
+            Assert.Equal(new[] { "delete" }, Offered(main, "大文件.bin 上传中…"));
+            Get<Timer>(main, "timer").Enabled = true;
+            Idle();
+            Quit(main);
+        }
+
+        [Fact]
+        public void A_file_shared_with_me_is_copied_into_my_space_and_taken_off_the_list()
+        {
+            Run(server, ShareWithZhangsan);
+            Run(server, CopyAndRemoveShared);
+        }
+
+        internal static void ShareWithZhangsan()
+        {
+            Main main = Start();
+            Upload(main, MakeFile("周报.xlsx", 3000));
+            Listed(main, "周报.xlsx");
+            FilesEntity file = Row(main, "周报.xlsx");
+            string msg;
+            string zhangsan = new Client.Biz.ShareBiz().GetShareUserList(new Client.Model.ShareUserParam(), out msg).Msg.Single(u => u.NickName == "张三").Id;
+            Assert.Equal(1, new Client.Biz.ShareBiz().GenerateShareFile(new Client.Model.ShareFileParam { SharedUserId = file.UserId, ShareName = file.Name, UserIds = new List<string> { zhangsan },
+                DetailsEntity = new List<SharedFoldersDetailsEntity> { new SharedFoldersDetailsEntity { FolderId = file.Id, FoldersUserId = file.UserId } } }, out msg).Result);
+            Quit(main);
+        }
+
+        internal static void CopyAndRemoveShared()
+        {
+            Main main = Start(name: "zhangsan", password: "zs123456", parent: "13800000000");
+            Open(main, "他人分享");
+            Assert.Equal(new[] { "down", "copy", "share", "delete" }, Offered(main, "周报.xlsx"));
+            answers.Enqueue(Target());
+            Menu(main, "周报.xlsx", "copy_MenuItem");
+            Menu(main, "周报.xlsx", "delete_MenuItem");
+            Gone(main, "周报.xlsx");
+            Click(Get<Control>(main, "skinPanel_path").Controls.OfType<PictureBox>().First());
+            Listed(main, "周报.xlsx");
+            Assert.Equal(new[] { "down", "move", "rename", "share", "favorites", "delete" }, Offered(main, "周报.xlsx").Where(i => i != "open"));
             Quit(main);
         }
     }

@@ -95,7 +95,8 @@ namespace RALVORIA.StubServer.Controllers
                 TaskView v = Newtonsoft.Json.Linq.JObject.FromObject(t).ToObject<TaskView>();
                 v.FileSize = f.FileSize;
                 v.Name = f.Name;
-                v.Path = f.Path;
+                // An upload's folder as the client names the folders it uploads into (OssUrl), with "/".
+                v.Path = f.Type == State.Folder ? f.Path + "/" : f.Path;
                 v.PathId = f.PathId;
                 v.ParentId = f.ParentId;
                 v.Level = f.Level;
