@@ -47,6 +47,7 @@ namespace RALVORIA.Client
             dr["FileIcon"] = Resources.floder;
             dr["FileName"] = "新建文件夹";
             dt.Rows.InsertAt(dr, 0);
+            catlogLabel.Visible = false; // "无数据" of an empty folder would cover the row
             DataGridViewRow row = skinDgv_main.Rows[0];
             row.Tag = newFolder = new FilesEntity { Type = FileType.folder, Level = FileLevel.ordinary, IsEditor = 1, IsVisible = 1 };
             row.Cells["FileIcon"].Tag = Convert.ToInt32(eCataLog.Folder);

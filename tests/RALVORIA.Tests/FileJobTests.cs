@@ -448,5 +448,20 @@ namespace RALVORIA.Tests
             Assert.Equal(new[] { "down", "move", "rename", "share", "favorites", "delete" }, Offered(main, "周报.xlsx").Where(i => i != "open"));
             Quit(main);
         }
+
+        [Fact]
+        public void A_failed_download_reports_its_error_and_leaves_no_part_file()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
+            var calls = new List<Tuple<double, string>>();
+            using (var store = new LocalHttp((req, body) => Tuple.Create(404, "")))
+            {
+                Client.Tools.DownloadFile.DownloadList.Add("F1_" + file);
+                Client.Tools.DownloadFile.Download("F1", file, store.Url + "oss/ralvoria/gone.bin", (percent, speed, msg) => calls.Add(Tuple.Create(percent, msg)));
+            }
+            Assert.Equal(new[] { Tuple.Create(1.0, "下载文件出错，文件不存在") }, calls);
+            Assert.False(File.Exists(file));
+            Assert.DoesNotContain("F1_" + file, Client.Tools.DownloadFile.DownloadList);
+        }
     }
 }
