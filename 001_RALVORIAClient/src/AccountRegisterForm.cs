@@ -799,7 +799,8 @@ namespace RALVORIA.Client
 
         public void SendCheckVCode(bool flag, string msg)
         {
-            DispatcherHelper.CheckBeginInvokeOnUI(() =>
+            // Called on a worker thread: back to the form's thread as the other callbacks do.
+            this.BeginInvoke(new Action(() =>
             {
                 if (!flag)
                 {
@@ -819,7 +820,7 @@ namespace RALVORIA.Client
 
                     timer_check.Enabled = true;
                 }
-            });
+            }));
         }
 
         private void timer_check_Tick(object sender, EventArgs e)

@@ -279,6 +279,9 @@ namespace RALVORIA.Client
                 MsgBox.Show("获取账号原始信息异常", "错误提示", MsgBoxIcon.Error);
                 return;
             }
+            WeChatBindForm frm = new WeChatBindForm(_original) { BindSuccessHandler = WxBindCloseAppFunc };
+            frm.RelieveSuccessHandler = () => this.skinLbl_BindWeChat.Text = "绑定微信快速登录";
+            frm.ShowDialog();
         }
         #endregion
         #endregion

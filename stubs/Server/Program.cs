@@ -48,6 +48,7 @@ namespace RALVORIA.StubServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
+            PushServer.Start(int.Parse(ConfigurationManager.AppSettings["PushPort"]));
             Console.WriteLine("RALVORIA server stand-in on " + BaseUrl + ", data in " + DataDir);
             while (true)
             {

@@ -50,8 +50,6 @@ namespace RALVORIA.StubServer.Controllers
                 else
                 {
                     u.SessionNoPwd = true;
-                    if (Sign.WxLoginType != 0)
-                        u.WxCSN = Sign.CSN;
                     CheckWxLogin(u, ref error);
                 }
             }
@@ -85,7 +83,7 @@ namespace RALVORIA.StubServer.Controllers
             });
         }
 
-        /// <summary>Further checks of a WeChat login (bound machine, term) of a later part.</summary>
+        /// <summary>Whether a WeChat login may pass: a fresh scan, or the bound machine within its term (LoginWeChat.cs).</summary>
         partial void CheckWxLogin(User u, ref string error);
     }
 
