@@ -3,6 +3,7 @@ namespace RALVORIA.Client
     partial class ServiceTermForm
     {
         private System.ComponentModel.IContainer components = null;
+        private CCWin.SkinControl.SkinLabel skinLbl_title;
         private System.Windows.Forms.TextBox txt_term;
         private CCWin.SkinControl.SkinButton skinBtn_ok;
 
@@ -19,9 +20,19 @@ namespace RALVORIA.Client
 
         private void InitializeComponent()
         {
+            this.skinLbl_title = new CCWin.SkinControl.SkinLabel();
             this.txt_term = new System.Windows.Forms.TextBox();
             this.skinBtn_ok = new CCWin.SkinControl.SkinButton();
             this.SuspendLayout();
+            // 
+            // skinLbl_title
+            // 
+            this.skinLbl_title.AutoSize = true;
+            this.skinLbl_title.BackColor = System.Drawing.Color.Transparent;
+            this.skinLbl_title.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.skinLbl_title.Location = new System.Drawing.Point(16, 10);
+            this.skinLbl_title.Name = "skinLbl_title";
+            this.skinLbl_title.Text = "服务条款";
             // 
             // txt_term
             // 
@@ -63,6 +74,7 @@ namespace RALVORIA.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(500, 392);
+            this.Controls.Add(this.skinLbl_title);
             this.Controls.Add(this.txt_term);
             this.Controls.Add(this.skinBtn_ok);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));

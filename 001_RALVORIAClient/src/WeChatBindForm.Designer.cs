@@ -3,6 +3,7 @@ namespace RALVORIA.Client
     partial class WeChatBindForm
     {
         private System.ComponentModel.IContainer components = null;
+        private CCWin.SkinControl.SkinLabel skinLbl_title;
         private CCWin.SkinControl.SkinLabel skinLbl_tip;
         private CCWin.SkinControl.SkinPanel skinPanel_qr;
         private CCWin.SkinControl.SkinButton skinBtn_relieve;
@@ -21,11 +22,21 @@ namespace RALVORIA.Client
 
         private void InitializeComponent()
         {
+            this.skinLbl_title = new CCWin.SkinControl.SkinLabel();
             this.skinLbl_tip = new CCWin.SkinControl.SkinLabel();
             this.skinPanel_qr = new CCWin.SkinControl.SkinPanel();
             this.skinBtn_relieve = new CCWin.SkinControl.SkinButton();
             this.skinBtn_close = new CCWin.SkinControl.SkinButton();
             this.SuspendLayout();
+            // 
+            // skinLbl_title
+            // 
+            this.skinLbl_title.AutoSize = true;
+            this.skinLbl_title.BackColor = System.Drawing.Color.Transparent;
+            this.skinLbl_title.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.skinLbl_title.Location = new System.Drawing.Point(16, 10);
+            this.skinLbl_title.Name = "skinLbl_title";
+            this.skinLbl_title.Text = "绑定微信";
             // 
             // skinLbl_tip
             // 
@@ -85,6 +96,7 @@ namespace RALVORIA.Client
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(340, 380);
+            this.Controls.Add(this.skinLbl_title);
             this.Controls.Add(this.skinLbl_tip);
             this.Controls.Add(this.skinPanel_qr);
             this.Controls.Add(this.skinBtn_relieve);
