@@ -8,7 +8,7 @@ namespace RALVORIA.Common.SoctetMessage
      * Text messages of the push socket, one JSON object each, told apart by "MsgType":
      *   {"MsgType":"Register","RegisterUserId":..,"RegisterUserName":..}   client -> server, after connecting
      *   {"MsgType":"Accept","FileName":..,"FileId":..,"AcceptUserId":..,"AcceptUserName":..}   client -> server, a share for a user
-     *   {"MsgType":"Send","ifExit":false,"SendUserId":..,"SendUserName":..}   server -> client, a notice (SendUserName is its text)
+     *   {"MsgType":"Send","ifExit":false,"SendUserId":..,"SendUserName":..}   server -> client, a share from that user (the client fills SendUserName with the text of a notice that asks it to quit)
      */
 
     /// <summary>Notice from the server; ifExit asks the client to quit.</summary>

@@ -2,7 +2,7 @@
 // Config/GetConfigInfo hands the client). Framing as in the client's socket library (stubs/TCPLibrary):
 // a 4-byte little-endian length N, then N bytes: the 4-byte MsgyType and the content; a text (MsgyType 0)
 // is the UTF-16 JSON of RALVORIA.Common.SoctetMessage. A client registers its user with a "Register"
-// message; Push sends that user's connections a "Send" notice.
+// message; Push sends that user's connections a "Send" notice naming the sender.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -39,10 +39,10 @@ namespace RALVORIA.StubServer
             }) { IsBackground = true, Name = "PushServer" }.Start();
         }
 
-        /// <summary>Sends the text notice from user fromUserId to every connection of user toUserId.</summary>
-        public static void Push(string toUserId, string fromUserId, string text)
+        /// <summary>Sends every connection of user toUserId a notice from user "from" (a file it shared).</summary>
+        public static void Push(string toUserId, User from)
         {
-            byte[] content = Encoding.Unicode.GetBytes(JsonConvert.SerializeObject(new { MsgType = "Send", ifExit = false, SendUserId = fromUserId, SendUserName = text }));
+            byte[] content = Encoding.Unicode.GetBytes(JsonConvert.SerializeObject(new { MsgType = "Send", ifExit = false, SendUserId = from.Id, SendUserName = from.NickName }));
             List<TcpClient> to;
             lock (clients)
                 to = clients.Where(c => string.Equals(c.Value, toUserId, StringComparison.OrdinalIgnoreCase)).Select(c => c.Key).ToList();
