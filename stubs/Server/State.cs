@@ -141,13 +141,16 @@ namespace RALVORIA.StubServer
 
         /// <summary>
         /// The caller a signed request names: by UserName (and ParentLoginUserName for a
-        /// sub-account) when its Sig matches, else by the WeChat ids; null when none.
+        /// sub-account, or its WeChat ids) when its Sig matches, else by the WeChat ids; null when none.
         /// </summary>
         public User Identify(SignParam s)
         {
             if (!string.IsNullOrEmpty(s.UserName))
             {
                 User u = FindLogin(s.ParentLoginUserName, s.UserName);
+                // A sub-account signed in by WeChat has no main account's login in its session.
+                if (u == null && FindWx(s.UnionId, s.OpenId)?.UserName == s.UserName)
+                    u = FindWx(s.UnionId, s.OpenId);
                 return u != null && SigMatches(u, s, u.SessionNoPwd) ? u : null;
             }
             return string.IsNullOrEmpty(s.UnionId) && string.IsNullOrEmpty(s.OpenId) ? null : FindWx(s.UnionId, s.OpenId);

@@ -34,7 +34,7 @@ namespace RALVORIA.StubServer.Controllers
             }
             else if (!string.IsNullOrEmpty(Sign.UserName))
             {
-                u = State.FindLogin(Sign.ParentLoginUserName, Sign.UserName);
+                u = State.FindLogin(Sign.ParentLoginUserName, Sign.UserName) ?? Caller;
                 if (u == null)
                     error = "账号不存在";
                 else if (State.SigMatches(u, Sign, false))
