@@ -1,5 +1,5 @@
 // Stand-in for CefSharp.WinForms.ChromiumWebBrowser. A blank control with no browser engine: Load(url)
-// fetches the URL over HTTP on a worker thread and follows each redirect itself, reporting every request
+// fetches the URL over HTTP on a thread of its own and follows each redirect itself, reporting every request
 // to RequestHandler (OnResourceLoadComplete, then OnResourceRedirect for a redirect), as Chromium does
 // on its IO thread.
 using System;
@@ -29,7 +29,8 @@ namespace CefSharp.WinForms
 
         public void Load(string url)
         {
-            ThreadPool.QueueUserWorkItem(state => Navigate(url));
+            // A thread of its own, as Chromium's IO thread: a page may take long to answer.
+            new Thread(() => Navigate(url)) { IsBackground = true }.Start();
         }
 
         private void Navigate(string url)

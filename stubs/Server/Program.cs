@@ -47,6 +47,7 @@ namespace RALVORIA.StubServer
             State = State.Load(Path.Combine(DataDir, "state.json"));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
+            listener.Prefixes.Add(Controllers.WxQrPageController.Host);
             listener.Start();
             PushServer.Start(int.Parse(ConfigurationManager.AppSettings["PushPort"]));
             Console.WriteLine("RALVORIA server stand-in on " + BaseUrl + ", data in " + DataDir);

@@ -35,16 +35,18 @@ namespace RALVORIA.Tests
                 File.Copy(f, Path.Combine(Dir, Path.GetFileName(f)));
             int port = FreePort();
             string config = Path.Combine(Dir, "RALVORIA.StubServer.exe.config");
-            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "key=\"(Port|PushPort|DataDir)\" value=\"[^\"]*\"",
-                m => m.Groups[1].Value == "Port" ? "key=\"Port\" value=\"" + port + "\"" : m.Groups[1].Value == "PushPort" ? "key=\"PushPort\" value=\"" + FreePort() + "\"" : "key=\"DataDir\" value=\"data\""));
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "key=\"(Port|PushPort|WxPort|DataDir)\" value=\"[^\"]*\"",
+                m => "key=\"" + m.Groups[1].Value + "\" value=\"" + (m.Groups[1].Value == "Port" ? port.ToString() : m.Groups[1].Value == "DataDir" ? "data" : FreePort().ToString()) + "\""));
             Url = "http://127.0.0.1:" + port + "/";
             process = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
             process.BeginOutputReadLine();
             for (int i = 0; i < 100 && Get("RalvoriaConfig") == null; i++)
                 Thread.Sleep(100);
             Client.Helper.Server.HostUrl = Url;
-            Client.Helper.Server.WxqrHostUrl = Url + "WxQrPage/Index";
-            Client.Helper.Server.AgentHostUrl = Url + "PayPage";
+            string msg;
+            Client.Model.ClientConfig pages = new Client.Biz.AccountBiz().RalvoriaConfig(out msg).Msg;
+            Client.Helper.Server.WxqrHostUrl = pages.WxqrHostUrl;
+            Client.Helper.Server.AgentHostUrl = pages.AgentHostUrl;
         }
 
         static int FreePort()

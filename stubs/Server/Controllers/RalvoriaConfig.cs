@@ -13,7 +13,7 @@ namespace RALVORIA.StubServer.Controllers
                 AgentHostUrl = Program.BaseUrl + "PayPage",
                 ShareHostUrl = Program.BaseUrl + "SharePage/Index",
                 OpenHostUrl = Program.BaseUrl + "InvitePage/Index",
-                WxqrHostUrl = Program.BaseUrl + "WxQrPage/Index",
+                WxqrHostUrl = WxQrPageController.Url,
                 TestVersion = "false"
             });
         }

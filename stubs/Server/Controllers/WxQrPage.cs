@@ -17,7 +17,13 @@ namespace RALVORIA.StubServer.Controllers
 
         private static string scannedCode;
 
-        public static string Url { get { return Program.BaseUrl + "WxQrPage/Index"; } }
+        /// <summary>
+        /// The page is served on a port of its own (WxPort of App.config), as WeChat's is on a host of
+        /// its own: the client's few connections to the API's address stay free while a page waits.
+        /// </summary>
+        public static string Host { get { return "http://127.0.0.1:" + ConfigurationManager.AppSettings["WxPort"] + "/"; } }
+
+        public static string Url { get { return Host + "WxQrPage/Index"; } }
 
         /// <summary>
         /// The QR page: it answers when its code is scanned, with a redirect to WxqrHostUrl?code=…
