@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Text;
 using System.Web;
@@ -12,11 +13,17 @@ namespace RALVORIA.Tests
 {
     public class ChargeTests : IDisposable
     {
-        readonly StandIn server = new StandIn();
+        readonly StubServerFixture server = new StubServerFixture();
+
+        public ChargeTests()
+        {
+            StandIn.PointAt(server.Url);
+        }
 
         public void Dispose()
         {
             server.Dispose();
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"));
         }
 
         /// <summary>

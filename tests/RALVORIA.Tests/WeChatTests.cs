@@ -1,8 +1,11 @@
 using System;
+using System.Linq;
+using System.IO;
 using System.Windows.Forms;
 using RALVORIA.Client;
 using RALVORIA.Client.Biz;
 using RALVORIA.Client.Model;
+using RALVORIA.Client.Tools;
 using RALVORIA.Common;
 using Xunit;
 
@@ -11,11 +14,17 @@ namespace RALVORIA.Tests
     /// <summary>WeChat on an account, against the server stand-in.</summary>
     public class WeChatTests : IDisposable
     {
-        readonly StandIn server = new StandIn();
+        readonly StubServerFixture server = new StubServerFixture();
+
+        public WeChatTests()
+        {
+            StandIn.PointAt(server.Url);
+        }
 
         public void Dispose()
         {
             server.Dispose();
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"));
         }
 
         static bool Used(string unionId)
@@ -35,7 +44,7 @@ namespace RALVORIA.Tests
             {
                 form.Show();
                 Assert.False(Ui.Get<Control>(form, "skinBtn_relieve").Visible);
-                server.Scan("bob");
+                StandIn.Scan(server.Url, "bob");
                 Assert.True(Ui.WaitFor(() => bound != null));
             }
             Assert.Equal("bob", bound);
@@ -51,6 +60,42 @@ namespace RALVORIA.Tests
             }
             Assert.Null(account.WxUnionId);
             Assert.False(Used("u-bob"));
+        }
+
+        [Fact]
+        public void A_WeChat_user_logs_in_by_scan_also_after_a_cancelled_registration_and_next_time_without_one()
+        {
+            string msg;
+            Assert.Equal(1, new AccountBiz().RegisterAccount(new RegisterUserRequestParam { Name = "13900000009", UsernameOpenyun = "13900000009",
+                Pwd = Md5.EncryptMd5("secret88"), WxOpenId = "o-erin", WxUnionId = "u-erin" }, out msg).Result);
+            ClientProcess.Run(server, ScanLogin);
+            ClientProcess.Run(server, BoundMachineLogin, fresh: false);
+        }
+
+        internal static void ScanLogin()
+        {
+            StandIn.PointAt(Client.Helper.Server.HostUrl);
+            Login login = ClientProcess.ShowLogin();
+            var cancel = new System.Windows.Forms.Timer { Interval = 100 };
+            cancel.Tick += (s, e) => Application.OpenForms.OfType<AccountRegisterForm>().ToList().ForEach(f => ClientProcess.Get<Button>(f, "skinBtn_close").PerformClick());
+            cancel.Start();
+            ClientProcess.Click(ClientProcess.Get<Control>(login, "skinPicbox_qRegister"));
+            cancel.Stop();
+            ClientProcess.Get<CheckBox>(login, "skinChk_auto").Checked = true;
+            Ui.WaitFor(() => false, 1); // the QR code loads again
+            StandIn.Scan(Client.Helper.Server.HostUrl, "erin");
+            Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
+            Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
+            Assert.Equal("True", FileTools.ReadSysSetIniString("WxBind"));
+        }
+
+        /// <summary>The machine is bound: the next start logs in without a scan.</summary>
+        internal static void BoundMachineLogin()
+        {
+            StandIn.PointAt(Client.Helper.Server.HostUrl);
+            ClientProcess.ShowLogin();
+            Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
+            Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
         }
     }
 }
