@@ -47,9 +47,10 @@ namespace RALVORIA.StubServer
             State = State.Load(Path.Combine(DataDir, "state.json"));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
-            listener.Prefixes.Add(Controllers.WxQrPageController.Host);
+            if (Controllers.WxQrPageController.Host != BaseUrl)
+                listener.Prefixes.Add(Controllers.WxQrPageController.Host);
             listener.Start();
-            PushServer.Start(int.Parse(ConfigurationManager.AppSettings["PushPort"]));
+            PushServer.Start(int.Parse(ConfigurationManager.AppSettings["PushPort"] ?? "0"));
             Console.WriteLine("RALVORIA server stand-in on " + BaseUrl + ", data in " + DataDir);
             while (true)
             {

@@ -23,10 +23,14 @@ namespace RALVORIA.StubServer
         /// <summary>Open connections and the user each registered (null until it does).</summary>
         private static readonly Dictionary<TcpClient, string> clients = new Dictionary<TcpClient, string>();
 
+        /// <summary>The port listened on (PushPort, or a free one when it is 0).</summary>
+        public static int Port;
+
         public static void Start(int port)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(() =>
             {
                 while (true)

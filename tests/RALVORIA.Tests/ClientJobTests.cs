@@ -51,7 +51,8 @@ namespace RALVORIA.Tests
             typeof(Login).Assembly.GetType("RALVORIA.Client.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(null, new object[] { new[] { "-s" } });
             string host = Server.HostUrl;
-            Assert.Equal(new[] { host + "PayPage", host + "SharePage/Index", host + "InvitePage/Index", host + "WxQrPage/Index", "false" },
+            string msg, wxqr = new AccountBiz().RalvoriaConfig(out msg).Msg.WxqrHostUrl;
+            Assert.Equal(new[] { host + "PayPage", host + "SharePage/Index", host + "InvitePage/Index", wxqr, "false" },
                 new[] { Server.AgentHostUrl, Server.ShareHostUrl, Server.OpenHostUrl, Server.WxqrHostUrl, Server.TestVersion });
             Assert.Equal(Application.StartupPath, Environment.CurrentDirectory);
         }

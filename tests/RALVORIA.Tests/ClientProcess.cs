@@ -42,8 +42,8 @@ namespace RALVORIA.Tests
             int port = FreePort();
             Url = "http://127.0.0.1:" + port + "/";
             File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
-                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"PushPort\" value=\"" + FreePort()
-                + "\" /><add key=\"WxPort\" value=\"" + FreePort() + "\" /><add key=\"WxUser\" value=\"wxdemo\" /></appSettings></configuration>");
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"WxPort\" value=\"" + FreePort()
+                + "\" /></appSettings></configuration>");
 
             State state = new State();
             User main = state.AddUser(new User { UserName = "13800000000", Phone = "13800000000", PassWord = DEncrypt.EncryptMD5("abc123456"), NickName = "演示企业" });
@@ -99,7 +99,10 @@ namespace RALVORIA.Tests
             if (fresh)
             {
                 File.Delete(Path.Combine(Bin, "SysSet.ini"));
-                CfgHelper.AddConfig(new Dictionary<string, string> { { "AppLogin", "false" } });
+                // The child's settings (RALVORIA.Tests.exe.config), not the test host's.
+                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(Path.Combine(Bin, "RALVORIA.Tests.exe"));
+                config.AppSettings.Settings["AppLogin"].Value = "false";
+                config.Save();
             }
             var psi = new ProcessStartInfo("mono", "RALVORIA.Tests.exe " + step.Method.DeclaringType.FullName + " " + step.Method.Name)
             { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };

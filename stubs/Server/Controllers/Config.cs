@@ -5,10 +5,10 @@ namespace RALVORIA.StubServer.Controllers
 {
     public partial class ConfigController : Controller
     {
-        /// <summary>Where the push-message socket listens: this machine, port PushPort of App.config.</summary>
+        /// <summary>Where the push-message socket listens: this machine, port PushPort of App.config (PushServer).</summary>
         public object GetConfigInfo()
         {
-            return Ok(new ConfigInfoView { WebSocketIp = "127.0.0.1", WebSocketPort = ConfigurationManager.AppSettings["PushPort"] });
+            return Ok(new ConfigInfoView { WebSocketIp = "127.0.0.1", WebSocketPort = PushServer.Port.ToString() });
         }
     }
 

@@ -19,9 +19,10 @@ namespace RALVORIA.StubServer.Controllers
 
         /// <summary>
         /// The page is served on a port of its own (WxPort of App.config), as WeChat's is on a host of
-        /// its own: the client's few connections to the API's address stay free while a page waits.
+        /// its own: the client's few connections to the API's address stay free while a page waits
+        /// (without WxPort, on the API's).
         /// </summary>
-        public static string Host { get { return "http://127.0.0.1:" + ConfigurationManager.AppSettings["WxPort"] + "/"; } }
+        public static string Host { get { return ConfigurationManager.AppSettings["WxPort"] == null ? Program.BaseUrl : "http://127.0.0.1:" + ConfigurationManager.AppSettings["WxPort"] + "/"; } }
 
         public static string Url { get { return Host + "WxQrPage/Index"; } }
 
