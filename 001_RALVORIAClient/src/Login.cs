@@ -210,6 +210,13 @@ namespace RALVORIA.Client
                 AccountRegisterForm accountRegisterForm = new AccountRegisterForm();
 
                 accountRegisterForm.RegisterSuccessHandler = new AccountRegisterForm.RegistSucLoginHandler(RegisterSuccessFunc);
+                // The form disposes the shared browser when it closes; a cancelled registration gets it back here.
+                accountRegisterForm.ShowLoginHandler = () =>
+                {
+                    if (_viewer != null && !_viewer.IsDisposed) return;
+                    _viewer = CefSharpHelper.InitChromeView(null, (uri) => { this.BeginInvoke(new Action(() => { WeChatLogin(uri); })); });
+                    if (skinPanel_qr.Visible) CreateWebBrowser();
+                };
                 if (accountRegisterForm.ShowDialog() == DialogResult.OK)
                 {
                     accountRegisterForm.Dispose();

@@ -178,6 +178,8 @@ namespace RALVORIA.Client
             this.skinPicBox_setting.Click += new System.EventHandler(this.skinPicBox_setting_Click);
             this.skinPicbox_info.Click += new System.EventHandler(this.skin_info_Click);
             this.skinLbl_info.Click += new System.EventHandler(this.skin_info_Click);
+            this.skinPicbox_msg.Click += new System.EventHandler(this.skinPicbox_msg_Click);
+            this.skinBtn_gis.Click += new System.EventHandler(this.skinBtn_gis_Click);
             #endregion
 
             #region 服务提示 skinPanel_title

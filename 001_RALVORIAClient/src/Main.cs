@@ -328,6 +328,8 @@ namespace RALVORIA.Client
             Check_PrtWith();
             //初始化获取未读消息
             ThreadPool.QueueUserWorkItem(threadevent.GetUnReadShareCount);
+            //消息推送
+            ThreadPool.QueueUserWorkItem(threadevent.InitializeWebsocket);
             //检测其他传输
             ThreadPool.QueueUserWorkItem(threadevent.SearchTask);
             // PHY-BIOS 同步
