@@ -108,6 +108,7 @@ namespace RALVORIA.Client
             this.skinContextMenuStrip_setting.Items.AddRange(new ToolStripItem[] { this.base_MenuItem, this.acc_MenuItem, this.bak_MenuItem, this.version_MenuItem });
             this.base_MenuItem.Click += new System.EventHandler(this.base_MenuItem_Click);
             this.bak_MenuItem.Click += new System.EventHandler(this.bak_MenuItem_Click);
+            this.version_MenuItem.Click += new System.EventHandler(this.version_MenuItem_Click);
 
             this.ret_MenuItem = NewMenuItem("ret_MenuItem", "打开主界面");
             this.exit_MenuItem = NewMenuItem("exit_MenuItem", "注销");

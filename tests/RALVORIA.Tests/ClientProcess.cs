@@ -42,7 +42,7 @@ namespace RALVORIA.Tests
             int port = FreePort();
             Url = "http://127.0.0.1:" + port + "/";
             File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
-                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"WxPort\" value=\"" + FreePort()
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"ClientVersion\" value=\"1.0.0.0\" /><add key=\"ClientPackage\" value=\"RALVORIA.Client.zip\" /><add key=\"WxPort\" value=\"" + FreePort()
                 + "\" /></appSettings></configuration>");
 
             State state = new State();
