@@ -15,15 +15,9 @@ namespace RALVORIA.Tests
     {
         readonly StubServerFixture server = new StubServerFixture();
 
-        public ChargeTests()
-        {
-            StandIn.PointAt(server.Url);
-        }
-
         public void Dispose()
         {
             server.Dispose();
-            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"));
         }
 
         /// <summary>
@@ -32,8 +26,11 @@ namespace RALVORIA.Tests
         /// UserCharge builds them.
         /// </summary>
         [Fact]
-        public void Renewing_reads_the_agent_order_and_the_payment_page_leaves_it_unpaid()
+        public void Renewing_reads_the_agent_order_and_the_payment_page_leaves_it_unpaid() => ClientProcess.Run(server, Renewal);
+
+        internal static void Renewal()
         {
+            StandIn.PointAt();
             StandIn.SignIn("13800000000", "abc123456");
             string msg;
             var before = new LoginBiz().Login(out msg).Msg;

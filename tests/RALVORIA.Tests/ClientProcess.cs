@@ -97,16 +97,13 @@ namespace RALVORIA.Tests
         public static int Run(StubServerFixture server, Action step, bool fresh = true, bool expectExit = true)
         {
             if (fresh)
-            {
                 File.Delete(Path.Combine(Bin, "SysSet.ini"));
-                // The child's settings (RALVORIA.Tests.exe.config), not the test host's.
-                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(Path.Combine(Bin, "RALVORIA.Tests.exe"));
-                config.AppSettings.Settings["AppLogin"].Value = "false";
-                config.Save();
-            }
             var psi = new ProcessStartInfo("mono", "RALVORIA.Tests.exe " + step.Method.DeclaringType.FullName + " " + step.Method.Name)
             { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["RALVORIA_HOST"] = server.Url;
+            psi.EnvironmentVariables["RALVORIA_DATA"] = server.DataDir;
+            // The child resets its own settings: saving a configuration in the test host would reload the host's.
+            psi.EnvironmentVariables["RALVORIA_FRESH"] = fresh.ToString();
             var output = new System.Text.StringBuilder();
             using (Process child = new Process { StartInfo = psi })
             {
@@ -131,6 +128,8 @@ namespace RALVORIA.Tests
         public static int Main(string[] args)
         {
             Client.Helper.Server.HostUrl = Environment.GetEnvironmentVariable("RALVORIA_HOST");
+            if (Environment.GetEnvironmentVariable("RALVORIA_FRESH") == bool.TrueString)
+                CfgHelper.AddConfig(new Dictionary<string, string> { { "AppLogin", "false" } });
             try
             {
                 typeof(ClientProcess).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);

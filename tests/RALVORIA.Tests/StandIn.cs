@@ -18,31 +18,33 @@ namespace RALVORIA.Tests
     /// <summary>Test helper: what the tests of sign-in, registration and WeChat ask of the server stand-in.</summary>
     static class StandIn
     {
-        /// <summary>Points the client at the stand-in, as Program does: HostUrl and the pages of RalvoriaConfig.</summary>
-        public static void PointAt(string url)
+        /// <summary>
+        /// Points the client (in a ClientProcess child, whose HostUrl is set) at the pages of the
+        /// stand-in's RalvoriaConfig, as Program does.
+        /// </summary>
+        public static void PointAt()
         {
-            Client.Helper.Server.HostUrl = url;
             string msg;
             Client.Model.ClientConfig pages = new Client.Biz.AccountBiz().RalvoriaConfig(out msg).Msg;
             Client.Helper.Server.WxqrHostUrl = pages.WxqrHostUrl;
             Client.Helper.Server.AgentHostUrl = pages.AgentHostUrl;
         }
 
-        /// <summary>The last SMS code sent to tel (sms.log).</summary>
-        public static string Sms(StubServerFixture server, string tel)
+        /// <summary>The last SMS code sent to tel (sms.log of the stand-in, RALVORIA_DATA).</summary>
+        public static string Sms(string tel)
         {
-            return File.ReadAllLines(Path.Combine(server.DataDir, "sms.log")).Last(l => l.Contains(tel)).Split('：').Last().Trim();
+            return File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("RALVORIA_DATA"), "sms.log")).Last(l => l.Contains(tel)).Split('：').Last().Trim();
         }
 
-        /// <summary>Scans the QR code that a client shows, as WeChat user name, once one waits.</summary>
-        public static void Scan(string url, string name)
+        /// <summary>Scans the QR code that the client shows, as WeChat user name, once one waits.</summary>
+        public static void Scan(string name)
         {
             Assert.True(Ui.WaitFor(() =>
             {
                 try
                 {
                     using (var web = new WebClient { Encoding = Encoding.UTF8 })
-                        return web.DownloadString(url + "WxQrPage/Scan?name=" + name).Contains("\"Result\":1");
+                        return web.DownloadString(Client.Helper.Server.HostUrl + "WxQrPage/Scan?name=" + name).Contains("\"Result\":1");
                 }
                 catch (WebException)
                 {
@@ -51,7 +53,7 @@ namespace RALVORIA.Tests
             }), "no QR code waited for a scan");
         }
 
-        /// <summary>Signs the client's calls in as a user (SysSet.ini of the tests' folder).</summary>
+        /// <summary>Signs the client's calls in as a user (SysSet.ini of the program's folder).</summary>
         public static void SignIn(string userName, string password)
         {
             File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + userName,

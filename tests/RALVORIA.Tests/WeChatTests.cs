@@ -16,15 +16,9 @@ namespace RALVORIA.Tests
     {
         readonly StubServerFixture server = new StubServerFixture();
 
-        public WeChatTests()
-        {
-            StandIn.PointAt(server.Url);
-        }
-
         public void Dispose()
         {
             server.Dispose();
-            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"));
         }
 
         static bool Used(string unionId)
@@ -34,8 +28,11 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void An_account_binds_the_WeChat_user_who_scans_and_unbinds_it()
+        public void An_account_binds_the_WeChat_user_who_scans_and_unbinds_it() => ClientProcess.Run(server, BindAndUnbind);
+
+        internal static void BindAndUnbind()
         {
+            StandIn.PointAt();
             StandIn.SignIn("13800000000", "abc123456");
             string msg;
             AccResultParam account = AccountBiz.GetAccountInfo(new AccRequestParam(), out msg).Msg;
@@ -44,7 +41,7 @@ namespace RALVORIA.Tests
             {
                 form.Show();
                 Assert.False(Ui.Get<Control>(form, "skinBtn_relieve").Visible);
-                StandIn.Scan(server.Url, "bob");
+                StandIn.Scan("bob");
                 Assert.True(Ui.WaitFor(() => bound != null));
             }
             Assert.Equal("bob", bound);
@@ -65,16 +62,16 @@ namespace RALVORIA.Tests
         [Fact]
         public void A_WeChat_user_logs_in_by_scan_also_after_a_cancelled_registration_and_next_time_without_one()
         {
-            string msg;
-            Assert.Equal(1, new AccountBiz().RegisterAccount(new RegisterUserRequestParam { Name = "13900000009", UsernameOpenyun = "13900000009",
-                Pwd = Md5.EncryptMd5("secret88"), WxOpenId = "o-erin", WxUnionId = "u-erin" }, out msg).Result);
             ClientProcess.Run(server, ScanLogin);
             ClientProcess.Run(server, BoundMachineLogin, fresh: false);
         }
 
         internal static void ScanLogin()
         {
-            StandIn.PointAt(Client.Helper.Server.HostUrl);
+            StandIn.PointAt();
+            string msg;
+            Assert.Equal(1, new AccountBiz().RegisterAccount(new RegisterUserRequestParam { Name = "13900000009", UsernameOpenyun = "13900000009",
+                Pwd = Md5.EncryptMd5("secret88"), WxOpenId = "o-erin", WxUnionId = "u-erin" }, out msg).Result);
             Login login = ClientProcess.ShowLogin();
             var cancel = new System.Windows.Forms.Timer { Interval = 100 };
             cancel.Tick += (s, e) => Application.OpenForms.OfType<AccountRegisterForm>().ToList().ForEach(f => ClientProcess.Get<Button>(f, "skinBtn_close").PerformClick());
@@ -83,7 +80,7 @@ namespace RALVORIA.Tests
             cancel.Stop();
             ClientProcess.Get<CheckBox>(login, "skinChk_auto").Checked = true;
             Ui.WaitFor(() => false, 1); // the QR code loads again
-            StandIn.Scan(Client.Helper.Server.HostUrl, "erin");
+            StandIn.Scan("erin");
             Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
             Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
             Assert.Equal("True", FileTools.ReadSysSetIniString("WxBind"));
@@ -92,7 +89,7 @@ namespace RALVORIA.Tests
         /// <summary>The machine is bound: the next start logs in without a scan.</summary>
         internal static void BoundMachineLogin()
         {
-            StandIn.PointAt(Client.Helper.Server.HostUrl);
+            StandIn.PointAt();
             ClientProcess.ShowLogin();
             Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
             Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
