@@ -6,7 +6,7 @@ using RALVORIA.Client.Model;
 using RALVORIA.Client.UIEventHandler;
 using System;
 using System.Threading;
-using System.Linq;
+using System.Web;
 using System.Windows.Forms;
 
 namespace RALVORIA.Client
@@ -88,8 +88,7 @@ namespace RALVORIA.Client
 
         private void WeChatScan(Uri url)
         {
-            // Not HttpUtility.ParseQueryString: under Mono it swaps the program's settings for a web configuration.
-            string code = url.Query.TrimStart('?').Split('&').Where(p => p.StartsWith("code=")).Select(p => Uri.UnescapeDataString(p.Substring(5))).FirstOrDefault();
+            string code = HttpUtility.ParseQueryString(url.Query)["code"];
             if (string.IsNullOrWhiteSpace(code))
             {
                 WXRequest_UserInfoErrFunc("用户禁止授权，请重新扫描二维码重试！");
