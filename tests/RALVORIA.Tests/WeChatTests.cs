@@ -79,9 +79,13 @@ namespace RALVORIA.Tests
             ClientProcess.Click(ClientProcess.Get<Control>(login, "skinPicbox_qRegister"));
             cancel.Stop();
             ClientProcess.Get<CheckBox>(login, "skinChk_auto").Checked = true;
-            Ui.WaitFor(() => false, 1); // the QR code loads again
-            StandIn.Scan("erin");
-            Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
+            // The QR code loads again; a scan of the code it replaces goes nowhere, and the user scans again.
+            for (int i = 0; i < 4 && ClientProcess.MainForm() == null; i++)
+            {
+                StandIn.Scan("erin");
+                Ui.WaitFor(() => ClientProcess.MainForm() != null, 5);
+            }
+            Assert.True(ClientProcess.MainForm() != null, string.Join(" / ", Ui.Dialogs));
             Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
             Assert.Equal("True", FileTools.ReadSysSetIniString("WxBind"));
         }
