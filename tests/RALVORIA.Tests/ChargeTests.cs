@@ -30,8 +30,8 @@ namespace RALVORIA.Tests
 
         internal static void Renewal()
         {
-            StandIn.PointAt();
-            StandIn.SignIn("13800000000", "abc123456");
+            StandInSteps.PointAt();
+            StandInSteps.SignIn("13800000000", "abc123456");
             string msg;
             var before = new LoginBiz().Login(out msg).Msg;
             var serialize = new JavaScriptSerializer();

@@ -1,111 +1,108 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
-using System.Text.RegularExpressions;
-using System.Threading;
-using System.Windows.Forms;
-using RALVORIA.Client;
-using Xunit;
-
+using RALVORIA.Common;
+using RALVORIA.StubServer;
 
 namespace RALVORIA.Tests
 {
-    /// <summary>Test helper: what the tests of sign-in, registration and WeChat ask of the server stand-in.</summary>
-    static class StandIn
+    /// <summary>
+    /// Test helper: the server stand-in run by mono on a free port with a data folder of its own,
+    /// holding main account 13800000000 and the sub-accounts named (password abc123456 each) and
+    /// the files added before Start; SignIn writes SysSet.ini as a login of that account does.
+    /// </summary>
+    sealed class StandIn : IDisposable
     {
-        /// <summary>
-        /// Points the client (in a ClientProcess child, whose HostUrl is set) at the pages of the
-        /// stand-in's RalvoriaConfig, as Program does.
-        /// </summary>
-        public static void PointAt()
+        public const string MainName = "13800000000", Password = "abc123456";
+
+        public readonly string Url, Dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+
+        public readonly State State;
+
+        readonly int port;
+
+        Process process;
+
+        public StandIn(params string[] subAccounts)
         {
-            string msg;
-            Client.Model.ClientConfig pages = new Client.Biz.AccountBiz().RalvoriaConfig(out msg).Msg;
-            Client.Helper.Server.WxqrHostUrl = pages.WxqrHostUrl;
-            Client.Helper.Server.AgentHostUrl = pages.AgentHostUrl;
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            Directory.CreateDirectory(Path.Combine(Dir, "data"));
+            foreach (string file in new[] { "RALVORIA.StubServer.exe", "RALVORIA.Common.dll", "Newtonsoft.Json.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Dir, file));
+            File.WriteAllText(Path.Combine(Dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /></appSettings></configuration>");
+            State = State.Load(Path.Combine(Dir, "data", "state.json"));
+            User main = State.Users[0];
+            main.UserName = main.Phone = MainName;
+            main.NickName = "演示企业";
+            main.PassWord = DEncrypt.EncryptMD5(Password);
+            foreach (string name in subAccounts)
+                State.AddUser(new User { ParentUserId = main.Id, UserName = name, NickName = name, PassWord = DEncrypt.EncryptMD5(Password) });
         }
 
-        /// <summary>The last SMS code sent to tel (sms.log of the stand-in, RALVORIA_DATA).</summary>
-        public static string Sms(string tel)
+        /// <summary>A file of owner's root folder with its bytes in the object store.</summary>
+        public FileItem AddFile(string owner, string name, byte[] bytes)
         {
-            return File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("RALVORIA_DATA"), "sms.log")).Last(l => l.Contains(tel)).Split('：').Last().Trim();
+            User u = User(owner);
+            FileItem f = State.AddFile(State.FileById(u.FilesId), name, State.File, u.Id, State.LevelOrdinary);
+            f.FileSize = Math.Max(1, bytes.Length / 1024);
+            string path = Path.Combine(Dir, "data", "oss", "ralvoria", f.Path);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, bytes);
+            return f;
         }
 
-        /// <summary>Scans the QR code that the client shows, as WeChat user name, once one waits.</summary>
-        public static void Scan(string name)
+        public StandIn Start()
         {
-            Assert.True(Ui.WaitFor(() =>
+            State.Save();
+            process = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            process.OutputDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++)
             {
                 try
                 {
-                    using (var web = new WebClient { Encoding = Encoding.UTF8 })
-                        return web.DownloadString(Client.Helper.Server.HostUrl + "WxQrPage/Scan?name=" + name).Contains("\"Result\":1");
+                    using (var client = new TcpClient("127.0.0.1", port))
+                        break;
                 }
-                catch (WebException)
+                catch (SocketException)
                 {
-                    return false;
+                    System.Threading.Thread.Sleep(100);
                 }
-            }), "no QR code waited for a scan");
-        }
-
-        /// <summary>Signs the client's calls in as a user (SysSet.ini of the program's folder).</summary>
-        public static void SignIn(string userName, string password)
-        {
-            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + userName,
-                "PassWord=" + Common.DEncrypt.ParametEncrypt(password), "WxScanQr=False", "ParentUserId=" + Common.Uuid.Empty });
-        }
-    }
-
-    /// <summary>Test helper: runs the forms' message loop and answers each MsgBox with its OK (or Yes) button.</summary>
-    static class Ui
-    {
-        /// <summary>The texts of the MsgBoxes answered.</summary>
-        public static readonly List<string> Dialogs = new List<string>();
-
-        static System.Windows.Forms.Timer answer;
-
-        public static bool WaitFor(Func<bool> done, int seconds = 20)
-        {
-            if (answer == null)
-            {
-                answer = new System.Windows.Forms.Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(f => f.Visible).ToList())
-                    {
-                        Dialogs.Add(box.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                        Button ok = box.Controls.Find("skinBtn_OK", true).Concat(box.Controls.Find("skinBtn_Yes", true)).OfType<Button>().First(b => b.Visible);
-                        ok.PerformClick();
-                    }
-                };
-                answer.Start();
             }
-            DateTime until = DateTime.Now.AddSeconds(seconds);
-            while (!done())
+            Client.Helper.Server.HostUrl = Url;
+            return this;
+        }
+
+        public User User(string name)
+        {
+            return State.Users.Find(u => u.UserName == name);
+        }
+
+        /// <summary>The keys of SysSet.ini that a login of name writes and the calls read.</summary>
+        public void SignIn(string name)
+        {
+            User u = User(name);
+            bool sub = u.ParentUserId != State.Empty;
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + name,
+                "PassWord=" + DEncrypt.ParametEncrypt(Password), "ParentLoginUserName=" + (sub ? MainName : ""), "UserId=" + u.Id,
+                "ParentUserId=" + u.ParentUserId, "FilesId=" + u.FilesId, "WxScanQr=False" });
+        }
+
+        public void Dispose()
+        {
+            if (process != null)
             {
-                if (DateTime.Now > until)
-                    return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
+                try { process.Kill(); } catch (Exception) { }
+                process.WaitForExit(5000);
             }
-            return true;
-        }
-
-        public static T Get<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>The text of the tooltip a form's ShowToolTip put on control.</summary>
-        public static string Tip(Form form, Control control)
-        {
-            var tip = (ToolTip)form.GetType().GetField("toolTip_msg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-            return tip.GetToolTip(control);
+            try { Directory.Delete(Dir, true); } catch (Exception) { }
         }
     }
 }

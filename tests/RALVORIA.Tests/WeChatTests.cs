@@ -32,8 +32,8 @@ namespace RALVORIA.Tests
 
         internal static void BindAndUnbind()
         {
-            StandIn.PointAt();
-            StandIn.SignIn("13800000000", "abc123456");
+            StandInSteps.PointAt();
+            StandInSteps.SignIn("13800000000", "abc123456");
             string msg;
             AccResultParam account = AccountBiz.GetAccountInfo(new AccRequestParam(), out msg).Msg;
             string bound = null;
@@ -41,7 +41,7 @@ namespace RALVORIA.Tests
             {
                 form.Show();
                 Assert.False(Ui.Get<Control>(form, "skinBtn_relieve").Visible);
-                StandIn.Scan("bob");
+                StandInSteps.Scan("bob");
                 Assert.True(Ui.WaitFor(() => bound != null));
             }
             Assert.Equal("bob", bound);
@@ -68,7 +68,7 @@ namespace RALVORIA.Tests
 
         internal static void ScanLogin()
         {
-            StandIn.PointAt();
+            StandInSteps.PointAt();
             string msg;
             Assert.Equal(1, new AccountBiz().RegisterAccount(new RegisterUserRequestParam { Name = "13900000009", UsernameOpenyun = "13900000009",
                 Pwd = Md5.EncryptMd5("secret88"), WxOpenId = "o-erin", WxUnionId = "u-erin" }, out msg).Result);
@@ -82,7 +82,7 @@ namespace RALVORIA.Tests
             // The QR code loads again; a scan of the code it replaces goes nowhere, and the user scans again.
             for (int i = 0; i < 4 && ClientProcess.MainForm() == null; i++)
             {
-                StandIn.Scan("erin");
+                StandInSteps.Scan("erin");
                 Ui.WaitFor(() => ClientProcess.MainForm() != null, 5);
             }
             Assert.True(ClientProcess.MainForm() != null, string.Join(" / ", Ui.Dialogs));
@@ -93,7 +93,7 @@ namespace RALVORIA.Tests
         /// <summary>The machine is bound: the next start logs in without a scan.</summary>
         internal static void BoundMachineLogin()
         {
-            StandIn.PointAt();
+            StandInSteps.PointAt();
             ClientProcess.ShowLogin();
             Assert.True(Ui.WaitFor(() => ClientProcess.MainForm() != null), string.Join(" / ", Ui.Dialogs));
             Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
