@@ -36,7 +36,7 @@ namespace RALVORIA.Tests
             var counts = new List<string>();
             SendHandlerMain.eventSend += (data, msg) => { if ((FromEnum)msg == FromEnum.Show_ShareCount) lock (counts) counts.Add(Convert.ToString(data)); };
             LogIn("zhangsan", "zs123456", "13800000000");
-            WaitForMain();
+            Main main = WaitForMain();
             FieldInfo proxy = typeof(MainThreadEvent).GetField("tcpProxy", BindingFlags.NonPublic | BindingFlags.Static);
             Until(() => proxy.GetValue(null) != null && counts.Contains("0"), "the push socket and the unread count of the start");
 
@@ -46,6 +46,8 @@ namespace RALVORIA.Tests
             AsMain("SharedFile/SharedFilesToAccounts", new JObject { ["ShareName"] = "备份.zip", ["UserIds"] = new JArray(colleague), ["DetailsEntity"] = new JArray(new JObject { ["FolderId"] = file }) });
 
             Until(() => counts.Contains("1"), "the unread count after the notice");
+            // The tray icon goes with its balloons while the display is there (its finalizer would not).
+            Get<NotifyIcon>(main, "notifyIcon_msg").Dispose();
         }
 
         /// <summary>A call signed as the main account 13800000000.</summary>
