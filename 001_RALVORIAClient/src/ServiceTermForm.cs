@@ -1,22 +1,21 @@
-using System.Windows.Forms;
+using CCWin;
+using System;
 
 namespace RALVORIA.Client
 {
     /// <summary>
-    /// 服务条款: the terms-of-service dialog that the registration form opens from its "agree" link.
+    /// 服务条款（注册页“服务条款”链接打开）
     /// </summary>
-    public class ServiceTermForm : CCWin.CCSkinMain
+    public partial class ServiceTermForm : CCSkinMain
     {
         public ServiceTermForm()
         {
-            Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            this.ClientSize = new System.Drawing.Size(520, 420);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ShowInTaskbar = false;
-            this.Text = "服务条款";
-            this.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill });
-            this.Controls.Add(ok);
-            this.AcceptButton = ok;
+            InitializeComponent();
+        }
+
+        private void skinBtn_ok_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
     }
 }

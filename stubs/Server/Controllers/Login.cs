@@ -35,7 +35,7 @@ namespace RALVORIA.StubServer.Controllers
             }
             else if (!string.IsNullOrEmpty(Sign.UserName))
             {
-                u = State.FindLogin(Sign.ParentLoginUserName, Sign.UserName);
+                u = State.FindLogin(Sign.ParentLoginUserName, Sign.UserName) ?? Caller;
                 if (u == null)
                     error = "账号不存在";
                 else if (State.SigMatches(u, Sign, false))
@@ -51,8 +51,6 @@ namespace RALVORIA.StubServer.Controllers
                 else
                 {
                     u.SessionNoPwd = true;
-                    if (Sign.WxLoginType != 0)
-                        u.WxCSN = Sign.CSN;
                     CheckWxLogin(u, ref error);
                 }
             }
@@ -86,7 +84,7 @@ namespace RALVORIA.StubServer.Controllers
             });
         }
 
-        /// <summary>Further checks of a WeChat login (bound machine, term) of a later part.</summary>
+        /// <summary>Whether a WeChat login may pass: a fresh scan, or the bound machine within its term (LoginWeChat.cs).</summary>
         partial void CheckWxLogin(User u, ref string error);
     }
 

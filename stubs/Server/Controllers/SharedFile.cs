@@ -54,6 +54,7 @@ namespace RALVORIA.StubServer.Controllers
                 Share share = new Share { Id = State.NewId(), UserId = u.Id, SharedUserId = Caller.Id, ShareName = p.ShareName, ShareType = p.ShareType, CreatedTime = DateTime.Now, ModifiedTime = DateTime.Now };
                 share.Details = Details(p, share.Id);
                 State.Shares.Add(share);
+                PushServer.Push(u.Id, Caller);
             }
             return Ok("分享成功");
         }
