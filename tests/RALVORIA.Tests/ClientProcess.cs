@@ -25,6 +25,10 @@ namespace RALVORIA.Tests
     public sealed class StubServerFixture : IDisposable
     {
         public readonly string Url;
+
+        /// <summary>The stand-in's output: a line a request.</summary>
+        public readonly List<string> Log = new List<string>();
+
         readonly string dir = Path.Combine(Path.GetTempPath(), "ralvoria-tests-" + Guid.NewGuid().ToString("N"));
         public string DataDir => Path.Combine(dir, "data");
         readonly Process server;
@@ -38,7 +42,8 @@ namespace RALVORIA.Tests
             int port = FreePort();
             Url = "http://127.0.0.1:" + port + "/";
             File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
-                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"ClientVersion\" value=\"1.0.0.0\" /><add key=\"ClientPackage\" value=\"RALVORIA.Client.zip\" /></appSettings></configuration>");
+                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"ClientVersion\" value=\"1.0.0.0\" /><add key=\"ClientPackage\" value=\"RALVORIA.Client.zip\" /><add key=\"WxPort\" value=\"" + FreePort()
+                + "\" /></appSettings></configuration>");
 
             State state = new State();
             User main = state.AddUser(new User { UserName = "13800000000", Phone = "13800000000", PassWord = DEncrypt.EncryptMD5("abc123456"), NickName = "演示企业" });
@@ -50,6 +55,8 @@ namespace RALVORIA.Tests
             File.WriteAllText(Path.Combine(dir, "data", "state.json"), JsonConvert.SerializeObject(state, Program.Json));
 
             server = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            server.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); };
+            server.BeginOutputReadLine();
             for (int i = 0; i < 100 && !Answers(port); i++)
                 Thread.Sleep(100);
         }
@@ -90,10 +97,7 @@ namespace RALVORIA.Tests
         public static int Run(StubServerFixture server, Action step, bool fresh = true, bool expectExit = true)
         {
             if (fresh)
-            {
                 File.Delete(Path.Combine(Bin, "SysSet.ini"));
-                CfgHelper.AddConfig(new Dictionary<string, string> { { "AppLogin", "false" } });
-            }
             var psi = new ProcessStartInfo("mono", "RALVORIA.Tests.exe " + step.Method.DeclaringType.FullName + " " + step.Method.Name)
             { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["RALVORIA_HOST"] = server.Url;
@@ -101,6 +105,9 @@ namespace RALVORIA.Tests
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             if (!Directory.Exists("/dev/snd"))
                 psi.EnvironmentVariables["ALSA_CONFIG_PATH"] = Path.GetFullPath(Path.Combine(Bin, "../../../../../stubs/alsa-null.conf"));
+            psi.EnvironmentVariables["RALVORIA_DATA"] = server.DataDir;
+            // The child resets its own settings: saving a configuration in the test host would reload the host's.
+            psi.EnvironmentVariables["RALVORIA_FRESH"] = fresh.ToString();
             var output = new System.Text.StringBuilder();
             using (Process child = new Process { StartInfo = psi })
             {
@@ -125,6 +132,8 @@ namespace RALVORIA.Tests
         public static int Main(string[] args)
         {
             Client.Helper.Server.HostUrl = Environment.GetEnvironmentVariable("RALVORIA_HOST");
+            if (Environment.GetEnvironmentVariable("RALVORIA_FRESH") == bool.TrueString)
+                CfgHelper.AddConfig(new Dictionary<string, string> { { "AppLogin", "false" } });
             try
             {
                 typeof(ClientProcess).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
