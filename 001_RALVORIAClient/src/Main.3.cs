@@ -572,11 +572,11 @@ namespace RALVORIA.Client
         {
             foreach (var item in message)
             {
-                foreach (DataGridViewRow groupItem in skinDgv_main.Rows)
+                foreach (DataGridViewRow groupItem in skinDgv_main.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     if (((FilesEntity)groupItem.Tag).Id == item.filesid)
                     {
-                        skinDgv_main.Rows.Remove(groupItem);
+                        ((System.Data.DataRowView)groupItem.DataBoundItem).Row.Delete(); // Rows.Remove leaves the data row under Mono
                     }
                 }
             }

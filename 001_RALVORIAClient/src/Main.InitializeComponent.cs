@@ -96,6 +96,9 @@ namespace RALVORIA.Client
             this.folderBrowserDialog_grasp = new FolderBrowserDialog();
             this.openFileDialog_grasp = new OpenFileDialog { Multiselect = true };
             this.timer = new System.Windows.Forms.Timer(this.components);
+            this.timer.Interval = 1000;
+            this.timer.Tick += new System.EventHandler(this.timer_Tick);
+            this.timer.Enabled = true;
             this.miniToolStrip = new SkinToolStrip { Name = "miniToolStrip" };
             this.skinToolStrip1 = new SkinToolStrip { Name = "skinToolStrip1" };
 
@@ -131,6 +134,11 @@ namespace RALVORIA.Client
             this.favorites_MenuItem.Click += new System.EventHandler(this.favorites_MenuItem_Click);
             this.visible_MenuItem = NewMenuItem("visible_MenuItem", "可见范围");
             this.delete_MenuItem = NewMenuItem("delete_MenuItem", "删除");
+            this.down_MenuItem.Click += new System.EventHandler(this.down_MenuItem_Click);
+            this.move_MenuItem.Click += new System.EventHandler(this.move_MenuItem_Click);
+            this.copy_MenuItem.Click += new System.EventHandler(this.copy_MenuItem_Click);
+            this.rename_MenuItem.Click += new System.EventHandler(this.rename_MenuItem_Click);
+            this.delete_MenuItem.Click += new System.EventHandler(this.delete_MenuItem_Click);
             this.skinContextMenuStrip_more = new SkinContextMenuStrip { Name = "skinContextMenuStrip_more", Font = font };
             this.skinContextMenuStrip_more.Items.AddRange(new ToolStripItem[] { this.open_MenuItem, this.down_MenuItem, this.move_MenuItem, this.copy_MenuItem, this.rename_MenuItem, this.share_MenuItem, this.favorites_MenuItem, this.visible_MenuItem, this.delete_MenuItem });
             this.visible_MenuItem.Click += new System.EventHandler(this.visible_MenuItem_Click);
@@ -228,6 +236,13 @@ namespace RALVORIA.Client
             this.toolStripBtn_delete = NewToolButton("toolStripBtn_delete", "删除");
             this.toolStripBtn_ref = NewToolButton("toolStripBtn_ref", "刷新");
             this.toolStripBtn_ref.Click += new System.EventHandler(this.toolStripBtn_ref_Click);
+            this.toolStripItem_NewFolder.Click += new System.EventHandler(this.toolStripItem_NewFolder_Click);
+            this.toolStripItem_uploadfile.Click += new System.EventHandler(this.toolStripItem_uploadfile_Click);
+            this.toolStripItem_uploadfolder.Click += new System.EventHandler(this.toolStripItem_uploadfolder_Click);
+            this.toolStripBtn_download.Click += new System.EventHandler(this.toolStripBtn_download_Click);
+            this.toolStripBtn_move.Click += new System.EventHandler(this.toolStripBtn_move_Click);
+            this.toolStripBtn_copy.Click += new System.EventHandler(this.toolStripBtn_copy_Click);
+            this.toolStripBtn_delete.Click += new System.EventHandler(this.toolStripBtn_delete_Click);
             this.skinToolStrip_operat = new SkinToolStrip { Name = "skinToolStrip_operat", BackColor = Color.White, Dock = DockStyle.Fill, Font = font, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
             this.skinToolStrip_operat.Items.AddRange(new ToolStripItem[] { this.toolStripBtn_newitem, this.toolStripBtn_upload, this.toolStripBtn_open, this.toolStripBtn_share, this.toolStripBtn_download, this.toolStripBtn_move, this.toolStripBtn_copy, this.toolStripBtn_delete, this.toolStripBtn_ref });
 
@@ -275,6 +290,7 @@ namespace RALVORIA.Client
                 NewColumn(this.UName, "UName", "UName", "上传者", 90), NewColumn(this.CreatedTime, "CreatedTime", "CreatedTime", "修改时间", 140),
                 NewColumn(this.More, "More", "More", "", 28), NewColumn(this.Share, "Share", "Share", "", 28) });
             this.skinDgv_main.Sorted += new System.EventHandler(this.skinDgv_main_Sorted);
+            this.skinDgv_main.CellEndEdit += new DataGridViewCellEventHandler(this.skinDgv_main_CellEndEdit);
             this.gifBox1 = new GifBox { Name = "gifBox1", Anchor = AnchorStyles.None, BackColor = Color.White, Image = global::RALVORIA.Client.Properties.Resources.loading_1, Location = new Point(370, 150), Size = new Size(40, 40), Visible = false };
             this.catlogLabel = new SkinLabel { Name = "catlogLabel", Anchor = AnchorStyles.Left | AnchorStyles.Right, BackColor = Color.White, Font = font, ForeColor = Color.Gray, Location = new Point(0, 160), Size = new Size(780, 30), Text = "无数据", TextAlign = ContentAlignment.MiddleCenter, Visible = false };
             this.gifBox_loading = new GifBox { Name = "gifBox_loading", Anchor = AnchorStyles.None, Image = global::RALVORIA.Client.Properties.Resources.loading_1, Location = new Point(370, 150), Size = new Size(40, 40), Visible = false };
@@ -382,6 +398,7 @@ namespace RALVORIA.Client
             this.skinTabControllist.SelectedIndexChanged += new System.EventHandler(this.skinTabControllist_SelectedIndexChanged);
             this.panel3 = new Panel { Name = "panel3", BackColor = Color.White, Dock = DockStyle.Top, Height = 30 };
             this.panel3.Controls.Add(this.skinLbl_clear);
+            this.skinLbl_clear.Click += new System.EventHandler(this.skinLbl_clear_Click);
             this.skinPanel_transferfg = new Panel { Name = "skinPanel_transferfg", BackColor = line, Dock = DockStyle.Top, Height = 1 };
             this.skinTabPage_transfer = new SkinTabPage { Name = "skinTabPage_transfer", BackColor = Color.White, Text = "传输列表" };
             this.skinTabPage_transfer.Controls.Add(this.skinTabControllist);

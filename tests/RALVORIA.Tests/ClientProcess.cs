@@ -101,6 +101,10 @@ namespace RALVORIA.Tests
             var psi = new ProcessStartInfo("mono", "RALVORIA.Tests.exe " + step.Method.DeclaringType.FullName + " " + step.Method.Name)
             { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["RALVORIA_HOST"] = server.Url;
+            // As start-client.sh runs the client: its paths use "\\".
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            if (!Directory.Exists("/dev/snd"))
+                psi.EnvironmentVariables["ALSA_CONFIG_PATH"] = Path.GetFullPath(Path.Combine(Bin, "../../../../../stubs/alsa-null.conf"));
             psi.EnvironmentVariables["RALVORIA_DATA"] = server.DataDir;
             // The child resets its own settings: saving a configuration in the test host would reload the host's.
             psi.EnvironmentVariables["RALVORIA_FRESH"] = fresh.ToString();

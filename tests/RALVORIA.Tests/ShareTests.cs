@@ -110,7 +110,7 @@ namespace RALVORIA.Tests
                 s.SignIn("li");
                 Assert.Equal("1", new ShareBiz().GetUnReadShareCount(new ShareCountParam(), out msg).Msg);
                 FilesEntity got = new ShareBiz().GetShareFolderList(new SearchFileParam(), out msg).Msg.Single();
-                Assert.Equal(new object[] { doc.Id, 0, 1 }, new object[] { got.Id, got.IsEditor, got.IsVisible });
+                Assert.Equal(new object[] { doc.Id, 1, 1 }, new object[] { got.Id, got.IsEditor, got.IsVisible });
                 s.SignIn("wang");
                 Assert.Equal("0", new ShareBiz().GetUnReadShareCount(new ShareCountParam(), out msg).Msg);
                 Assert.Empty(new ShareBiz().GetShareFolderList(new SearchFileParam(), out msg).Msg);

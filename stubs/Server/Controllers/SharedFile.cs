@@ -126,7 +126,11 @@ namespace RALVORIA.StubServer.Controllers
             return Ok("取消分享成功");
         }
 
-        /// <summary>What colleagues shared with the caller, to look at and download only.</summary>
+        /// <summary>
+        /// What colleagues shared with the caller. IsEditor 1: the client offers a row of this list
+        /// download, share, copy into one's own space and removal from the list only when it may
+        /// edit it (Main.2.cs); what may be done to the file itself the calls still check.
+        /// </summary>
         public object GetSharedFilesByUserId(ShareParam p)
         {
             if (Caller == null)
@@ -135,7 +139,7 @@ namespace RALVORIA.StubServer.Controllers
             {
                 FileView v = State.View(f, Caller);
                 v.IsVisible = 1;
-                v.IsEditor = 0;
+                v.IsEditor = 1;
                 return v;
             }).ToList());
         }
