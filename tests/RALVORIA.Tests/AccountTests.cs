@@ -31,11 +31,9 @@ namespace RALVORIA.Tests
     public class AccountTests : IDisposable
     {
         const string Main = "13800000000", Pwd = "abc123456";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "ralvoria-acc-" + Guid.NewGuid().ToString("N"));
         readonly List<string> boxes = new List<string>();
         readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
-        Process server;
-        State state;
+        StandIn server;
 
         public AccountTests()
         {
@@ -54,59 +52,31 @@ namespace RALVORIA.Tests
         public void Dispose()
         {
             answerer.Dispose();
-            try { server?.Kill(); server?.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(dir, true); } catch (Exception) { }
-            foreach (string folder in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
-                File.Delete(Path.Combine(folder, "SysSet.ini"));
+            server?.Dispose();
         }
 
         /// <summary>
-        /// The stand-in on a free port: main account 13800000000, departments 研发部 and 市场部, the
-        /// sub-accounts named (password abc123456, in 研发部), and what seed adds.
+        /// The stand-in with departments 研发部 and 市场部, the sub-accounts named (in 研发部), and
+        /// what seed adds.
         /// </summary>
         void Start(Action<State> seed, params string[] subs)
         {
-            Directory.CreateDirectory(Path.Combine(dir, "data"));
-            foreach (string file in new[] { "RALVORIA.StubServer.exe", "RALVORIA.Common.dll", "Newtonsoft.Json.dll" })
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(dir, file));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
-                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"SeedUserName\" value=\"" + Main + "\" /><add key=\"SeedPassword\" value=\"" + Pwd + "\" /></appSettings></configuration>");
-            state = State.Load(Path.Combine(dir, "data", "state.json"));
-            User main = state.Users[0];
-            main.UserName = main.Phone = Main;
-            main.PassWord = DEncrypt.EncryptMD5(Pwd);
-            main.NickName = "演示企业";
+            server = new StandIn();
+            State state = server.State;
             foreach (string name in new[] { "研发部", "市场部" })
-                state.Roles.Add(new Role { Id = State.NewId(), Name = name, ParentId = main.Id, CreatedTime = DateTime.Now });
+                state.Roles.Add(new Role { Id = State.NewId(), Name = name, ParentId = state.Users[0].Id, CreatedTime = DateTime.Now });
             foreach (string name in subs)
-                state.AddUser(new User { ParentUserId = main.Id, UserName = name, NickName = name, PassWord = DEncrypt.EncryptMD5(Pwd), RoleId = state.Roles[0].Id });
+                state.AddUser(new User { ParentUserId = state.Users[0].Id, UserName = name, NickName = name, PassWord = DEncrypt.EncryptMD5(Pwd), RoleId = state.Roles[0].Id });
             seed?.Invoke(state);
-            state.Save();
-            server = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
-            server.BeginOutputReadLine();
-            Client.Helper.Server.HostUrl = "http://127.0.0.1:" + port + "/";
+            server.Start();
             Client.Helper.Server.OpenHostUrl = Client.Helper.Server.HostUrl + "InvitePage/Index";
-            Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
         }
 
-        /// <summary>The server's state as it saved it last.</summary>
-        State Saved => State.Load(Path.Combine(dir, "data", "state.json"));
+        State Saved => server.Saved;
 
-        User U(string name) => Saved.Users.First(u => u.UserName == name);
+        User U(string name) => server.User(name);
 
-        /// <summary>SysSet.ini as a login of name writes it, where the client reads it and where SendApi signs from it.</summary>
-        void SignIn(string name, string pwd = Pwd)
-        {
-            User u = U(name);
-            bool sub = u.ParentUserId != State.Empty;
-            foreach (string folder in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
-                File.WriteAllLines(Path.Combine(folder, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + name, "PassWord=" + DEncrypt.ParametEncrypt(pwd),
-                    "ParentLoginUserName=" + (sub ? Main : ""), "UserId=" + u.Id, "ParentUserId=" + u.ParentUserId, "FilesId=" + u.FilesId, "UserCount=5", "WxScanQr=False" });
-        }
+        void SignIn(string name, string pwd = Pwd) => server.SignIn(name, pwd);
 
         /// <summary>A login as the login form makes it: its Result, and the error text in msg.</summary>
         static int Login(string name, string pwd, out string msg)
@@ -184,11 +154,11 @@ namespace RALVORIA.Tests
             Start(s => s.AddUser(new User { ParentUserId = s.Users[0].Id, UserName = "p1", NickName = "p1", PassWord = DEncrypt.EncryptMD5(Pwd), IsDelete = -1 }), "a1", "a2", "a3", "a4");
             SignIn(Main);
             string msg;
-            var add = new UserRequestParam { ChildUserName = "a5", Password = DEncrypt.EncryptMD5(Pwd), RoleId = state.Roles[0].Id };
+            var add = new UserRequestParam { ChildUserName = "a5", Password = DEncrypt.EncryptMD5(Pwd), RoleId = server.State.Roles[0].Id };
             Assert.NotEqual(1, AccountBiz.CreatedSubAccount(add, out msg).Result);
             Assert.Contains("剩余可建用户数：0个", msg);
             User p1 = U("p1");
-            var approve = new UserRequestParam { ChildAccountID = p1.Id, UserId = p1.Id, ChildUserName = "p1", Password = p1.PassWord, RoleId = state.Roles[0].Id };
+            var approve = new UserRequestParam { ChildAccountID = p1.Id, UserId = p1.Id, ChildUserName = "p1", Password = p1.PassWord, RoleId = server.State.Roles[0].Id };
             Assert.NotEqual(1, AccountBiz.UpdateSubAccount(approve, out msg).Result);
             Assert.Equal(-1, U("p1").IsDelete);
 
@@ -385,7 +355,7 @@ namespace RALVORIA.Tests
             form.Show();
             F<SkinTextBox>(form, "skintxt_phone").Text = "13900000002";
             F<SkinButton>(form, "skinbtn_verify").PerformClick();
-            string sms = Path.Combine(dir, "data", "sms.log");
+            string sms = Path.Combine(server.DataDir, "sms.log");
             Pump(() => File.Exists(sms) && !F<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
             string code = File.ReadAllText(sms).Split('：').Last().Trim();
             F<SkinTextBox>(form, "skintxt_verify").Text = code == "000000" ? "111111" : "000000";
@@ -411,7 +381,7 @@ namespace RALVORIA.Tests
             Pump(() => F<SkinPanel>(form, "skinPanel_valid").Visible);
             Assert.Equal(Main, F<SkinTextBox>(form, "skinText_tel").Text);
             F<SkinButton>(form, "skinBtn_sendcode").PerformClick();
-            string sms = Path.Combine(dir, "data", "sms.log");
+            string sms = Path.Combine(server.DataDir, "sms.log");
             Pump(() => File.Exists(sms) && F<SkinButton>(form, "skinBtn_sendcode").Text.EndsWith("s"));
             string code = File.ReadAllText(sms).Split('：').Last().Trim();
             F<SkinTextBox>(form, "skinText_vcode").Text = code == "000000" ? "111111" : "000000";
@@ -440,7 +410,7 @@ namespace RALVORIA.Tests
             int signedOut = 0;
             var form = new AddPhoneForm { Tag = Account(wx.Id), callBack = () => signedOut++ };
             form.Show();
-            string sms = Path.Combine(dir, "data", "sms.log");
+            string sms = Path.Combine(server.DataDir, "sms.log");
             Action<string> bind = phone =>
             {
                 F<SkinTextBox>(form, "skintxt_phone").Text = phone;

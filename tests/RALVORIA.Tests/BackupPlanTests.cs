@@ -209,42 +209,40 @@ namespace RALVORIA.Tests
         }
     }
 
-    /// <summary>A database plan run by the service (job 26) against the server and SQL Server stand-ins.</summary>
-    public class DatabasePlanRunTests : IClassFixture<ServiceStandIn>
+    /// <summary>A database plan run by the service (job 26) against the server and SQL Server stand-ins, in a child process (ClientProcess).</summary>
+    public class DatabasePlanRunTests : IClassFixture<StubServerFixture>
     {
-        readonly ServiceStandIn server;
+        readonly StubServerFixture server;
 
-        public DatabasePlanRunTests(ServiceStandIn server)
+        public DatabasePlanRunTests(StubServerFixture server)
         {
             this.server = server;
         }
 
         [Fact]
-        public async System.Threading.Tasks.Task A_database_plans_run_backs_the_database_up_through_SQL_Server_and_zips_it_with_the_password()
+        public void A_database_plans_run_backs_the_database_up_through_SQL_Server_and_zips_it_with_the_password() => ClientProcess.Run(server, DatabasePlanRun);
+
+        internal static void DatabasePlanRun() => ServiceTests.WithSource(src =>
         {
-            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), new[] { "[SysSet]", "UserName=" + ServiceStandIn.MainName,
-                "PassWord=" + DEncrypt.ParametEncrypt(ServiceStandIn.Password), "WxScanQr=False", "AddUploadPlanNum=1" });
-            StubSqlServer.Program.WindowsPaths = false; // the service runs here without MONO_IOMAP
             string source = "Data Source=" + BackupPlanTests.Server + ";Initial Catalog=Sales;User ID=sa;Password=Sa123456;";
-            var plan = new Client.Model.UploadplanParam(2, source, "0 0 1 * * ?", "pw-9", server.Backup.Id, server.Backup.Path, CommonMethod.GetBIOSNumber(), 30);
-            Assert.Equal(1, new Client.Biz.SetMessageBiz().Insert_SetMessage(new List<Client.Model.UploadplanParam> { plan }).Result);
-            string planId = server.Until(s => s.Plans.Any(p => p.Source == source)).Plans.Single(p => p.Source == source).Id;
+            string planId = ServiceTests.AddPlan(source, "0 0 1 * * ?", 30, 2, "pw-9");
 
-            await new WinService.CheckTask().Execute(null);
-            await WinService.ServicesRunner.scheduler.TriggerJob(new Quartz.JobKey(planId));
+            new WinService.CheckTask().Execute(null).Wait();
+            WinService.ServicesRunner.scheduler.TriggerJob(new Quartz.JobKey(planId)).Wait();
 
-            // Without MONO_IOMAP (as the service runs) the zip's name keeps the backslashes of its path, which
-            // the server refuses to store; the zip itself is checked.
-            string zip = server.Until(s => s.UploadLogs.Count(l => l.PlanId == planId) >= 3).UploadLogs.First(l => l.PlanId == planId && l.Log == "备份开始!").BackUpFileName;
-            using (var file = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip) { Password = "pw-9" })
+            StubServer.State state = ClientProcess.Saved(s => s.UploadLogs.Any(l => l.PlanId == planId && l.Log == "上传成功！"));
+            StubServer.FileItem zip = state.Files.Single(f => f.Planid == planId);
+            using (var file = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(ClientProcess.Data, "oss", "ralvoria", zip.Path)) { Password = "pw-9" })
             {
                 var entry = file.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Single();
                 Assert.True(entry.IsCrypted);
                 Assert.Matches(@"Sales_\d+\.bak$", entry.Name);
                 Assert.Equal("sales data", new StreamReader(file.GetInputStream(entry)).ReadToEnd());
             }
-            File.Delete(zip);
-            File.Delete(zip.Substring(0, zip.Length - 4));
-        }
+            // the zip and the backup the run left where the service puts them (it keeps them)
+            string local = state.UploadLogs.First(l => l.PlanId == planId && l.Log == "备份开始!").BackUpFileName;
+            File.Delete(local);
+            File.Delete(local.Substring(0, local.Length - 4));
+        });
     }
 }

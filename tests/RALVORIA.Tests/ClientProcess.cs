@@ -1,15 +1,11 @@
-using Newtonsoft.Json;
 using RALVORIA.Client;
 using RALVORIA.Client.Helper;
-using RALVORIA.Common;
 using RALVORIA.StubServer;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,72 +13,6 @@ using Xunit;
 
 namespace RALVORIA.Tests
 {
-    /// <summary>
-    /// Test helper: the server stand-in in a child process, on a free port, with a data folder of
-    /// its own: main account 13800000000/abc123456 (folders 项目资料/2026年/合同 and a 1 GB file) and
-    /// its sub-account zhangsan/zs123456 (phone 13900000001, so no reminder to add one shows at its start).
-    /// </summary>
-    public sealed class StubServerFixture : IDisposable
-    {
-        public readonly string Url;
-
-        /// <summary>The stand-in's output: a line a request.</summary>
-        public readonly List<string> Log = new List<string>();
-
-        readonly string dir = Path.Combine(Path.GetTempPath(), "ralvoria-tests-" + Guid.NewGuid().ToString("N"));
-        public string DataDir => Path.Combine(dir, "data");
-        readonly Process server;
-
-        public StubServerFixture()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(dir, "data"));
-            foreach (string file in new[] { "RALVORIA.StubServer.exe", "RALVORIA.Common.dll", "Newtonsoft.Json.dll" })
-                File.Copy(Path.Combine(bin, file), Path.Combine(dir, file));
-            int port = FreePort();
-            Url = "http://127.0.0.1:" + port + "/";
-            File.WriteAllText(Path.Combine(dir, "RALVORIA.StubServer.exe.config"), "<configuration><appSettings><add key=\"Port\" value=\"" + port
-                + "\" /><add key=\"DataDir\" value=\"data\" /><add key=\"Bucket\" value=\"ralvoria\" /><add key=\"ClientVersion\" value=\"1.0.0.0\" /><add key=\"ClientPackage\" value=\"RALVORIA.Client.zip\" /><add key=\"WxPort\" value=\"" + FreePort()
-                + "\" /></appSettings></configuration>");
-
-            State state = new State();
-            User main = state.AddUser(new User { UserName = "13800000000", Phone = "13800000000", PassWord = DEncrypt.EncryptMD5("abc123456"), NickName = "演示企业" });
-            state.AddUser(new User { ParentUserId = main.Id, UserName = "zhangsan", PassWord = DEncrypt.EncryptMD5("zs123456"), NickName = "张三", Phone = "13900000001" });
-            FileItem root = state.FileById(main.FilesId);
-            FileItem year = state.AddFile(state.AddFile(root, "项目资料", State.Folder, main.Id, State.LevelOrdinary), "2026年", State.Folder, main.Id, State.LevelOrdinary);
-            state.AddFile(year, "合同", State.Folder, main.Id, State.LevelOrdinary);
-            state.AddFile(root, "备份.zip", State.File, main.Id, State.LevelOrdinary).FileSize = 1024 * 1024;
-            File.WriteAllText(Path.Combine(dir, "data", "state.json"), JsonConvert.SerializeObject(state, Program.Json));
-
-            server = Process.Start(new ProcessStartInfo("mono", "RALVORIA.StubServer.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
-            server.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); };
-            server.BeginOutputReadLine();
-            for (int i = 0; i < 100 && !Answers(port); i++)
-                Thread.Sleep(100);
-        }
-
-        static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        static bool Answers(int port)
-        {
-            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
-        }
-
-        public void Dispose()
-        {
-            server.Kill();
-            server.WaitForExit();
-            Directory.Delete(dir, true);
-        }
-    }
-
     /// <summary>
     /// Test helper: runs a step of a client test in a child process (this assembly is an exe),
     /// so the client sees its own folder as the program's folder (SysSet.ini, .exe.config) and
@@ -94,7 +24,7 @@ namespace RALVORIA.Tests
         public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>Runs step in a child; fresh removes the settings a former start left.</summary>
-        public static int Run(StubServerFixture server, Action step, bool fresh = true, bool expectExit = true)
+        public static int Run(StandIn server, Action step, bool fresh = true, bool expectExit = true)
         {
             if (fresh)
                 File.Delete(Path.Combine(Bin, "SysSet.ini"));
@@ -117,7 +47,12 @@ namespace RALVORIA.Tests
                 child.Start();
                 child.BeginOutputReadLine();
                 child.BeginErrorReadLine();
-                Assert.True(child.WaitForExit(60000), "the client step did not end");
+                if (!child.WaitForExit(60000))
+                {
+                    // Left running, it would pass for the client at the single-instance check of a later start.
+                    child.Kill();
+                    lock (output) Assert.True(false, "the client step did not end\n" + output);
+                }
                 if (expectExit)
                 {
                     child.WaitForExit();
@@ -127,23 +62,39 @@ namespace RALVORIA.Tests
             }
         }
 
+        /// <summary>The data folder of the stand-in that a child is given.</summary>
+        public static string Data => Environment.GetEnvironmentVariable("RALVORIA_DATA");
+
+        /// <summary>In a child: the stand-in's state once it meets done (see StandIn.Until).</summary>
+        public static State Saved(Func<State, bool> done = null)
+        {
+            return StandIn.Until(Data, done ?? (s => true));
+        }
+
         /// <summary>The child's entry: args = class and method of the step.</summary>
         [STAThread]
-        public static int Main(string[] args)
+        public static void Main(string[] args)
         {
-            Client.Helper.Server.HostUrl = Environment.GetEnvironmentVariable("RALVORIA_HOST");
+            // The stand-in's address in the program's settings, as start-client.sh puts it there; the
+            // client and the backup service read it from there.
+            var settings = new Dictionary<string, string> { { "HostUrl", Environment.GetEnvironmentVariable("RALVORIA_HOST") } };
             if (Environment.GetEnvironmentVariable("RALVORIA_FRESH") == bool.TrueString)
-                CfgHelper.AddConfig(new Dictionary<string, string> { { "AppLogin", "false" } });
+                settings["AppLogin"] = "false";
+            CfgHelper.AddConfig(settings);
+            int code = 0;
             try
             {
                 typeof(ClientProcess).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
-                return 0;
             }
             catch (TargetInvocationException ex)
             {
                 Console.Error.WriteLine(ex.InnerException);
-                return 1;
+                code = 1;
             }
+            // Ends here, with the step's forms open: Mono's shutdown would abort the client's worker
+            // threads, and one whose catch reports to a form (Invoke) waits for good on the message
+            // loop that no longer runs.
+            Environment.Exit(code);
         }
 
         #region 窗体操作 (in the child)

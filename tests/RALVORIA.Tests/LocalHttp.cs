@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
@@ -18,11 +17,7 @@ namespace RALVORIA.Tests
 
         public LocalHttp(Func<HttpListenerRequest, byte[], Tuple<int, string>> handle)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Url = "http://127.0.0.1:" + port + "/";
+            Url = "http://127.0.0.1:" + StandIn.FreePort() + "/";
             listener.Prefixes.Add(Url);
             listener.Start();
             new Thread(() =>

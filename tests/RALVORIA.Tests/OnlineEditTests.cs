@@ -24,10 +24,6 @@ namespace RALVORIA.Tests
     {
         readonly StandIn server = new StandIn();
 
-        // FileTools reads SysSet.ini beside the entry program (here the test host), SendApi beside
-        // the program's assemblies; in the client both are one folder.
-        readonly string[] inis = { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SysSet.ini"), Path.Combine(Application.StartupPath, "SysSet.ini") };
-
         /// <summary>Text of each message box shown, which is answered OK.</summary>
         readonly StringBuilder shown = new StringBuilder();
 
@@ -36,7 +32,6 @@ namespace RALVORIA.Tests
         public OnlineEditTests()
         {
             server.Start().SignIn(StandIn.MainName);
-            File.Copy(inis[0], inis[1], true);
             answer.Tick += (s, e) =>
             {
                 foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(f => f.Visible).ToList())
@@ -51,7 +46,6 @@ namespace RALVORIA.Tests
         public void Dispose()
         {
             answer.Dispose();
-            Array.ForEach(inis, File.Delete);
             server.Dispose();
         }
 
@@ -62,15 +56,6 @@ namespace RALVORIA.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(25);
             }
-        }
-
-        /// <summary>The server's state as last saved (it saves after each call).</summary>
-        State Saved()
-        {
-            string path = Path.Combine(server.Dir, "data", "state.json");
-            for (int i = 0; i < 100 && !File.Exists(path); i++)
-                System.Threading.Thread.Sleep(10);
-            return State.Load(path);
         }
 
         /// <summary>A document made in the root folder as the new-document dialog makes it; null when refused.</summary>
@@ -94,7 +79,7 @@ namespace RALVORIA.Tests
             NewDoc("周报", ".docx");
             Assert.Null(NewDoc("周报.docx", ".docx"));
             Assert.Contains("【周报.docx】已存在", shown.ToString());
-            Assert.Single(Saved().Files, f => f.Name == "周报.docx");
+            Assert.Single(server.Saved.Files, f => f.Name == "周报.docx");
         }
 
         [Fact]
@@ -140,11 +125,7 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed()
-        {
-            Environment.SetEnvironmentVariable("RALVORIA_DATA", server.DataDir);
-            Run(server, NewWordDocument);
-        }
+        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed() => Run(server, NewWordDocument);
 
         internal static void NewWordDocument()
         {
@@ -188,7 +169,7 @@ namespace RALVORIA.Tests
             string url = new FileMessageBiz().Downland(new DownLand_FileMessage { filesid = doc.Id }).Msg;
             Assert.Equal(edited, new WebClient().DownloadData(url));
             // closed, the editor has the server drop the copy it opened
-            Until(() => !Directory.EnumerateFileSystemEntries(Path.Combine(Environment.GetEnvironmentVariable("RALVORIA_DATA"), "edit")).Any(), "the editor's copy dropped on the server");
+            Until(() => !Directory.EnumerateFileSystemEntries(Path.Combine(Data, "edit")).Any(), "the editor's copy dropped on the server");
         }
     }
 }

@@ -29,16 +29,20 @@ namespace RALVORIA.Tests
             Client.Helper.Server.AgentHostUrl = pages.AgentHostUrl;
         }
 
-        /// <summary>The last SMS code sent to tel (sms.log of the stand-in, RALVORIA_DATA).</summary>
+        /// <summary>The last SMS code sent to tel (sms.log of the stand-in).</summary>
         public static string Sms(string tel)
         {
-            return File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("RALVORIA_DATA"), "sms.log")).Last(l => l.Contains(tel)).Split('：').Last().Trim();
+            return File.ReadAllLines(Path.Combine(ClientProcess.Data, "sms.log")).Last(l => l.Contains(tel)).Split('：').Last().Trim();
         }
 
-        /// <summary>Scans the QR code that the client shows, as WeChat user name, once one waits.</summary>
-        public static void Scan(string name)
+        /// <summary>
+        /// Scans the QR code that the client shows, as WeChat user name, until done holds. A form loads
+        /// its QR page more than once (as it is made, and as it shows or reloads it); as on WeChat, a
+        /// newer page voids the code of the one before, and a user whose scan goes nowhere scans again.
+        /// </summary>
+        public static void Scan(string name, Func<bool> done)
         {
-            Assert.True(Ui.WaitFor(() =>
+            Func<bool> scan = () =>
             {
                 try
                 {
@@ -49,7 +53,13 @@ namespace RALVORIA.Tests
                 {
                     return false;
                 }
-            }), "no QR code waited for a scan");
+            };
+            for (int i = 0; i < 4 && !done(); i++)
+            {
+                Assert.True(Ui.WaitFor(() => done() || scan()), "no QR code waited for a scan");
+                Ui.WaitFor(done, 5);
+            }
+            Assert.True(done(), "the scan went nowhere: " + string.Join(" / ", Ui.Dialogs));
         }
 
         /// <summary>Signs the client's calls in as a user (SysSet.ini of the program's folder).</summary>

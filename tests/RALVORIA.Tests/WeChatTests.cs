@@ -41,8 +41,7 @@ namespace RALVORIA.Tests
             {
                 form.Show();
                 Assert.False(Ui.Get<Control>(form, "skinBtn_relieve").Visible);
-                StandInSteps.Scan("bob");
-                Assert.True(Ui.WaitFor(() => bound != null));
+                StandInSteps.Scan("bob", () => bound != null);
             }
             Assert.Equal("bob", bound);
             Assert.Equal("u-bob", account.WxUnionId);
@@ -80,12 +79,7 @@ namespace RALVORIA.Tests
             cancel.Stop();
             ClientProcess.Get<CheckBox>(login, "skinChk_auto").Checked = true;
             // The QR code loads again; a scan of the code it replaces goes nowhere, and the user scans again.
-            for (int i = 0; i < 4 && ClientProcess.MainForm() == null; i++)
-            {
-                StandInSteps.Scan("erin");
-                Ui.WaitFor(() => ClientProcess.MainForm() != null, 5);
-            }
-            Assert.True(ClientProcess.MainForm() != null, string.Join(" / ", Ui.Dialogs));
+            StandInSteps.Scan("erin", () => ClientProcess.MainForm() != null);
             Assert.Equal("13900000009", FileTools.ReadSysSetIniString("UserName"));
             Assert.Equal("True", FileTools.ReadSysSetIniString("WxBind"));
         }

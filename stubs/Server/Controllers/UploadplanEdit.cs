@@ -9,7 +9,10 @@ namespace RALVORIA.StubServer.Controllers
 {
     public partial class UploadplanController
     {
-        /// <summary>The caller's plan ID takes the values sent.</summary>
+        /// <summary>
+        /// The caller's plan ID takes the values sent, under a new Id that its log and backups move to:
+        /// the service syncs its jobs by Id, so it drops the old schedule and takes the new one.
+        /// </summary>
         public object UploadplanUpdate(PlanParam p)
         {
             if (Caller == null)
@@ -17,6 +20,9 @@ namespace RALVORIA.StubServer.Controllers
             UploadPlan plan = State.Plans.FirstOrDefault(x => x.Id == p.ID && x.UserId == Caller.Id);
             if (plan == null)
                 return Fail<string>("备份计划不存在");
+            plan.Id = State.NewId();
+            State.UploadLogs.Where(x => x.PlanId == p.ID).ToList().ForEach(x => x.PlanId = plan.Id);
+            State.Files.Where(x => x.Planid == p.ID).ToList().ForEach(x => x.Planid = plan.Id);
             plan.Type = p.Type;
             plan.Source = p.Source;
             plan.ExecTime = p.ExecTime;
