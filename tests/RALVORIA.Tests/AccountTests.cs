@@ -20,38 +20,28 @@ using RALVORIA.Client.UI_Base;
 using RALVORIA.Common;
 using RALVORIA.StubServer;
 using Xunit;
+using static RALVORIA.Tests.ClientProcess;
 
 namespace RALVORIA.Tests
 {
     /// <summary>
     /// Accounts, departments, folder visibility and rights, settings, password, phone and a
     /// backup's password (jobs 21-25, 28-30), through the client's forms and Biz classes against
-    /// the server stand-in; message boxes are answered OK and their texts kept.
+    /// the server stand-in; message Ui.Dialogs are answered OK and their texts kept.
     /// </summary>
     public class AccountTests : IDisposable
     {
         const string Main = "13800000000", Pwd = "abc123456";
-        readonly List<string> boxes = new List<string>();
-        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
         StandIn server;
 
         public AccountTests()
         {
-            answerer.Tick += (s, e) =>
-            {
-                foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(b => b.Visible && b.Tag == null).ToList())
-                {
-                    box.Tag = true;
-                    boxes.Add(F<RichTextBox>(box, "richTxt_AlertInfo").Text);
-                    F<SkinButton>(box, F<SkinButton>(box, "skinBtn_OK").Visible ? "skinBtn_OK" : "skinBtn_Yes").PerformClick();
-                }
-            };
-            answerer.Start();
+            Ui.Dialogs.Clear();
+            Ui.Answer();
         }
 
         public void Dispose()
         {
-            answerer.Dispose();
             server?.Dispose();
         }
 
@@ -90,11 +80,6 @@ namespace RALVORIA.Tests
             return AccountBiz.GetAccountInfo(new AccRequestParam { UserId = userId }, out msg).Msg;
         }
 
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
@@ -107,13 +92,6 @@ namespace RALVORIA.Tests
             return ((ApiResult<List<FilesEntity>>)Call(new FileMessageBiz(), "CheckFileAuthority", param)).Msg;
         }
 
-        static void Pump(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10))
-                Application.DoEvents();
-            Assert.True(done());
-        }
-
         [Fact]
         public void Accounts_are_listed_one_added_in_AddAccountForm_logs_in_and_a_deleted_one_cannot()
         {
@@ -122,23 +100,23 @@ namespace RALVORIA.Tests
             using (var list = new MForm_Account())
             {
                 list.Show();
-                DataGridView grid = F<DataGridView>(list, "skinDgv_account");
-                Pump(() => grid.Rows.Count == 2);
+                DataGridView grid = Get<DataGridView>(list, "skinDgv_account");
+                Until(() => grid.Rows.Count == 2);
                 Assert.Equal(new[] { Main, "li" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((AccResultParam)r.Tag).UserName));
                 list.Close();
             }
             var form = new AddAccountForm(null, 2);
             form.Show();
-            SkinComboBox roles = F<SkinComboBox>(form, "skinCombo_permit");
-            Pump(() => roles.Items.Count == 3);
-            F<SkinTextBox>(form, "skinTxt_pwd").Text = F<SkinTextBox>(form, "skinTxt_repwd").Text = "Zhao@123";
+            SkinComboBox roles = Get<SkinComboBox>(form, "skinCombo_permit");
+            Until(() => roles.Items.Count == 3);
+            Get<SkinTextBox>(form, "skinTxt_pwd").Text = Get<SkinTextBox>(form, "skinTxt_repwd").Text = "Zhao@123";
             roles.SelectedIndex = 2;
-            F<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
-            Assert.False(F<GifBox>(form, "gifBox_loading").Visible);
-            F<SkinTextBox>(form, "skinTxt_name").Text = "zhao";
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
-            Assert.Equal(new[] { "创建成功" }, boxes);
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
+            Assert.False(Get<GifBox>(form, "gifBox_loading").Visible);
+            Get<SkinTextBox>(form, "skinTxt_name").Text = "zhao";
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
+            Assert.Equal(new[] { "创建成功" }, Ui.Dialogs);
             Assert.Equal("市场部", Account(U("zhao").Id).AccountRoleName);
             string msg;
             Assert.Equal(1, Login("zhao", "Zhao@123", out msg));
@@ -180,7 +158,7 @@ namespace RALVORIA.Tests
             using (var invite = new InviAccountForm())
             {
                 invite.Show();
-                link = F<SkinTextBox>(invite, "skinText_link").Text;
+                link = Get<SkinTextBox>(invite, "skinText_link").Text;
                 Assert.StartsWith(Client.Helper.Server.OpenHostUrl + "?user=", link);
                 invite.Close();
             }
@@ -194,12 +172,12 @@ namespace RALVORIA.Tests
             Assert.Equal(-1, pending.IsDelete);
             var form = new EditAccountForm(null) { Tag = pending };
             form.Show();
-            SkinComboBox roles = F<SkinComboBox>(form, "skinCombo_permit");
-            Pump(() => roles.Items.Count == 3);
+            SkinComboBox roles = Get<SkinComboBox>(form, "skinCombo_permit");
+            Until(() => roles.Items.Count == 3);
             roles.SelectedIndex = 1;
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
-            Assert.Equal(new[] { "审核成功" }, boxes);
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
+            Assert.Equal(new[] { "审核成功" }, Ui.Dialogs);
             Assert.Equal(1, Login("wu", "Wu@123456", out msg));
         }
         [Fact]
@@ -209,23 +187,23 @@ namespace RALVORIA.Tests
             SignIn(Main);
             var form = new EditRoleForm(null) { Text = "新增部门" };
             form.Show();
-            F<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
-            Assert.True(F<SkinButton>(form, "skinBtn_sure").Enabled);
-            F<SkinTextBox>(form, "skinTxt_name").Text = "财务部";
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
+            Assert.True(Get<SkinButton>(form, "skinBtn_sure").Enabled);
+            Get<SkinTextBox>(form, "skinTxt_name").Text = "财务部";
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
             string msg;
             RoleResultParam role = AccountRoleBiz.GetRoleList(new SearchRoleRequestParam(), out msg).Msg.Single(r => r.Name == "财务部");
             form = new EditRoleForm(null) { Tag = role };
             form.Show();
-            F<SkinTextBox>(form, "skinTxt_name").Text = "研发部"; // taken
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => boxes.Count == 2);
-            Assert.Contains("已存在", boxes[1]);
-            F<SkinTextBox>(form, "skinTxt_name").Text = "财务中心";
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
-            Assert.Equal(new[] { "保存成功", boxes[1], "保存成功" }, boxes);
+            Get<SkinTextBox>(form, "skinTxt_name").Text = "研发部"; // taken
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => Ui.Dialogs.Count == 2);
+            Assert.Contains("已存在", Ui.Dialogs[1]);
+            Get<SkinTextBox>(form, "skinTxt_name").Text = "财务中心";
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
+            Assert.Equal(new[] { "保存成功", Ui.Dialogs[1], "保存成功" }, Ui.Dialogs);
 
             Assert.Equal(1, AccountRoleBiz.DeleteRoleList(new AccRequestParam { RoleIds = new List<string> { role.Id } }, out msg).Result);
             Assert.Equal(new[] { "研发部", "市场部" }, AccountRoleBiz.GetRoleList(new SearchRoleRequestParam(), out msg).Msg.Select(r => r.Name));
@@ -243,16 +221,16 @@ namespace RALVORIA.Tests
             FileItem folder = Saved.Files.Single(f => f.Name == "市场资料");
             var form = new SetForm_Visible(new FilesEntity { Id = folder.Id });
             form.Show();
-            ChatListBox roles = F<ChatListBox>(form, "chatListBox_role");
-            Pump(() => roles.Items.Count == 1 && roles.Items[0].SubItems.Count == 2);
+            ChatListBox roles = Get<ChatListBox>(form, "chatListBox_role");
+            Until(() => roles.Items.Count == 1 && roles.Items[0].SubItems.Count == 2);
             Call(form, "chatListBox_DoubleClickSubItem", roles, new ChatListEventArgs(roles.Items[0].SubItems.Cast<ChatListSubItem>().Single(i => i.NicName == "市场部")),
                 new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-            F<SkinTextBox>(form, "skinText_code").Text = "x";
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Assert.Equal(new[] { "验证码不正确" }, boxes);
-            F<SkinTextBox>(form, "skinText_code").Text = F<SkinCode>(form, "skinCode").CodeStr;
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
+            Get<SkinTextBox>(form, "skinText_code").Text = "x";
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Assert.Equal(new[] { "验证码不正确" }, Ui.Dialogs);
+            Get<SkinTextBox>(form, "skinText_code").Text = Get<SkinCode>(form, "skinCode").CodeStr;
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
 
             SignIn("ma");
             Assert.Contains(new FileMessageBiz().SearchFilesList_InternalShare_v42(shared.Id, out msg).Msg, f => f.Name == "市场资料");
@@ -308,11 +286,11 @@ namespace RALVORIA.Tests
             var form = new SetForm_Base { Tag = Account(U(Main).Id) };
             form.Show();
             DateTime loaded = DateTime.Now.AddSeconds(1); // the reminder as the server has it comes in on its own
-            Pump(() => DateTime.Now > loaded);
+            Until(() => DateTime.Now > loaded);
             Call(form, "SMS_PictureBox_Click", null, EventArgs.Empty);
-            Assert.True(F<SkinCheckBox>(form, "SMS_CheckBox").Checked);
-            F<SkinButton>(form, "skinBtn_sure").PerformClick();
-            Pump(() => form.IsDisposed);
+            Assert.True(Get<SkinCheckBox>(form, "SMS_CheckBox").Checked);
+            Get<SkinButton>(form, "skinBtn_sure").PerformClick();
+            Until(() => form.IsDisposed);
             Assert.True(U(Main).MesReminder);
             string msg;
             Assert.Equal("True", AccountBiz.GetBackupReminder(out msg).Msg);
@@ -327,20 +305,20 @@ namespace RALVORIA.Tests
             var form = new ModifyPasswordForm { Tag = Account(U("li").Id), ExitAppFunc = () => signedOut++ };
             form.Tag.GetType().GetProperty("ViewInfo").SetValue(form.Tag, 1);
             form.Show();
-            F<SkinTextBox>(form, "skintxt_pwd").Text = "wrong1";
-            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
-            F<SkinButton>(form, "skinbtn_commit").PerformClick();
-            F<SkinTextBox>(form, "skintxt_pwd").Text = Pwd;
-            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "li 26"; // short, with a blank
-            F<SkinButton>(form, "skinbtn_commit").PerformClick();
-            Assert.True(F<SkinPanel>(form, "skinPal_newpwd").Visible);
+            Get<SkinTextBox>(form, "skintxt_pwd").Text = "wrong1";
+            Get<SkinTextBox>(form, "skintxt_newpwd").Text = Get<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
+            Get<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Get<SkinTextBox>(form, "skintxt_pwd").Text = Pwd;
+            Get<SkinTextBox>(form, "skintxt_newpwd").Text = Get<SkinTextBox>(form, "skintxt_re_newpwd").Text = "li 26"; // short, with a blank
+            Get<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Assert.True(Get<SkinPanel>(form, "skinPal_newpwd").Visible);
             string msg;
             Assert.Equal(1, Login("li", Pwd, out msg));
-            F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
-            F<SkinButton>(form, "skinbtn_commit").PerformClick();
-            Pump(() => signedOut == 1);
+            Get<SkinTextBox>(form, "skintxt_newpwd").Text = Get<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Li@2026";
+            Get<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Until(() => signedOut == 1);
             form.Close();
-            Assert.Equal(new[] { "修改成功，立即重新登录！" }, boxes);
+            Assert.Equal(new[] { "修改成功，立即重新登录！" }, Ui.Dialogs);
             Assert.NotEqual(1, Login("li", Pwd, out msg));
             Assert.Equal(1, Login("li", "Li@2026", out msg));
         }
@@ -353,19 +331,19 @@ namespace RALVORIA.Tests
             string bound = null;
             var form = new PhoneForm { Tag = Account(U("li").Id), callBack = phone => bound = phone };
             form.Show();
-            F<SkinTextBox>(form, "skintxt_phone").Text = "13900000002";
-            F<SkinButton>(form, "skinbtn_verify").PerformClick();
+            Get<SkinTextBox>(form, "skintxt_phone").Text = "13900000002";
+            Get<SkinButton>(form, "skinbtn_verify").PerformClick();
             string sms = Path.Combine(server.DataDir, "sms.log");
-            Pump(() => File.Exists(sms) && !F<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
+            Until(() => File.Exists(sms) && !Get<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
             string code = File.ReadAllText(sms).Split('：').Last().Trim();
-            F<SkinTextBox>(form, "skintxt_verify").Text = code == "000000" ? "111111" : "000000";
-            F<SkinButton>(form, "skinbtn_commit").PerformClick(); // wrong code
+            Get<SkinTextBox>(form, "skintxt_verify").Text = code == "000000" ? "111111" : "000000";
+            Get<SkinButton>(form, "skinbtn_commit").PerformClick(); // wrong code
             Assert.Null(U("li").Phone);
-            F<SkinButton>(form, "skinbtn_verify").PerformClick();
-            Pump(() => File.ReadAllLines(sms).Length == 2 && !F<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
-            F<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
-            F<SkinButton>(form, "skinbtn_commit").PerformClick();
-            Pump(() => form.IsDisposed);
+            Get<SkinButton>(form, "skinbtn_verify").PerformClick();
+            Until(() => File.ReadAllLines(sms).Length == 2 && !Get<SkinButton>(form, "skinbtn_verify").Text.Contains("发送"));
+            Get<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
+            Get<SkinButton>(form, "skinbtn_commit").PerformClick();
+            Until(() => form.IsDisposed);
             Assert.Equal("13900000002", bound);
             Assert.Equal("13900000002", U("li").Phone);
         }
@@ -378,25 +356,26 @@ namespace RALVORIA.Tests
             var backup = new FilesEntity { Name = "db.zip", PassWord = "zip-7788" };
             var form = new GetPwd { Tag = backup };
             form.Show();
-            Pump(() => F<SkinPanel>(form, "skinPanel_valid").Visible);
-            Assert.Equal(Main, F<SkinTextBox>(form, "skinText_tel").Text);
-            F<SkinButton>(form, "skinBtn_sendcode").PerformClick();
+            Until(() => Get<SkinPanel>(form, "skinPanel_valid").Visible);
+            Assert.Equal(Main, Get<SkinTextBox>(form, "skinText_tel").Text);
+            Get<SkinButton>(form, "skinBtn_sendcode").PerformClick();
             string sms = Path.Combine(server.DataDir, "sms.log");
-            Pump(() => File.Exists(sms) && F<SkinButton>(form, "skinBtn_sendcode").Text.EndsWith("s"));
+            Until(() => File.Exists(sms) && Get<SkinButton>(form, "skinBtn_sendcode").Text.EndsWith("s"));
             string code = File.ReadAllText(sms).Split('：').Last().Trim();
-            F<SkinTextBox>(form, "skinText_vcode").Text = code == "000000" ? "111111" : "000000";
-            F<SkinButton>(form, "skinBtn_valid").PerformClick();
-            Assert.Equal(new[] { "验证码输入错误" }, boxes);
-            F<SkinTextBox>(form, "skinText_vcode").Text = code;
-            F<SkinButton>(form, "skinBtn_valid").PerformClick();
-            Assert.Equal("zip-7788", F<SkinTextBox>(form, "skinText_pwd").Text);
-            Pump(() => Saved.FilePwdChecked.ContainsKey(U(Main).Id));
+            Get<SkinTextBox>(form, "skinText_vcode").Text = code == "000000" ? "111111" : "000000";
+            Get<SkinButton>(form, "skinBtn_valid").PerformClick();
+            Assert.Equal(new[] { "验证码输入错误" }, Ui.Dialogs);
+            Get<SkinTextBox>(form, "skinText_vcode").Text = code;
+            Get<SkinButton>(form, "skinBtn_valid").PerformClick();
+            Assert.Equal("zip-7788", Get<SkinTextBox>(form, "skinText_pwd").Text);
+            Until(() => Saved.FilePwdChecked.ContainsKey(U(Main).Id));
             Call(form, "skinPicBox_close_Click", null, EventArgs.Empty);
 
             form = new GetPwd { Tag = backup };
             form.Show();
-            Pump(() => F<SkinPanel>(form, "skinPanel_showpwd").Visible);
-            Assert.Equal("zip-7788", F<SkinTextBox>(form, "skinText_pwd").Text);
+            // The panel is shown, then the password put in it.
+            Until(() => Get<SkinPanel>(form, "skinPanel_showpwd").Visible && Get<SkinTextBox>(form, "skinText_pwd").Text != "");
+            Assert.Equal("zip-7788", Get<SkinTextBox>(form, "skinText_pwd").Text);
             Call(form, "skinPicBox_close_Click", null, EventArgs.Empty);
         }
         [Fact]
@@ -413,18 +392,18 @@ namespace RALVORIA.Tests
             string sms = Path.Combine(server.DataDir, "sms.log");
             Action<string> bind = phone =>
             {
-                F<SkinTextBox>(form, "skintxt_phone").Text = phone;
-                F<SkinButton>(form, "skinbtn_verify").PerformClick();
-                Pump(() => File.Exists(sms) && File.ReadAllText(sms).Contains(phone) && F<SkinButton>(form, "skinbtn_verify").Text.EndsWith("s"));
-                F<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
-                F<SkinTextBox>(form, "skintxt_newpwd").Text = F<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Wx@12345";
-                F<SkinButton>(form, "skinbtn_commit").PerformClick();
+                Get<SkinTextBox>(form, "skintxt_phone").Text = phone;
+                Get<SkinButton>(form, "skinbtn_verify").PerformClick();
+                Until(() => File.Exists(sms) && File.ReadAllText(sms).Contains(phone) && Get<SkinButton>(form, "skinbtn_verify").Text.EndsWith("s"));
+                Get<SkinTextBox>(form, "skintxt_verify").Text = File.ReadAllText(sms).Split('：').Last().Trim();
+                Get<SkinTextBox>(form, "skintxt_newpwd").Text = Get<SkinTextBox>(form, "skintxt_re_newpwd").Text = "Wx@12345";
+                Get<SkinButton>(form, "skinbtn_commit").PerformClick();
             };
             bind(Main); // the login of another company
-            Pump(() => boxes.Count == 1);
-            Assert.Contains("已注册", boxes[0]);
+            Until(() => Ui.Dialogs.Count == 1);
+            Assert.Contains("已注册", Ui.Dialogs[0]);
             bind("13700000001");
-            Pump(() => signedOut == 1);
+            Until(() => signedOut == 1);
             form.Close();
             string msg;
             Assert.Equal(1, new LoginBiz().Login(new User_Param { Username = "13700000001", Password = "Wx@12345", LoginType = LoginTypeEnum.Account }, out msg).Result);
@@ -455,14 +434,8 @@ namespace RALVORIA.Tests
             var closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MForm_Account || f is AccountInfoForm || f is SetForm_Visible || f is MsgBox_Form)).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is MForm_Account || f is AccountInfoForm || f is SetForm_Visible)).ToList())
                 {
-                    if (form is MsgBox_Form)
-                    {
-                        opened.Add(ClientProcess.Get<RichTextBox>(form, "richTxt_AlertInfo").Text);
-                        ClientProcess.Get<Button>(form, "skinBtn_OK").PerformClick();
-                        continue;
-                    }
                     if (form is MForm_Account && ClientProcess.Get<DataGridView>(form, "skinDgv_account").Rows.Count < 2)
                         continue;
                     opened.Add(form.GetType().Name);
@@ -480,7 +453,7 @@ namespace RALVORIA.Tests
             Action<string> visible = name =>
             {
                 string error;
-                new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = Main.urlparm.FileId, foldername = name, parentuserid = Uuid.Empty.ToString() }, out error);
+                new FileMessageBiz().Add_FolderListview(new Add_FolderListview_Param { filesid = Client.Main.urlparm.FileId, foldername = name, parentuserid = Uuid.Empty.ToString() }, out error);
                 ClientProcess.Get<ToolStripButton>(main, "toolStripBtn_ref").PerformClick();
                 ClientProcess.Until(() => ClientProcess.Rows(main).SequenceEqual(new[] { name }), name);
                 typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
@@ -493,8 +466,8 @@ namespace RALVORIA.Tests
             open("制度");
             ClientProcess.Until(() => ClientProcess.PathBar(main).Length == 3, "制度");
             visible("细则");
-            ClientProcess.Until(() => opened.Count == 4, "the rights window, which Mono cannot load");
-            Assert.Equal(new[] { "MForm_Account", "AccountInfoForm", "SetForm_Visible", "此系统缺少 WPF 宿主组件（WindowsFormsIntegration），无法打开权限设置窗口" }, opened);
+            ClientProcess.Until(() => opened.Count == 3 && Ui.Dialogs.Count == 1, "the rights window, which Mono cannot load");
+            Assert.Equal(new[] { "MForm_Account", "AccountInfoForm", "SetForm_Visible", "此系统缺少 WPF 宿主组件（WindowsFormsIntegration），无法打开权限设置窗口" }, opened.Concat(Ui.Dialogs));
         }
     }
 }

@@ -13,6 +13,7 @@ using RALVORIA.Client;
 using RALVORIA.Client.Tools;
 using RALVORIA.Common;
 using Xunit;
+using static RALVORIA.Tests.ClientProcess;
 
 namespace RALVORIA.Tests
 {
@@ -25,10 +26,7 @@ namespace RALVORIA.Tests
         public static readonly string Server = StartSqlServer();
         static readonly string Ini = Path.Combine(Application.StartupPath, "SysSet.ini");
         readonly Dictionary<string, JObject> sent = new Dictionary<string, JObject>();
-        readonly List<string> boxes = new List<string>();
-        readonly HashSet<Form> answered = new HashSet<Form>();
         readonly LocalHttp api;
-        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
 
         static string StartSqlServer()
         {
@@ -55,21 +53,12 @@ namespace RALVORIA.Tests
                 return Answer("\"ok\"");
             });
             Client.Helper.Server.HostUrl = api.Url;
-            // Answers each message box with OK, noting its text.
-            answerer.Tick += (s, e) =>
-            {
-                foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(answered.Add).ToList())
-                {
-                    boxes.Add(box.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                    Click(box.Controls.Find("skinBtn_OK", true)[0]);
-                }
-            };
-            answerer.Start();
+            Ui.Dialogs.Clear();
+            Ui.Answer();
         }
 
         public void Dispose()
         {
-            answerer.Dispose();
             api.Dispose();
             File.Delete(Ini);
         }
@@ -79,39 +68,22 @@ namespace RALVORIA.Tests
             return Tuple.Create(200, "{\"Result\":1,\"Msg\":" + msg + ",\"ErrorMsg\":null}");
         }
 
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        static void Pump(Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(15); !done() && DateTime.Now < end; Thread.Sleep(10))
-                Application.DoEvents();
-            Assert.True(done());
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void A_folder_plan_is_saved_with_its_schedule_and_target_and_the_service_is_told()
         {
             using (var form = new SetFileForm())
             {
                 form.Show();
-                Pump(() => Find<Control>(form, "skinLbl_pathvalue").Text.EndsWith("备份文件"));
-                Click(Find<Control>(form, "skinBtn_sure"));
+                Until(() => Ui.Get<Control>(form, "skinLbl_pathvalue").Text.EndsWith("备份文件"));
+                Click(Ui.Get<Control>(form, "skinBtn_sure"));
                 Assert.False(sent.ContainsKey("/Uploadplan/UploadplanInsert")); // no source chosen yet
 
-                Find<Control>(form, "skinTxt_source").Text = Path.GetTempPath();
-                Find<ComboBox>(form, "comBox_cycle").SelectedIndex = 2; // every Monday
-                Find<ComboBox>(form, "comBox_hour").Text = "3";
-                Find<ComboBox>(form, "comBox_min").Text = "5";
-                Click(Find<Control>(form, "skinBtn_sure"));
-                Pump(() => form.IsDisposed);
+                Ui.Get<Control>(form, "skinTxt_source").Text = Path.GetTempPath();
+                Ui.Get<ComboBox>(form, "comBox_cycle").SelectedIndex = 2; // every Monday
+                Ui.Get<ComboBox>(form, "comBox_hour").Text = "3";
+                Ui.Get<ComboBox>(form, "comBox_min").Text = "5";
+                Click(Ui.Get<Control>(form, "skinBtn_sure"));
+                Until(() => form.IsDisposed);
             }
             JToken plan = sent["/Uploadplan/UploadplanInsert"]["UploadPlanList"][0];
             Assert.Equal(1, (int)plan["Type"]);
@@ -121,7 +93,7 @@ namespace RALVORIA.Tests
             Assert.Equal("U1/备份文件", (string)plan["UploadPathOSS"]);
             Assert.Equal(30, (int)plan["SavaDataDays"]);
             Assert.Equal(CommonMethod.GetBIOSNumber(), (string)plan["BIOSNumber"]);
-            Assert.Contains(boxes, b => b.Contains("保存成功"));
+            Assert.Contains(Ui.Dialogs, b => b.Contains("保存成功"));
             Assert.Equal("1", FileTools.ReadSysSetIniString("AddUploadPlanNum"));
         }
 
@@ -131,30 +103,30 @@ namespace RALVORIA.Tests
             using (var form = new SetDbForm())
             {
                 form.Show();
-                Pump(() => Find<Control>(form, "skinLbl_pathvalue").Text != "");
-                Find<Control>(form, "skinTxt_server").Text = Server;
-                Find<Control>(form, "skinTxt_user").Text = "sa";
-                Find<Control>(form, "skinTxt_dbpwd").Text = "wrong";
-                var databases = Find<Client.CustomView.Combox.ComCheckBoxList>(form, "comCheck_db");
+                Until(() => Ui.Get<Control>(form, "skinLbl_pathvalue").Text != "");
+                Ui.Get<Control>(form, "skinTxt_server").Text = Server;
+                Ui.Get<Control>(form, "skinTxt_user").Text = "sa";
+                Ui.Get<Control>(form, "skinTxt_dbpwd").Text = "wrong";
+                var databases = Ui.Get<Client.CustomView.Combox.ComCheckBoxList>(form, "comCheck_db");
                 databases.btnSelect_Click(null, EventArgs.Empty);
-                Pump(() => boxes.Count == 1); // the list cannot be had
+                Until(() => Ui.Dialogs.Count == 1); // the list cannot be had
 
-                Find<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
+                Ui.Get<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
                 databases.btnSelect_Click(null, EventArgs.Empty);
-                Pump(() => databases.frmCheckList.Visible);
+                Until(() => databases.frmCheckList.Visible);
                 CheckedListBox list = databases.frmCheckList.Controls[0].Controls.OfType<CheckedListBox>().Single();
                 Assert.Equal(new object[] { "Sales" }, list.Items.Cast<object>().ToArray());
                 databases.SetText("Sales");
 
-                Find<Control>(form, "skinTxt_dbpwd").Text = "wrong";
-                Click(Find<Control>(form, "skinBtn_sure"));
-                Pump(() => boxes.Count == 2);
-                Assert.Contains("数据库连接失败", boxes[1]);
+                Ui.Get<Control>(form, "skinTxt_dbpwd").Text = "wrong";
+                Click(Ui.Get<Control>(form, "skinBtn_sure"));
+                Until(() => Ui.Dialogs.Count == 2);
+                Assert.Contains("数据库连接失败", Ui.Dialogs[1]);
                 Assert.False(sent.ContainsKey("/Uploadplan/UploadplanInsert"));
 
-                Find<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
-                Click(Find<Control>(form, "skinBtn_sure"));
-                Pump(() => form.IsDisposed);
+                Ui.Get<Control>(form, "skinTxt_dbpwd").Text = "Sa123456";
+                Click(Ui.Get<Control>(form, "skinBtn_sure"));
+                Until(() => form.IsDisposed);
             }
             JToken plan = sent["/Uploadplan/UploadplanInsert"]["UploadPlanList"][0];
             Assert.Equal(2, (int)plan["Type"]);
@@ -168,23 +140,23 @@ namespace RALVORIA.Tests
             using (var form = new SetForm_Bak())
             {
                 form.Show();
-                var grid = Find<DataGridView>(form, "skinDgv_plan");
-                Pump(() => grid.Rows.Count == 2);
+                var grid = Ui.Get<DataGridView>(form, "skinDgv_plan");
+                Until(() => grid.Rows.Count == 2);
                 Assert.Equal(new object[] { "文件夹", Path.GetTempPath(), "每3小时", "7天", "P1" }, new[] { 0, 1, 2, 4, 5 }.Select(i => grid.Rows[0].Cells[i].Value).ToArray());
                 Assert.Equal(new object[] { "数据库", "db1 / Sales", "每月15日 8:30", "P2" }, new[] { 0, 1, 2, 5 }.Select(i => grid.Rows[1].Cells[i].Value).ToArray());
                 Assert.Equal(0, (int)sent["/Uploadplan/UploadplanSearch"]["Type"]);
 
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
-                Click(Find<Control>(form, "skinBtn_delete"));
-                Pump(() => grid.Rows.Count == 1);
+                Click(Ui.Get<Control>(form, "skinBtn_delete"));
+                Until(() => grid.Rows.Count == 1);
                 Assert.Equal(new[] { "P2" }, sent["/Uploadplan/UploadplanDelete"]["Ids"].ToObject<string[]>());
 
                 using (var log = new PlanLog { Tag = "P1" })
                 {
                     log.Show();
-                    var rows = Find<DataGridView>(log, "skinDgv_log").Rows;
-                    Pump(() => rows.Count == 2);
+                    var rows = Ui.Get<DataGridView>(log, "skinDgv_log").Rows;
+                    Until(() => rows.Count == 2);
                     Assert.Equal("P1", (string)sent["/UploadLog/LogSearchList"]["PlanId"]);
                     Assert.Equal(new object[] { "信息", "错误" }, new[] { rows[0].Cells[1].Value, rows[1].Cells[1].Value });
                     log.Close();

@@ -99,17 +99,11 @@ namespace RALVORIA.Tests
 
         #region 窗体操作 (in the child)
 
-        /// <summary>Lets the forms work (events, replies of the worker threads) until done holds.</summary>
-        public static void Until(Func<bool> done, string what)
+        /// <summary>Lets the forms work (Ui.WaitFor, which answers the message boxes) until done holds.</summary>
+        public static void Until(Func<bool> done, string what = "")
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                    throw new TimeoutException("waited in vain for " + what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            if (!Ui.WaitFor(done))
+                throw new TimeoutException("waited in vain for " + what);
         }
 
         public static T Get<T>(object form, string field)

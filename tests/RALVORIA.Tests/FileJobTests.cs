@@ -34,10 +34,9 @@ namespace RALVORIA.Tests
 
         /// <summary>
         /// Answers of the dialogs a step opens, in order: each is tried on the dialog in front until
-        /// it is done (gives true). A message box gets OK; its text goes to boxes.
+        /// it is done (gives true). A message box gets OK (Ui); its text goes to Ui.Dialogs.
         /// </summary>
         static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
-        static readonly List<string> boxes = new List<string>();
 
         /// <summary>Logs in (as name), with a timer that answers the dialogs; fresh: no files or history of a former step.</summary>
         static Main Start(bool fresh = true, string name = "13800000000", string password = "abc123456", string parent = null)
@@ -47,21 +46,16 @@ namespace RALVORIA.Tests
                     Directory.Delete(dir, true);
             Directory.CreateDirectory(Path.Combine(Work, "down"));
             CfgHelper.AddConfig(new Dictionary<string, string> { { "AppDownloadPath", Path.Combine(Work, "down") } });
-            var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 // The last one opened is the one whose modal loop runs; an earlier one closes after it.
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is MsgBox_Form || f is CopyForm || f is ReName_Form || f is SelectFolder_Form));
-                if (dialog is MsgBox_Form && answered.Add(dialog))
-                {
-                    boxes.Add(dialog.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                    Click(dialog.Controls.Find("skinBtn_OK", true)[0]);
-                }
-                else if (dialog != null && !(dialog is MsgBox_Form) && answers.Count > 0 && answers.Peek()(dialog))
+                if (dialog != null && !(dialog is MsgBox_Form) && answers.Count > 0 && answers.Peek()(dialog))
                     answers.Dequeue();
             };
             timer.Start();
+            Ui.Answer();
             LogIn(name, password, parent);
             return WaitForMain();
         }
@@ -177,8 +171,8 @@ namespace RALVORIA.Tests
                 grid.EndEdit();
                 Listed(main, "报告");
             }
-            Until(() => boxes.Count == 2, "two messages");
-            Assert.Equal(new[] { "文件夹名称不能为空！", "文件夹【报告】已存在！" }, boxes.OrderBy(b => b.Length));
+            Until(() => Ui.Dialogs.Count == 2, "two messages");
+            Assert.Equal(new[] { "文件夹名称不能为空！", "文件夹【报告】已存在！" }, Ui.Dialogs.OrderBy(b => b.Length));
             Assert.Equal(1, Rows(main).Count(n => n == "报告"));
             Assert.DoesNotContain("新建文件夹", Rows(main));
             Quit(main);
@@ -295,7 +289,7 @@ namespace RALVORIA.Tests
             Menu(main, "合同草稿.docx", "rename_MenuItem");
             Listed(main, "合同.docx");
             answers.Enqueue(Rename("附件.zip"));
-            answers.Enqueue(form => boxes.Count == 1 && Press(form, "skinBtn_cancel"));
+            answers.Enqueue(form => Ui.Dialogs.Count == 1 && Press(form, "skinBtn_cancel"));
             Menu(main, "合同.docx", "rename_MenuItem");
             // Move one into 项目资料/2026年; a folder into its own child is refused.
             answers.Enqueue(Target("项目资料", "2026年"));
@@ -304,7 +298,7 @@ namespace RALVORIA.Tests
             Listed(main, "附件.zip", "项目资料");
             Tick(main, "附件.zip", "项目资料");
             answers.Enqueue(Target("项目资料", "2026年", "合同"));
-            answers.Enqueue(form => boxes.Count == 2 && form.Controls.Find("skinBtn_cancel", true)[0].Enabled && Press(form, "skinBtn_cancel"));
+            answers.Enqueue(form => Ui.Dialogs.Count == 2 && form.Controls.Find("skinBtn_cancel", true)[0].Enabled && Press(form, "skinBtn_cancel"));
             Get<ToolStripButton>(main, "toolStripBtn_move").PerformClick();
             // Copy one into 项目资料/2026年/合同.
             Listed(main, "附件.zip");
@@ -320,7 +314,7 @@ namespace RALVORIA.Tests
             Tick(main, "旧.txt", "项目资料");
             Get<ToolStripButton>(main, "toolStripBtn_delete").PerformClick();
             Gone(main, "旧.txt", "项目资料");
-            Assert.Equal(new[] { "该名称已存在", "不能移动或复制到自身或其子文件夹中", "确认删除?", "确认删除?" }, boxes);
+            Assert.Equal(new[] { "该名称已存在", "不能移动或复制到自身或其子文件夹中", "确认删除?", "确认删除?" }, Ui.Dialogs);
             Assert.Single(new Client.Biz.FileMessageBiz().GetSchearLogList("附件", out msg).Msg);
             Quit(main);
         }
@@ -348,11 +342,11 @@ namespace RALVORIA.Tests
             Until(() => TransferRow(main, "待传.bin") != null && TransferRow(main, "取消.bin") != null, "the queued rows");
             Click(Get<Control>(TransferRow(main, "取消.bin"), "filedel"));
             Until(() => TransferRow(main, "取消.bin") == null, "the cancel");
-            Assert.Equal(new[] { "是否删除上传任务?" }, boxes);
+            Assert.Equal(new[] { "是否删除上传任务?" }, Ui.Dialogs);
             Gone(main, "取消.bin");
             // Quitting with a transfer left asks, and saves it for the next start.
             Quit(main);
-            Assert.Equal("有上传或下载任务正在进行中，是否继续退出?", boxes.Last());
+            Assert.Equal("有上传或下载任务正在进行中，是否继续退出?", Ui.Dialogs.Last());
         }
 
         internal static void Resumed()

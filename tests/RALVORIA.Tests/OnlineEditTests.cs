@@ -24,38 +24,16 @@ namespace RALVORIA.Tests
     {
         readonly StandIn server = new StandIn();
 
-        /// <summary>Text of each message box shown, which is answered OK.</summary>
-        readonly StringBuilder shown = new StringBuilder();
-
-        readonly Timer answer = new Timer { Interval = 50 };
-
         public OnlineEditTests()
         {
             server.Start().SignIn(StandIn.MainName);
-            answer.Tick += (s, e) =>
-            {
-                foreach (MsgBox_Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(f => f.Visible).ToList())
-                {
-                    shown.AppendLine(box.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                    ((Button)box.Controls.Find("skinBtn_OK", true)[0]).PerformClick();
-                }
-            };
-            answer.Start();
+            Ui.Dialogs.Clear();
+            Ui.Answer();
         }
 
         public void Dispose()
         {
-            answer.Dispose();
             server.Dispose();
-        }
-
-        static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(25);
-            }
         }
 
         /// <summary>A document made in the root folder as the new-document dialog makes it; null when refused.</summary>
@@ -68,7 +46,7 @@ namespace RALVORIA.Tests
                 form.Controls.Find("skinTxt_name", true)[0].Text = name;
                 Control sure = form.Controls.Find("skinBtn_sure", true)[0];
                 ((Button)sure).PerformClick();
-                Pump(() => form.DialogResult == DialogResult.OK || (sure.Enabled && shown.Length > 0));
+                Ui.WaitFor(() => form.DialogResult == DialogResult.OK || (sure.Enabled && Ui.Dialogs.Count > 0));
                 return form.openFileParam;
             }
         }
@@ -78,7 +56,7 @@ namespace RALVORIA.Tests
         {
             NewDoc("周报", ".docx");
             Assert.Null(NewDoc("周报.docx", ".docx"));
-            Assert.Contains("【周报.docx】已存在", shown.ToString());
+            Assert.Contains(Ui.Dialogs, b => b.Contains("【周报.docx】已存在"));
             Assert.Single(server.Saved.Files, f => f.Name == "周报.docx");
         }
 
@@ -132,7 +110,6 @@ namespace RALVORIA.Tests
             LogIn("13800000000", "abc123456");
             Main main = WaitForMain();
             byte[] edited = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
-            var shown = new StringBuilder();
             bool saved = false;
             var answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>
@@ -152,16 +129,12 @@ namespace RALVORIA.Tests
                         saved = true;
                         Get<Button>(form, "skinBtn_save").PerformClick();
                     }
-                    else if (form is MsgBox_Form)
-                    {
-                        shown.Append(Get<Control>(form, "richTxt_AlertInfo").Text);
-                        Get<Button>(form, "skinBtn_OK").PerformClick();
-                    }
             };
             answer.Start();
+            Ui.Answer();
             Get<ToolStripMenuItem>(main, "toolStripItem_NewWord").PerformClick();
             answer.Stop();
-            Assert.Equal("文档保存成功", shown.ToString());
+            Assert.Equal(new[] { "文档保存成功" }, Ui.Dialogs);
             DataGridView grid = Get<DataGridView>(main, "skinDgv_main");
             Func<FilesEntity> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (FilesEntity)r.Tag).SingleOrDefault(f => f.Name == "周报.docx");
             Until(() => listed() != null && listed().FileSize == edited.Length / 1024, "the new document in the list with its saved size");

@@ -62,15 +62,15 @@ namespace RALVORIA.Tests
                 row.Cells["dgvCol_sl_select"].Value = true;
             Get<Button>(main, "skinBtn_sharecancel").PerformClick();
             Until(() => links.Rows.Count == 0, "the links cancelled");
-            Assert.Contains("取消链接分享数据成功！", Boxes);
+            Assert.Contains("取消链接分享数据成功！", Ui.Dialogs);
 
             Get<TabControl>(main, "skinTabControlShare").SelectedTab = Get<TabPage>(main, "skinTabPage_folder");
             Until(() => shares.Rows.Count > 0, "the shares");
             int index = shares.Rows.Count - 1;
             Cell(shares, "CellMouseEnter", index, "dgvCol_sf_cancel");
             Cell(shares, "CellClick", index, "dgvCol_sf_cancel");
-            Until(() => Boxes.Contains("取消内部分享数据成功！"), "the share cancelled");
-            Assert.Contains("确认取消分享?", Boxes);
+            Until(() => Ui.Dialogs.Contains("取消内部分享数据成功！"), "the share cancelled");
+            Assert.Contains("确认取消分享?", Ui.Dialogs);
         }
 
         [Fact]
@@ -114,7 +114,7 @@ namespace RALVORIA.Tests
             Cell(grid, "CellMouseEnter", row, "More");
             Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = grid.Rows[row].Tag;
             Get<ToolStripMenuItem>(main, "favorites_MenuItem").PerformClick();
-            Until(() => Boxes.Contains("收藏成功"), "the favourite added");
+            Until(() => Ui.Dialogs.Contains("收藏成功"), "the favourite added");
 
             Get<TabControl>(main, "skinTabControl_menu").SelectedTab = Get<TabPage>(main, "skinTabPage_favorites");
             Click(Get<TabControl>(main, "skinTabControl_menu"));
@@ -125,33 +125,17 @@ namespace RALVORIA.Tests
             Cell(favorites, "CellMouseEnter", 0, "dgvCol_sc_cancel");
             Cell(favorites, "CellClick", 0, "dgvCol_sc_cancel");
             Until(() => favorites.Rows.Count == 0, "the favourite removed");
-            Assert.Contains("取消收藏成功", Boxes);
+            Assert.Contains("取消收藏成功", Ui.Dialogs);
         }
 
         #region helpers (in the child)
 
-        /// <summary>Texts of the message boxes and tips, which are answered with OK.</summary>
-        static readonly List<string> Boxes = new List<string>();
-
-        /// <summary>Logs in (a sub-account of parent) with the page addresses Program sets and a timer that answers the boxes.</summary>
+        /// <summary>Logs in (a sub-account of parent) with the page addresses Program sets; Ui answers the boxes.</summary>
         static Main Start(string name, string password, string parent = null)
         {
             string msg;
             Server.ShareHostUrl = new AccountBiz().RalvoriaConfig(out msg).Msg.ShareHostUrl;
-            var answered = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => (f is MsgBox_Form || f is TipBox_Form) && answered.Add(f)).ToList())
-                {
-                    Boxes.Add(box.Controls.Find(box is MsgBox_Form ? "richTxt_AlertInfo" : "skinTxt_AlertInfo", true)[0].Text);
-                    if (box is MsgBox_Form)
-                        Click(box.Controls.Find("skinBtn_OK", true)[0]);
-                    else
-                        box.Close();
-                }
-            };
-            timer.Start();
+            Ui.Answer();
             LogIn(name, password, parent);
             return WaitForMain();
         }

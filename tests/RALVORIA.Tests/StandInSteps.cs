@@ -70,30 +70,44 @@ namespace RALVORIA.Tests
         }
     }
 
-    /// <summary>Test helper: runs the forms' message loop and answers each MsgBox with its OK (or Yes) button.</summary>
+    /// <summary>
+    /// Test helper: runs the forms' message loop; once Answer (or WaitFor) is called, a timer answers each
+    /// MsgBox, the last opened first, with its Yes button where it shows one, else OK, and closes each TipBox,
+    /// keeping their texts in Dialogs.
+    /// </summary>
     static class Ui
     {
-        /// <summary>The texts of the MsgBoxes answered.</summary>
+        /// <summary>The texts of the MsgBoxes and TipBoxes answered, in order.</summary>
         public static readonly List<string> Dialogs = new List<string>();
 
         static System.Windows.Forms.Timer answer;
 
+        public static void Answer()
+        {
+            if (answer != null)
+                return;
+            var answered = new HashSet<Form>();
+            answer = new System.Windows.Forms.Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                // The last one opened is the one whose modal loop runs; one below it closes after it.
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is MsgBox_Form || f is TipBox_Form));
+                if (box != null && answered.Add(box))
+                {
+                    Dialogs.Add(Get<Control>(box, box is MsgBox_Form ? "richTxt_AlertInfo" : "skinTxt_AlertInfo").Text);
+                    if (box is TipBox_Form)
+                        box.Close();
+                    else
+                        ClientProcess.Click(Get<Button>(box, Get<Button>(box, "skinBtn_Yes").Visible ? "skinBtn_Yes" : "skinBtn_OK"));
+                }
+            };
+            answer.Start();
+        }
+
+        /// <summary>Lets the forms work (events, replies of the worker threads) until done holds; false when it did not within seconds.</summary>
         public static bool WaitFor(Func<bool> done, int seconds = 20)
         {
-            if (answer == null)
-            {
-                answer = new System.Windows.Forms.Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.OfType<MsgBox_Form>().Where(f => f.Visible).ToList())
-                    {
-                        Dialogs.Add(box.Controls.Find("richTxt_AlertInfo", true)[0].Text);
-                        Button ok = box.Controls.Find("skinBtn_OK", true).Concat(box.Controls.Find("skinBtn_Yes", true)).OfType<Button>().First(b => b.Visible);
-                        ok.PerformClick();
-                    }
-                };
-                answer.Start();
-            }
+            Answer();
             DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!done())
             {
