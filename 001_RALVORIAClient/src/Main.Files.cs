@@ -1,4 +1,4 @@
-using CCWin;
+﻿using CCWin;
 using CCWin.SkinControl;
 using RALVORIA.Client.Controller;
 using RALVORIA.Client.CustomView.Combox;
@@ -65,11 +65,12 @@ namespace RALVORIA.Client
             newFolder = null;
             skinDgv_main.ReadOnly = true;
             // Once the edit has ended the list is read again, without the row (the folder shows
-            // when it is created).
+            // when it is created), and a refusal is told: a message box now would run its loop
+            // while the grid still handles the key that ended the edit.
             BeginInvoke(new Action(() => RefrenchCatlogList()));
             if (string.IsNullOrWhiteSpace(name))
             {
-                MsgBox.Show("文件夹名称不能为空！", "提示信息", MsgBoxIcon.Warning);
+                BeginInvoke(new Action(() => MsgBox.Show("文件夹名称不能为空！", "提示信息", MsgBoxIcon.Warning)));
                 return;
             }
             ThreadPool.QueueUserWorkItem(threadevent.Add_FolderListview_New, new Add_FolderListview_Param { filesid = urlparm.FileId, foldername = name, parentuserid = FileTools.ReadSysSetIniString("ParentUserId"), isrolerootfolder = RoleRootFolder() });

@@ -168,7 +168,8 @@ namespace RALVORIA.Tests
                 DataGridView grid = Grid(main);
                 Assert.Equal("新建文件夹", grid.EditingControl.Text);
                 grid.EditingControl.Text = name;
-                grid.EndEdit();
+                // Enter, as the user ends the name
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
                 Listed(main, "报告");
             }
             Until(() => Ui.Dialogs.Count == 2, "two messages");
