@@ -25,6 +25,7 @@ namespace RALVORIA.Client
             // 鼠标按下和离开获取焦点
             this.skinPicBox_close.MouseMove += new MouseEventHandler(LoginUIEventHandler.skinPictureBoxMouseMove);
             this.skinPicBox_close.MouseLeave += new EventHandler(LoginUIEventHandler.skinPictureBoxMouseLeave);
+            this.skinBtn_Cover.Enabled = false;
         }
 
         // 窗口加载时执行

@@ -200,13 +200,17 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void A_taken_name_asks_CopyForm_whose_choice_covers_skips_or_renames_and_may_hold_for_the_batch() => Run(server, Duplicates);
+        public void A_taken_name_asks_CopyForm_whose_choice_skips_or_renames_and_may_hold_for_the_batch() => Run(server, Duplicates);
+
+        /// <summary>Whether a CopyForm offered 替换 (cover).</summary>
+        static bool coverOffered;
 
         /// <summary>CopyForm's answer: a button, and whether it holds for the later conflicts of the batch.</summary>
         static Func<Form, bool> Choose(string button, bool all = false)
         {
             return form =>
             {
+                coverOffered |= Get<Button>(form, "skinBtn_Cover").Enabled;
                 Get<CheckBox>(form, "skinChk_SaveHandle").Checked = all;
                 return Press(form, button);
             };
@@ -219,21 +223,24 @@ namespace RALVORIA.Tests
             Upload(main, a, b);
             Idle();
             Listed(main, "一.txt", "二.txt");
-            byte[] first = File.ReadAllBytes(b);
+            string firstA = Path.Combine(Work, "一.txt"), firstB = Path.Combine(Work, "二.txt");
+            File.Copy(a, firstA);
+            File.Copy(b, firstB);
             MakeFile("一.txt", 300);
             MakeFile("二.txt", 400);
-            // Cover the first, skip the second.
-            answers.Enqueue(Choose("skinBtn_Cover"));
+            // Rename the first, skip the second.
+            answers.Enqueue(Choose("skinBtn_Rename"));
             answers.Enqueue(Choose("skinBtn_skip"));
             Upload(main, a, b);
-            Until(() => answers.Count == 0 && Done(main, "skinPanel_UploadList") == 3, "the cover");
+            Until(() => answers.Count == 0 && Done(main, "skinPanel_UploadList") == 3, "the rename");
             Idle();
-            Listed(main, "一.txt");
+            Listed(main, "一(1).txt");
+            Assert.DoesNotContain("二(1).txt", Rows(main));
             // Rename, for the rest of the batch too: one question.
             answers.Enqueue(Choose("skinBtn_Rename", all: true));
             Upload(main, a, b);
             Idle();
-            Listed(main, "一(1).txt", "二(1).txt");
+            Listed(main, "一(2).txt", "二(1).txt");
             // The next batch asks again.
             answers.Enqueue(Choose("skinBtn_skip"));
             answers.Enqueue(Choose("skinBtn_skip"));
@@ -241,8 +248,8 @@ namespace RALVORIA.Tests
             Until(() => answers.Count == 0, "the questions of the last batch");
             Tick(main, "一.txt", "二.txt");
             Get<ToolStripButton>(main, "toolStripBtn_download").PerformClick();
-            Until(() => Same(a, "一.txt") && File.Exists(Path.Combine(Work, "down", "二.txt")), "the downloads");
-            Assert.Equal(first, File.ReadAllBytes(Path.Combine(Work, "down", "二.txt")));
+            Until(() => Same(firstA, "一.txt") && Same(firstB, "二.txt"), "the downloads of the first uploads");
+            Assert.False(coverOffered);
             Assert.Equal(1, Rows(main).Count(n => n == "一.txt"));
             Until(() => Done(main, "skinPanel_DownLoadList") == 2, "the downloads' rows");
             Quit(main);
