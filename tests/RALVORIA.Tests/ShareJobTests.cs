@@ -98,6 +98,14 @@ namespace RALVORIA.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
             Until(() => Rows(main).Contains("备份.zip"), "备份.zip under 他人分享");
             Assert.Equal("演示企业", File(main, "备份.zip").NickName);
+            // Home, then 他人分享 from the message icon: its row menu copies into one's own space and does not move.
+            Click(Get<Control>(main, "skinPanel_path").Controls.OfType<PictureBox>().First());
+            Until(() => !Rows(main).Contains("备份.zip"), "home");
+            Click(Get<Control>(main, "skinPicbox_msg"));
+            Until(() => Rows(main).Contains("备份.zip"), "备份.zip under 他人分享 from the message icon");
+            Cell(grid, "CellMouseEnter", Array.IndexOf(Rows(main), "备份.zip"), "More");
+            Assert.True(Get<ToolStripMenuItem>(main, "copy_MenuItem").Enabled);
+            Assert.False(Get<ToolStripMenuItem>(main, "move_MenuItem").Enabled);
             // Quit, which puts the tip away before the program ends.
             Get<ToolStripMenuItem>(main, "end_MenuItem").PerformClick();
         }

@@ -439,6 +439,7 @@ namespace RALVORIA.Client.Tools
             Fileurl.Add(nowfileid);
             Logbackurl.Add(ObjectCopy.Clone(Fileurl));
             AddLinkLable();
+            Main.urlparm = ObjectCopy.Clone(Fileurl[Fileurl.Count - 1]);
         }
 
         /// <summary>
