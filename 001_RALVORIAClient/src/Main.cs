@@ -237,6 +237,8 @@ namespace RALVORIA.Client
 
         private void Main_Load(object sender, EventArgs e)
         {
+            // Once: Mono raises Load again when it makes the window anew (the maximise icon).
+            Load -= Main_Load;
             Load_Windows();
         }
         /// <summary>

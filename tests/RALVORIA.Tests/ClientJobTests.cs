@@ -135,6 +135,8 @@ namespace RALVORIA.Tests
             Action<string[], string> shows = (rows, what) => Until(() => Rows(main).SequenceEqual(rows), what);
             ToolStripButton back = Get<ToolStripButton>(main, "toolStripBtn_back"), forward = Get<ToolStripButton>(main, "toolStripBtn_forward");
             Assert.False(back.Enabled);
+            // Load again, as Mono raises it when it makes the window anew (the maximise icon): each click still counts once.
+            typeof(Form).GetMethod("OnLoad", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty });
 
             open("项目资料");
             shows(new[] { "2026年" }, "项目资料");
