@@ -136,7 +136,38 @@ namespace RALVORIA.Client
         /// </summary>
         private void OfficeDoc_MouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            FilesEntity file = (FilesEntity)skinDgv_main.Rows[e.RowIndex].Tag;
+            OpenOfficeDoc((FilesEntity)skinDgv_main.Rows[e.RowIndex].Tag);
+        }
+
+        /// <summary>
+        /// 打开（更多菜单）
+        /// </summary>
+        private void open_MenuItem_Click(object sender, EventArgs e)
+        {
+            OpenOfficeDoc(skinContextMenuStrip_more.Tag as FilesEntity);
+        }
+
+        /// <summary>
+        /// 打开（工具栏）：勾选的文件
+        /// </summary>
+        private void toolStripBtn_open_Click(object sender, EventArgs e)
+        {
+            List<FilesEntity> files = SelectedFiles();
+            if (files.Count < 1)
+            {
+                MsgBox.Show("请先选择需要打开的文件！", MsgBoxIcon.Warning);
+                return;
+            }
+            OpenOfficeDoc(files[0]);
+        }
+
+        /// <summary>
+        /// 打开文档（在线编辑），as 我的收藏's 打开 does for its rows
+        /// </summary>
+        private void OpenOfficeDoc(FilesEntity file)
+        {
+            if (file == null) { MsgBox.Show("文档不存在", "提示信息", MsgBoxIcon.Warning); return; }
+            if (file.Type != FileType.file) return;//文件夹类型不作为操作
             if (!FileHelper.IfAllowedEdit(Path.GetExtension(file.Name))) { MsgBox.Show("不支持此类型文档进行编辑", "提示信息", MsgBoxIcon.Warning); return; }
             OpenFileParam param = new OpenFileParam { FileId = file.Id, FileName = file.Name, FileObj = file, EditAllow = file.IsEditor == 1 };
             downThreadPool.QueueWorkItem(threadevent.GetOnlineEditUrl, param);

@@ -139,6 +139,7 @@ namespace RALVORIA.Client
             this.copy_MenuItem.Click += new System.EventHandler(this.copy_MenuItem_Click);
             this.rename_MenuItem.Click += new System.EventHandler(this.rename_MenuItem_Click);
             this.delete_MenuItem.Click += new System.EventHandler(this.delete_MenuItem_Click);
+            this.open_MenuItem.Click += new System.EventHandler(this.open_MenuItem_Click);
             this.skinContextMenuStrip_more = new SkinContextMenuStrip { Name = "skinContextMenuStrip_more", Font = font };
             this.skinContextMenuStrip_more.Items.AddRange(new ToolStripItem[] { this.open_MenuItem, this.down_MenuItem, this.move_MenuItem, this.copy_MenuItem, this.rename_MenuItem, this.share_MenuItem, this.favorites_MenuItem, this.visible_MenuItem, this.delete_MenuItem });
             this.visible_MenuItem.Click += new System.EventHandler(this.visible_MenuItem_Click);
@@ -230,6 +231,7 @@ namespace RALVORIA.Client
             this.toolStripBtn_open = NewToolButton("toolStripBtn_open", "打开");
             this.toolStripBtn_share = NewToolButton("toolStripBtn_share", "分享");
             this.toolStripBtn_share.Click += new System.EventHandler(this.toolStripBtn_share_Click);
+            this.toolStripBtn_open.Click += new System.EventHandler(this.toolStripBtn_open_Click);
             this.toolStripBtn_download = NewToolButton("toolStripBtn_download", "下载");
             this.toolStripBtn_move = NewToolButton("toolStripBtn_move", "移动");
             this.toolStripBtn_copy = NewToolButton("toolStripBtn_copy", "复制");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using RALVORIA.Client;
@@ -103,7 +104,7 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_and_listed() => Run(server, NewWordDocument);
+        public void A_new_Word_document_opens_in_the_editor_is_saved_to_the_drive_listed_and_opened_online() => Run(server, NewWordDocument);
 
         internal static void NewWordDocument()
         {
@@ -141,6 +142,22 @@ namespace RALVORIA.Tests
             FilesEntity doc = listed();
             string url = new FileMessageBiz().Downland(new DownLand_FileMessage { filesid = doc.Id }).Msg;
             Assert.Equal(edited, new WebClient().DownloadData(url));
+
+            // 打开 in the toolbar (nothing ticked, then the ticked document) and in the row menu, as a double click opens it
+            var opened = new List<string>();
+            SendHandlerMain.eventSend += (data, msg) => { if ((FromEnum)msg == FromEnum.OnlineEdit_OpenDoc) lock (opened) opened.Add(((OpenFileParam)data).FileId); };
+            ToolStripButton open = Get<ToolStripButton>(main, "toolStripBtn_open");
+            open.PerformClick();
+            Assert.Contains("请先选择需要打开的文件！", Ui.Dialogs);
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == doc);
+            row.Cells["FileSel"].Value = true;
+            open.PerformClick();
+            Until(() => opened.Count == 1, "the document's edit address from the toolbar");
+            typeof(Main).GetMethod("skinDgv_main_CellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["FileName"].Index, row.Index) });
+            Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = doc;
+            Get<ToolStripMenuItem>(main, "open_MenuItem").PerformClick();
+            Until(() => opened.Count == 2, "the document's edit address from the row menu");
+            Assert.All(opened, id => Assert.Equal(doc.Id, id));
             // closed, the editor has the server drop the copy it opened
             Until(() => !Directory.EnumerateFileSystemEntries(Path.Combine(Data, "edit")).Any(), "the editor's copy dropped on the server");
         }
