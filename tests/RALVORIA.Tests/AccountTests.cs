@@ -279,21 +279,31 @@ namespace RALVORIA.Tests
         }
 
         [Fact]
-        public void SetForm_Base_keeps_the_SMS_reminder_on_the_server()
+        public void SetForm_Base_keeps_the_SMS_reminder_on_the_server_and_a_new_download_folder_at_once()
         {
             Start(null);
             SignIn(Main);
+            string before = Client.Helper.CfgHelper.GetCfgInfo().AppDownloadPath, folder = Path.Combine(server.DataDir, "下载");
             var form = new SetForm_Base { Tag = Account(U(Main).Id) };
             form.Show();
             DateTime loaded = DateTime.Now.AddSeconds(1); // the reminder as the server has it comes in on its own
             Until(() => DateTime.Now > loaded);
             Call(form, "SMS_PictureBox_Click", null, EventArgs.Empty);
             Assert.True(Get<SkinCheckBox>(form, "SMS_CheckBox").Checked);
+            Get<SkinTextBox>(form, "skinText_path").Text = folder; // as the folder dialog puts it
             Get<SkinButton>(form, "skinBtn_sure").PerformClick();
             Until(() => form.IsDisposed);
             Assert.True(U(Main).MesReminder);
             string msg;
             Assert.Equal("True", AccountBiz.GetBackupReminder(out msg).Msg);
+            // Used from now on, and shown when the settings open again.
+            Assert.Equal(folder, Client.Helper.CfgHelper.GetCfgInfo().AppDownloadPath);
+            using (var again = new SetForm_Base { Tag = Account(U(Main).Id) })
+            {
+                again.Show();
+                Assert.Equal(folder, Get<SkinTextBox>(again, "skinText_path").Text);
+            }
+            Client.Helper.CfgHelper.AddConfig(new Dictionary<string, string> { { "AppDownloadPath", before } });
         }
 
         [Fact]

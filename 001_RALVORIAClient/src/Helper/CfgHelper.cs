@@ -42,13 +42,15 @@ namespace RALVORIA.Client.Helper
         public static Syscfg GetCfgInfo()
         {
             var syscfg = new Syscfg();
-            syscfg.AppStartup = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppStartup") ?? syscfg.AppStartup.ToString());
-            syscfg.AppLogin = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppLogin") ?? syscfg.AppLogin.ToString());
-            syscfg.AppMsgRemind = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppMsgRemind") ?? syscfg.AppMsgRemind.ToString());
-            syscfg.AppUploadRemind = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppUploadRemind") ?? syscfg.AppUploadRemind.ToString());
-            syscfg.AppDownRemind = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppDownRemind") ?? syscfg.AppDownRemind.ToString());
-            syscfg.AppDelRemind = Convert.ToBoolean(ConfigurationManager.AppSettings.Get("AppDelRemind") ?? syscfg.AppDelRemind.ToString());
-            syscfg.AppDownloadPath = ConfigurationManager.AppSettings.Get("AppDownloadPath") ?? syscfg.AppDownloadPath;
+            // What Config.Save() wrote: under Mono, RefreshSection does not reload ConfigurationManager.AppSettings.
+            KeyValueConfigurationCollection appSettings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            syscfg.AppStartup = Convert.ToBoolean(appSettings["AppStartup"]?.Value ?? syscfg.AppStartup.ToString());
+            syscfg.AppLogin = Convert.ToBoolean(appSettings["AppLogin"]?.Value ?? syscfg.AppLogin.ToString());
+            syscfg.AppMsgRemind = Convert.ToBoolean(appSettings["AppMsgRemind"]?.Value ?? syscfg.AppMsgRemind.ToString());
+            syscfg.AppUploadRemind = Convert.ToBoolean(appSettings["AppUploadRemind"]?.Value ?? syscfg.AppUploadRemind.ToString());
+            syscfg.AppDownRemind = Convert.ToBoolean(appSettings["AppDownRemind"]?.Value ?? syscfg.AppDownRemind.ToString());
+            syscfg.AppDelRemind = Convert.ToBoolean(appSettings["AppDelRemind"]?.Value ?? syscfg.AppDelRemind.ToString());
+            syscfg.AppDownloadPath = appSettings["AppDownloadPath"]?.Value ?? syscfg.AppDownloadPath;
             return syscfg;
         }
 
