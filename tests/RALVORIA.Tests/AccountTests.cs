@@ -174,6 +174,9 @@ namespace RALVORIA.Tests
             form.Show();
             SkinComboBox roles = Get<SkinComboBox>(form, "skinCombo_permit");
             Until(() => roles.Items.Count == 3);
+            // 确定 can be clicked, clear of the department box.
+            SkinButton sure = Get<SkinButton>(form, "skinBtn_sure");
+            Assert.True(Ui.Clickable(form, sure) && !Ui.Bounds(form, sure).IntersectsWith(Ui.Bounds(form, roles)), Ui.Bounds(form, sure) + " in " + form.ClientRectangle + ", department box " + Ui.Bounds(form, roles));
             roles.SelectedIndex = 1;
             Get<SkinButton>(form, "skinBtn_sure").PerformClick();
             Until(() => form.IsDisposed);

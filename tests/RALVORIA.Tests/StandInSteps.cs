@@ -124,6 +124,19 @@ namespace RALVORIA.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Where control lies in form's client area.</summary>
+        public static System.Drawing.Rectangle Bounds(Form form, Control control)
+        {
+            return form.RectangleToClient(control.RectangleToScreen(control.ClientRectangle));
+        }
+
+        /// <summary>Whether the middle of control, where a user clicks it, lies in form's client area.</summary>
+        public static bool Clickable(Form form, Control control)
+        {
+            System.Drawing.Rectangle bounds = Bounds(form, control);
+            return control.Visible && form.ClientRectangle.Contains(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+        }
+
         /// <summary>The text of the tooltip a form's ShowToolTip put on control.</summary>
         public static string Tip(Form form, Control control)
         {

@@ -36,6 +36,13 @@ namespace RALVORIA.Tests
             StandInSteps.SignIn("13800000000", "abc123456");
             string msg;
             AccResultParam account = AccountBiz.GetAccountInfo(new AccRequestParam(), out msg).Msg;
+            // 账户信息 → 微信 设置 opens the account's form, whose 绑定微信快速登录 can be clicked.
+            using (var edit = new EditAccountForm(null) { Tag = account })
+            {
+                edit.Show();
+                Control link = Ui.Get<Control>(edit, "skinLbl_BindWeChat");
+                Assert.True(Ui.Clickable(edit, link), Ui.Bounds(edit, link) + " in " + edit.ClientRectangle);
+            }
             string bound = null;
             using (var form = new WeChatBindForm(account) { BindSuccessHandler = nick => bound = nick })
             {
