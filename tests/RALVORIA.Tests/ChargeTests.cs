@@ -41,7 +41,10 @@ namespace RALVORIA.Tests
 
             string page = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(url);
 
-            Assert.Contains("{\"PayType\":2}", WebUtility.HtmlDecode(page));
+            // the order names its account
+            Assert.Contains("\"UserName\":\"13800000000\"", WebUtility.HtmlDecode(page));
+            Assert.Contains("\"EndTime\":\"" + before.EndTime, WebUtility.HtmlDecode(page));
+            Assert.Contains("\"UserCount\":" + before.UserCount + ",\"PayType\":2}", WebUtility.HtmlDecode(page));
             Assert.Contains("未支付", page);
             var after = new LoginBiz().Login(out msg).Msg;
             Assert.Equal(before.EndTime, after.EndTime);
