@@ -32,14 +32,8 @@ namespace RALVORIA.StubServer
         /// <summary>The name of department (role) roleId, null when there is none.</summary>
         public string Department(string roleId)
         {
-            string name = null;
-            if (!string.IsNullOrEmpty(roleId) && roleId != Empty)
-                DepartmentName(roleId, ref name);
-            return name;
+            return Roles.FirstOrDefault(r => r.Id == roleId)?.Name;
         }
-
-        /// <summary>The department names of a later part.</summary>
-        partial void DepartmentName(string roleId, ref string name);
     }
 
     /// <summary>An item of a share or a link (SharedFoldersDetailsEntity, SharedLinksDetailsEntity).</summary>

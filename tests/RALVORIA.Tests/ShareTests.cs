@@ -90,11 +90,16 @@ namespace RALVORIA.Tests
             using (var s = new StandIn("li", "wang"))
             {
                 FileItem doc = s.AddFile(StandIn.MainName, "报表.txt", Bytes);
+                var department = new Role { Id = State.NewId(), Name = "研发部", ParentId = s.State.Users[0].Id, CreatedTime = DateTime.Now };
+                s.State.Roles.Add(department);
+                s.State.Users.Find(u => u.UserName == "li").RoleId = department.Id;
                 s.Start().SignIn(StandIn.MainName);
                 string msg;
 
                 var vm = new InternalShareViewModel(null);
                 Assert.Equal(2, vm.AllAccountCount);
+                // the colleagues by department, those of none last
+                Assert.Equal(new[] { "研发部:li", "未分配部门:wang" }, vm.DepartmentList.Select(d => d.RoleName + ":" + string.Join(",", d.ListUsers.Select(u => u.NickName))));
                 UserEntity li = vm.AccountList.Single(u => u.NickName == "li");
                 li.IsChecked = true;
                 vm.CheckedAccountCommand.Execute(li);

@@ -31,8 +31,6 @@ namespace RALVORIA.StubServer.Controllers
         /// <summary>AccResultParam of the client; ViewInfo 1 marks the caller's own record.</summary>
         protected AccountView ToView(User u)
         {
-            string roleName = null;
-            RoleName(u.RoleId, ref roleName);
             return new AccountView
             {
                 ViewInfo = u == Caller ? 1 : 0,
@@ -49,7 +47,7 @@ namespace RALVORIA.StubServer.Controllers
                 IsDelete = u.IsDelete,
                 IsManager = u.IsManager,
                 AccountRoleId = u.RoleId,
-                AccountRoleName = roleName,
+                AccountRoleName = State.Department(u.RoleId),
                 WxOpenId = u.WxOpenId,
                 WxUnionId = u.WxUnionId,
                 WxToken = u.WxToken,
@@ -57,9 +55,6 @@ namespace RALVORIA.StubServer.Controllers
                 usedUserCount = State.ActiveSubs(State.MainOf(u))
             };
         }
-
-        /// <summary>The name of a department (role) of a later part.</summary>
-        partial void RoleName(string roleId, ref string name);
     }
 
     /// <summary>AccRequestParam of the client.</summary>

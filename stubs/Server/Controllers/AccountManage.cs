@@ -169,11 +169,6 @@ namespace RALVORIA.StubServer.Controllers
                 return "该用户名已存在";
             return State.Roles.Any(r => r.Id == p.RoleId && r.ParentId == main.Id) ? null : "请选择所属部门";
         }
-
-        partial void RoleName(string roleId, ref string name)
-        {
-            name = State.Roles.FirstOrDefault(r => r.Id == roleId)?.Name;
-        }
     }
 
     /// <summary>GetAuthorityUserParam of the client.</summary>
