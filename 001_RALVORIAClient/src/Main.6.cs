@@ -162,7 +162,7 @@ namespace RALVORIA.Client
         }
 
         /// <summary>
-        /// 打开文档（在线编辑），as 我的收藏's 打开 does for its rows
+        /// 打开文档（在线编辑），同我的收藏的打开
         /// </summary>
         private void OpenOfficeDoc(FilesEntity file)
         {

@@ -1,4 +1,4 @@
-﻿using CCWin;
+using CCWin;
 using CCWin.SkinControl;
 using RALVORIA.Client.Controller;
 using RALVORIA.Client.CustomView.Combox;
