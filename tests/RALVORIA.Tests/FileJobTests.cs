@@ -129,7 +129,7 @@ namespace RALVORIA.Tests
         }
 
         /// <summary>The row menu on a file, as a right click opens it over the row the mouse entered.</summary>
-        static void Menu(Main main, string name, string item)
+        internal static void Menu(Main main, string name, string item)
         {
             Listed(main, name);
             DataGridView grid = Grid(main);
@@ -148,7 +148,7 @@ namespace RALVORIA.Tests
                 .Invoke(Grid(main), new object[] { new DataGridViewCellMouseEventArgs(2, Array.IndexOf(Rows(main), name), 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
         }
 
-        static void Tick(Main main, params string[] names)
+        internal static void Tick(Main main, params string[] names)
         {
             foreach (DataGridViewRow row in Grid(main).Rows)
                 row.Cells["FileSel"].Value = names.Contains(((FilesEntity)row.Tag).Name);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using RALVORIA.Client;
@@ -149,13 +148,10 @@ namespace RALVORIA.Tests
             ToolStripButton open = Get<ToolStripButton>(main, "toolStripBtn_open");
             open.PerformClick();
             Assert.Contains("请先选择需要打开的文件！", Ui.Dialogs);
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == doc);
-            row.Cells["FileSel"].Value = true;
+            FileJobTests.Tick(main, doc.Name);
             open.PerformClick();
             Until(() => opened.Count == 1, "the document's edit address from the toolbar");
-            typeof(Main).GetMethod("skinDgv_main_CellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["FileName"].Index, row.Index) });
-            Get<ContextMenuStrip>(main, "skinContextMenuStrip_more").Tag = doc;
-            Get<ToolStripMenuItem>(main, "open_MenuItem").PerformClick();
+            FileJobTests.Menu(main, doc.Name, "open_MenuItem");
             Until(() => opened.Count == 2, "the document's edit address from the row menu");
             Assert.All(opened, id => Assert.Equal(doc.Id, id));
             // closed, the editor has the server drop the copy it opened
