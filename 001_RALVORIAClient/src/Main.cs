@@ -237,8 +237,15 @@ namespace RALVORIA.Client
 
         private void Main_Load(object sender, EventArgs e)
         {
-            // Once: Mono raises Load again when it makes the window anew (the maximise icon).
+            // Once: Mono may raise Load again when it makes the window anew (the close icon, 打开主界面, the maximise icon).
+            // Each new window's grids have rows without their files, so then the lists shown are read again.
             Load -= Main_Load;
+            HandleCreated += (s, a) =>
+            {
+                RefrenchCatlogList();
+                if (skinTabControl_menu.SelectedTab == skinTabPage_favorites || skinTabControl_menu.SelectedTab == skinTabPage_share)
+                    skinTabControl_menu_Click(s, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            };
             Load_Windows();
         }
         /// <summary>

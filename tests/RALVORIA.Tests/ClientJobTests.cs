@@ -135,8 +135,27 @@ namespace RALVORIA.Tests
             Action<string[], string> shows = (rows, what) => Until(() => Rows(main).SequenceEqual(rows), what);
             ToolStripButton back = Get<ToolStripButton>(main, "toolStripBtn_back"), forward = Get<ToolStripButton>(main, "toolStripBtn_forward");
             Assert.False(back.Enabled);
-            // Load again, as Mono raises it when it makes the window anew (the maximise icon): each click still counts once.
-            typeof(Form).GetMethod("OnLoad", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty });
+            // 我的收藏 open with 备份.zip in it, then the close icon: Mono makes the window anew, and its rows
+            // still carry their files while each click counts once.
+            Ui.Answer();
+            FileJobTests.Menu(main, "备份.zip", "favorites_MenuItem");
+            Until(() => Ui.Dialogs.Contains("收藏成功"), "the favourite added");
+            TabControl tabs = Get<TabControl>(main, "skinTabControl_menu");
+            tabs.SelectedTab = Get<TabPage>(main, "skinTabPage_favorites");
+            Click(tabs);
+            DataGridView favorites = Get<DataGridView>(main, "skinDgv_favorites");
+            Until(() => favorites.Rows.Count == 1, "the favourites list");
+            Click(Get<Control>(main, "skinPicBox_close"));
+            Until(() => !main.ShowInTaskbar && favorites.Rows.Count == 1 && favorites.Rows[0].Tag != null && grid.Rows.Cast<DataGridViewRow>().All(r => r.Tag != null), "the lists read again");
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(favorites, new object[] { new DataGridViewCellMouseEventArgs(2, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            Assert.Equal("不支持此类型文档进行编辑", Ui.Dialogs.Last());
+            tabs.SelectedTab = Get<TabPage>(main, "skinTabPage_main");
+            Click(tabs);
+            int zip = Array.IndexOf(Rows(main), "备份.zip");
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["FileSel"].Index, zip) });
+            Assert.True(Convert.ToBoolean(grid.Rows[zip].Cells["FileSel"].Value));
 
             open("项目资料");
             shows(new[] { "2026年" }, "项目资料");
