@@ -126,12 +126,10 @@ namespace RALVORIA.Tests
             LogIn("13800000000", "abc123456");
             Main main = WaitForMain();
             DataGridView grid = Get<DataGridView>(main, "skinDgv_main");
-            Action<string> open = name =>
-            {
-                int row = Array.IndexOf(Rows(main), name);
+            Action<DataGridView, int> doubleClick = (list, row) =>
                 typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
-            };
+                    .Invoke(list, new object[] { new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            Action<string> open = name => doubleClick(grid, Array.IndexOf(Rows(main), name));
             Action<string[], string> shows = (rows, what) => Until(() => Rows(main).SequenceEqual(rows), what);
             ToolStripButton back = Get<ToolStripButton>(main, "toolStripBtn_back"), forward = Get<ToolStripButton>(main, "toolStripBtn_forward");
             Assert.False(back.Enabled);
@@ -147,14 +145,12 @@ namespace RALVORIA.Tests
             Until(() => favorites.Rows.Count == 1, "the favourites list");
             Click(Get<Control>(main, "skinPicBox_close"));
             Until(() => !main.ShowInTaskbar && favorites.Rows.Count == 1 && favorites.Rows[0].Tag != null && grid.Rows.Cast<DataGridViewRow>().All(r => r.Tag != null), "the lists read again");
-            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(favorites, new object[] { new DataGridViewCellMouseEventArgs(2, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            doubleClick(favorites, 0);
             Assert.Equal("不支持此类型文档进行编辑", Ui.Dialogs.Last());
             tabs.SelectedTab = Get<TabPage>(main, "skinTabPage_main");
             Click(tabs);
             int zip = Array.IndexOf(Rows(main), "备份.zip");
-            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["FileSel"].Index, zip) });
+            ShareJobTests.Cell(grid, "CellClick", zip, "FileSel");
             Assert.True(Convert.ToBoolean(grid.Rows[zip].Cells["FileSel"].Value));
 
             open("项目资料");

@@ -154,7 +154,7 @@ namespace RALVORIA.Tests
         }
 
         /// <summary>Raises a grid event of the main window on a cell, as the mouse does.</summary>
-        static void Cell(DataGridView grid, string e, int row, string column)
+        internal static void Cell(DataGridView grid, string e, int row, string column)
         {
             typeof(DataGridView).GetMethod("On" + e, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
         }
