@@ -12,12 +12,12 @@ namespace RALVORIA.Client
     public static class MessageManager
     {
         /// <summary>
-        /// Reset drops every registration of every recipient on the default messenger before this
-        /// one is added.
+        /// Any earlier registration of this action by this recipient is removed before this one
+        /// is added; other recipients keep their registrations.
         /// </summary>
         public static void InitMessage(object recipient, Action<MessageEntity> action)
         {
-            Messenger.Reset();
+            Messenger.Default.Unregister<MessageEntity>(recipient, action);
             Messenger.Default.Register(recipient, action);
         }
         public static void InitMessage(object recipient, string token, Action<MessageEntity> action)
