@@ -18,7 +18,7 @@ using static RALVORIA.Tests.ClientProcess;
 
 namespace RALVORIA.Tests
 {
-    /// <summary>New documents and online editing (issue 13), against the server stand-in.</summary>
+    /// <summary>New documents and online editing against the server stand-in.</summary>
     [Collection("SysSet.ini")]
     public class OnlineEditTests : IDisposable
     {
