@@ -41,7 +41,7 @@ namespace RALVORIA.StubServer
 
         public static string NewId()
         {
-            // 32 hex digits: the client cuts "{id}/" (33 characters) off the front of a path (Main.4.cs).
+            // 32 hex digits: the client cuts "{id}/" (33 characters) off the front of a path (Main.CatalogAndTransfers.cs).
             return Guid.NewGuid().ToString("N");
         }
 

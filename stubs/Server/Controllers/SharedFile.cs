@@ -129,7 +129,7 @@ namespace RALVORIA.StubServer.Controllers
         /// <summary>
         /// What colleagues shared with the caller. IsEditor 1: the client offers a row of this list
         /// download, share, copy into one's own space and removal from the list only when it may
-        /// edit it (Main.2.cs); what may be done to the file itself the calls still check.
+        /// edit it (Main.FileGrid.cs); what may be done to the file itself the calls still check.
         /// </summary>
         public object GetSharedFilesByUserId(ShareParam p)
         {
