@@ -1,4 +1,4 @@
-#region инкывт
+#region using
 using CefSharp;
 using CefSharp.WinForms;
 using CCWin;
