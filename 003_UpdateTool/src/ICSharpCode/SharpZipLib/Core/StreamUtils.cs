@@ -1,8 +1,7 @@
-namespace FenreNo.SharpZipLib.Core
+namespace ICSharpCode.SharpZipLib.Core
 {
 	using System;
 	using System.IO;
-	using ICSharpCode.SharpZipLib.Core;
 	
 	/// <summary>
 	/// Provides simple <see cref="Stream"/>" utilities.
