@@ -338,12 +338,12 @@ namespace RALVORIA.WinService
                                         // The stream callback reports proc as a fraction from 0 to
                                         // 1, so 0.45 becomes 45. The same 30-point thresholds then
                                         // apply.
-                                        int speed2 = (int)Math.Round(proc * 100.0, 0);
-                                        if (speed2 > currProcess * 30)
+                                        int percent = (int)Math.Round(proc * 100.0, 0);
+                                        if (percent > currProcess * 30)
                                         {
                                             currProcess++;
                                             var p = new PlanLog();
-                                            p.Log = "已上传：" + speed2.ToString() + "%  当前速度：" + Math.Round(speed / 1024.0, 0) + "kb/s ";
+                                            p.Log = "已上传：" + percent.ToString() + "%  当前速度：" + Math.Round(speed / 1024.0, 0) + "kb/s ";
                                             p.BackUpFileName = jsonObj.BackupPath;
                                             p.PlanId = jsonObj.PlanId;
                                             Logger.InfoOneInSecond(p);
@@ -452,9 +452,9 @@ namespace RALVORIA.WinService
         {
             // The path is built under the current temp directory, not under the WorkPath used when
             // compressing.
-            string osspath = System.IO.Path.GetTempPath();
-            string ossdirectory = osspath + "\\BackUpTemp";
-            return ossdirectory + "\\" + filename;
+            string tempPath = System.IO.Path.GetTempPath();
+            string backupTempDir = tempPath + "\\BackUpTemp";
+            return backupTempDir + "\\" + filename;
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace RALVORIA.WinService
         /// <param name="sourcePath"></param>
         /// <param name="targetPath"></param>
         /// <returns></returns>
-        private static string GetFileName(string sourcePath, string targetPath, bool isRename)
+        private static string GetFileName(string sourcePath, string targetPath, bool isDbFile)
         {
             string FileName = string.Empty;            //文件名称            
             if (Directory.Exists(sourcePath))         //目录判断            
@@ -474,9 +474,9 @@ namespace RALVORIA.WinService
             }
             else if (File.Exists(sourcePath))       //文件判断            
             {
-                // isRename is the isDbFile flag. When it is true there is no timestamp, so each
-                // run targets the same zip name.
-                if (!isRename)
+                // When isDbFile is true there is no timestamp, so each run targets the same zip
+                // name.
+                if (!isDbFile)
                     FileName = targetPath + "\\" + Path.GetFileName(sourcePath) + "_" + DateTime.Now.ToString("yyMMddHHmmssfff") + ".zip";
                 else
                     FileName = targetPath + "\\" + Path.GetFileName(sourcePath) + ".zip";
