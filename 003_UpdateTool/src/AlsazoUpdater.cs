@@ -17,14 +17,14 @@ namespace UpdateTool
     /// </summary>
     public class AlsazoUpdater
     {
-        private static AlsazoUpdater _obneniaInstance;
-        public static AlsazoUpdater ObneniaInstance
+        private static AlsazoUpdater _instance;
+        public static AlsazoUpdater Instance
         {
             get
             {
-                if (_obneniaInstance == null)
-                    _obneniaInstance = new AlsazoUpdater();
-                return _obneniaInstance;
+                if (_instance == null)
+                    _instance = new AlsazoUpdater();
+                return _instance;
             }
         }
 
@@ -37,7 +37,7 @@ namespace UpdateTool
             ThreadPool.QueueUserWorkItem(s =>
             {
                 string fileremoteUrl = Constants.RemoteUrl;
-                string tempPath = flag ? Path.Combine("UpdateTest", ObneniaInstance.SoftExeName) : ObneniaInstance.SoftExeName;
+                string tempPath = flag ? Path.Combine("UpdateTest", Instance.SoftExeName) : Instance.SoftExeName;
 
                 fileremoteUrl =Path.Combine(fileremoteUrl, (tempPath ?? ""), "upgrade.xml");
 
@@ -67,7 +67,7 @@ namespace UpdateTool
                         }
                         upinfo.ifTestVersion = flag;
                         //开始下载.
-                        ObneniaInstance.StartUpGrade(upinfo);
+                        Instance.StartUpGrade(upinfo);
                     }
                     catch (Exception ex)
                     {
@@ -140,8 +140,8 @@ namespace UpdateTool
                 //暂时取执行文件的路径名称.
                 if (string.IsNullOrWhiteSpace(softexename))
                 {
-                    int dotPos = System.Reflection.Assembly.GetEntryAssembly().Location.LastIndexOf(Path.DirectorySeparatorChar) + 1;
-                    softexename = System.Reflection.Assembly.GetEntryAssembly().Location.Substring(dotPos).Replace(".exe", "");
+                    int nameStart = System.Reflection.Assembly.GetEntryAssembly().Location.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                    softexename = System.Reflection.Assembly.GetEntryAssembly().Location.Substring(nameStart).Replace(".exe", "");
                 }
                 return softexename;
             }
