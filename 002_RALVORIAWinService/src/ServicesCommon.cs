@@ -229,8 +229,6 @@ namespace RALVORIA.WinService
 
                 try
                 {
-                    GetOssClient getOssClient1 = null;//流上传OSSclient
-                    GetOssClient getOssClient2 = null;//断点续传OSSclient
                     // Always true here, because any other Result has already returned above.
                     if (upLoadResult.Result == 1)
                     {
@@ -249,14 +247,6 @@ namespace RALVORIA.WinService
                                 // "true". A missing setting converts to false.
                                 if (Convert.ToBoolean(ConfigurationManager.AppSettings.Get("ResumableUpload")))
                                 {
-                                    string backupPath = jsonObj.BackupPath;
-                                    string uploadPathOss = jsonObj.UploadPathOSS + "/";
-                                    bool isUpdateBucket = true;
-                                    string bucketName = upLoadResult.Msg.BucketName;
-                                    string endpoint = upLoadResult.Msg.EndPoint;
-                                    string accessKeyId = AccessKeyId;
-                                    string accessKeyScret = AccessKeyScret;
-                                    string securityToken = SecurityToken;
                                     ResumableUploadProgress resumableUploadProgress = delegate (double proc, double speed)
                                     {
                                         // proc is a percentage from 0 to 100. currProcess rises by
@@ -295,44 +285,32 @@ namespace RALVORIA.WinService
                                             Logger.InfoOneInSecond(p);
                                         }
                                     };
-                                    GetOssClient resumableOssClient = getOssClient2;
-                                    if (resumableOssClient == null)
+                                    // Callback for refreshed STS credentials during a
+                                    // resumable upload. On failure it returns null and
+                                    // releases the ID, so RetryTask can pick the record up
+                                    // again.
+                                    GetOssClient resumableOssClient = () =>
                                     {
-                                        // Callback for refreshed STS credentials during a
-                                        // resumable upload. On failure it returns null and
-                                        // releases the ID, so RetryTask can pick the record up
-                                        // again.
-                                        resumableOssClient = (getOssClient2 = new GetOssClient(new Func<GetSTS>(() =>
+                                        logger.Error($"刷新OSS_STS信息");
+                                        var res = SendApi.GetSignParam<GetSTS>(new SignParam(), Path.Combine(ConfigurationManager.AppSettings["HostUrl"], "UploadFile/GetSTS"));
+                                        res.Msg.EndPoint = upLoadResult.Msg.EndPoint;
+                                        Logger.InfoOneInSecond(new PlanLog
                                         {
-                                            logger.Error($"刷新OSS_STS信息");
-                                            var res = SendApi.GetSignParam<GetSTS>(new SignParam(), Path.Combine(ConfigurationManager.AppSettings["HostUrl"], "UploadFile/GetSTS"));
-                                            res.Msg.EndPoint = upLoadResult.Msg.EndPoint;
-                                            Logger.InfoOneInSecond(new PlanLog
-                                            {
-                                                Log = $"刷新OSS_STS信息{((res.Result == 1) ? "成功" : "失败")}！",
-                                                BackUpFileName = jsonObj.BackupPath,
-                                                PlanId = jsonObj.PlanId
-                                            });
-                                            if (res.Result != 1)
-                                            {
-                                                RetryTask.guidIdList.Remove(jsonObj.ID);
-                                                return null;
-                                            }
-                                            return res.Msg;
-                                        })));
-                                    }
-                                    OssHandle.ResumableUpLoadFiles(backupPath, uploadPathOss, isUpdateBucket, bucketName, endpoint, accessKeyId, accessKeyScret, securityToken, resumableUploadProgress, resumableOssClient, null);
+                                            Log = $"刷新OSS_STS信息{((res.Result == 1) ? "成功" : "失败")}！",
+                                            BackUpFileName = jsonObj.BackupPath,
+                                            PlanId = jsonObj.PlanId
+                                        });
+                                        if (res.Result != 1)
+                                        {
+                                            RetryTask.guidIdList.Remove(jsonObj.ID);
+                                            return null;
+                                        }
+                                        return res.Msg;
+                                    };
+                                    OssHandle.ResumableUpLoadFiles(jsonObj.BackupPath, jsonObj.UploadPathOSS + "/", isUpdateBucket: true, upLoadResult.Msg.BucketName, upLoadResult.Msg.EndPoint, AccessKeyId, AccessKeyScret, SecurityToken, resumableUploadProgress, resumableOssClient, null);
                                 }
                                 else
                                 {
-                                    string backupPath = jsonObj.BackupPath;
-                                    string uploadPathOss = jsonObj.UploadPathOSS + "/";
-                                    bool isUpdateBucket = true;
-                                    string bucketName = upLoadResult.Msg.BucketName;
-                                    string endpoint = upLoadResult.Msg.EndPoint;
-                                    string accessKeyId = AccessKeyId;
-                                    string accessKeyScret = AccessKeyScret;
-                                    string securityToken = SecurityToken;
                                     StreamProgressCallbackDelegate progressCallback = delegate (double proc, double speed)
                                     {
                                         // The stream callback reports proc as a fraction from 0 to
@@ -368,23 +346,19 @@ namespace RALVORIA.WinService
                                             Logger.InfoOneInSecond(p);
                                         }
                                     };
-                                    GetOssClient getOssClient = getOssClient1;
-                                    if (getOssClient == null)
+                                    GetOssClient getOssClient = () =>
                                     {
-                                        getOssClient = (getOssClient1 = new GetOssClient(new Func<GetSTS>(() =>
+                                        var res = SendApi.GetSignParam<GetSTS>(new SignParam(), Path.Combine(ConfigurationManager.AppSettings["HostUrl"], "UploadFile/GetSTS"));
+                                        res.Msg.EndPoint = upLoadResult.Msg.EndPoint;
+                                        Logger.InfoOneInSecond(new PlanLog
                                         {
-                                            var res = SendApi.GetSignParam<GetSTS>(new SignParam(), Path.Combine(ConfigurationManager.AppSettings["HostUrl"], "UploadFile/GetSTS"));
-                                            res.Msg.EndPoint = upLoadResult.Msg.EndPoint;
-                                            Logger.InfoOneInSecond(new PlanLog
-                                            {
-                                                Log = "GetSTS请求" + (res.Result == 1 ? "成功" : "失败") + "！",
-                                                BackUpFileName = jsonObj.BackupPath,
-                                                PlanId = jsonObj.PlanId
-                                            });
-                                            return res.Msg;
-                                        })));
-                                    }
-                                    OssHandle.UpLoadFiles(backupPath, uploadPathOss, isUpdateBucket, bucketName, endpoint, accessKeyId, accessKeyScret, securityToken, progressCallback, getOssClient, null);
+                                            Log = "GetSTS请求" + (res.Result == 1 ? "成功" : "失败") + "！",
+                                            BackUpFileName = jsonObj.BackupPath,
+                                            PlanId = jsonObj.PlanId
+                                        });
+                                        return res.Msg;
+                                    };
+                                    OssHandle.UpLoadFiles(jsonObj.BackupPath, jsonObj.UploadPathOSS + "/", isUpdateBucket: true, upLoadResult.Msg.BucketName, upLoadResult.Msg.EndPoint, AccessKeyId, AccessKeyScret, SecurityToken, progressCallback, getOssClient, null);
                                 }
                             }
                             catch (Exception ex)
