@@ -22,7 +22,6 @@ namespace RALVORIA.WinService
             // Runs only at 23:59 or when SysSet.ini flags a new plan. Otherwise the server is not
             // contacted.
             if (!ExitNewPlan()) return;
-            var logger = log4net.LogManager.GetLogger("CheckTask");
             try
             {
                 var dbList = ServicesCommon.GetUpLoadPlain();
@@ -62,7 +61,7 @@ namespace RALVORIA.WinService
             {
                 Logger.Info(new PlanLog()
                 {
-                    PlanId = (string)Uuid.Empty,
+                    PlanId = Uuid.Empty,
                     BackUpFileName = Guid.NewGuid().ToString(),
                     Log = "同步任务发生异常："+ex?.ToString()
                 });

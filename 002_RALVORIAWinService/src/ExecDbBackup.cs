@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Quartz;
-using log4net;
 using System.Data.SqlClient;
 using RALVORIA.Common;
 using Newtonsoft.Json;
@@ -17,7 +16,6 @@ namespace RALVORIA.WinService
     {
         public async Task Execute(IJobExecutionContext context)
         {
-            ILog logger = LogManager.GetLogger("ExecDbBackup");
             string tempPath = Path.GetTempPath();
             // A GUID until the real path is built, so the error log always has a file name.
             var file = Guid.NewGuid().ToString();

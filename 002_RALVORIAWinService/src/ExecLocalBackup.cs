@@ -18,7 +18,6 @@ namespace RALVORIA.WinService
         /// <param name="context"></param>
         public async Task Execute(IJobExecutionContext context)
         {
-            var logger = log4net.LogManager.GetLogger("ExecLocalBackup");
             string tempPath = System.IO.Path.GetTempPath();
             try
             {

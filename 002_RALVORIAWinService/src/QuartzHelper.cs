@@ -39,7 +39,6 @@ namespace RALVORIA.WinService
                 foreach (var jobKey in jobKeys)
                 {
                     var jobName = jobKey.Name;
-                    var jobGroupName = jobKey.Group;
 
                     var triggers = s.GetTriggersOfJob(jobKey).GetAwaiter().GetResult().ToList();
                     // Indexing assumes each job has at least one trigger.
@@ -71,7 +70,7 @@ namespace RALVORIA.WinService
                 if (ValidExpression(plain.ExecTime))
                 {
                     //创建任务
-                    var jobDetail = new JobDetailImpl(plain.Id.ToString(), GetTypeByMethod(plain.Type));
+                    var jobDetail = new JobDetailImpl(plain.Id, GetTypeByMethod(plain.Type));
                     // These keys must match the ones read in ExecLocalBackup and ExecDbBackup.
                     jobDetail.JobDataMap.Add("Source", plain.Source);
                     jobDetail.JobDataMap.Add("UploadPathOSS", plain.UploadPathOSS);
@@ -85,7 +84,7 @@ namespace RALVORIA.WinService
                     var trigger = new CronTriggerImpl
                     {
                         CronExpressionString = plain.ExecTime,//时间对应的字符串     Cron表达式 ExecTime,越精确调度器工作就越忙
-                        Name = plain.Id.ToString(),//触发器的名字,ID保证唯一
+                        Name = plain.Id,//触发器的名字,ID保证唯一
                         Description = plain.Id,//描述
                         MisfireInstruction = MisfireInstruction.CronTrigger.DoNothing //错过的执行不再补执行
                     };
