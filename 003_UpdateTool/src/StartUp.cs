@@ -122,7 +122,7 @@ namespace UpdateTool
             catch (Exception e)
             {
                 // Any failure ends the tool with just the message logged and no window shown.
-                System.IO.File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"),e.Message.ToString());
+                System.IO.File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"),e.Message);
             }
           
         }

@@ -256,7 +256,7 @@ namespace UpdateTool
             }
             catch (Exception ex)
             {
-                File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"), ex.Message.ToString());
+                File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"), ex.Message);
             }
         }
 

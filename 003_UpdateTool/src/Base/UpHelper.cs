@@ -37,11 +37,9 @@ namespace UpdateTool.Base
         /// </summary>
         public static string GetDownloadUrl(string filename)
         {
-            string fileremotepath = Constants.RemoteUrl;
-
             string tempPath = UpdateFileInfo.updatefileinfo.ifTestVersion ? Path.Combine("UpdateTest", UpdateFileInfo.updatefileinfo.SoftExeName) : UpdateFileInfo.updatefileinfo.SoftExeName;
 
-            return Path.Combine(fileremotepath, (tempPath ?? ""), filename + ".zip");
+            return Path.Combine(Constants.RemoteUrl, (tempPath ?? ""), filename + ".zip");
         }
 
         /// <summary>
