@@ -24,13 +24,13 @@ namespace UpdateTool
                 // The ancestor window can only be found once the page is in the visual tree. The
                 // click handlers are attached here so dwp is set before any click.
                 dwp = UpHelper.GetAncestor<DownFileProcess>(this);
-                this.btnLogin.Click += BtnLogin_Click;
-                this.btnLogout.Click += BtnLogout_Click;
+                this.btnStart.Click += BtnStart_Click;
+                this.btnClose.Click += BtnClose_Click;
             };
 
         }
 
-        private void BtnLogout_Click(object sender, RoutedEventArgs e)
+        private void BtnClose_Click(object sender, RoutedEventArgs e)
         {
            
             // StartBat returns at once, so the script may still be running when the services start
@@ -56,7 +56,7 @@ namespace UpdateTool
             dwp.Close();
         }
 
-        private void BtnLogin_Click(object sender, RoutedEventArgs e)
+        private void BtnStart_Click(object sender, RoutedEventArgs e)
         {
             StartBat(); 
             try

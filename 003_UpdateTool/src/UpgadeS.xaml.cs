@@ -60,10 +60,10 @@ namespace UpdateTool
         private void Bw_DoWork(object sender, DoWorkEventArgs e)
         {
             //首先关闭需要更新的程序进程.
-            System.Diagnostics.Process[] w3wpProcess = System.Diagnostics.Process.GetProcessesByName(UpdateFileInfo.updatefileinfo.SoftExeName);
-            if (w3wpProcess.Length != 0)
+            System.Diagnostics.Process[] appProcesses = System.Diagnostics.Process.GetProcessesByName(UpdateFileInfo.updatefileinfo.SoftExeName);
+            if (appProcesses.Length != 0)
             {
-                foreach (System.Diagnostics.Process p in w3wpProcess)
+                foreach (System.Diagnostics.Process p in appProcesses)
                 {
                     p.Kill();
                 }
