@@ -65,7 +65,7 @@ namespace RALVORIA.Client
             comCheck_db.SetText(database);
             comCheck_db.SetEnabled();
             string day, hour, min;
-            comBox_cycle.SelectedIndex = ExecTime.ParametDecrypt(plan.ExecTime, out day, out hour, out min);
+            comBox_cycle.SelectedIndex = ExecTime.ParseCron(plan.ExecTime, out day, out hour, out min);
             comBox_day.Text = day;
             comBox_hour.Text = hour;
             comBox_min.Text = min;

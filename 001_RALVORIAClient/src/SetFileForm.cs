@@ -57,7 +57,7 @@ namespace RALVORIA.Client
             comBox_type.SelectedIndex = ExecTime.ParametFileType(plan.Source);
             skinTxt_source.Text = plan.Source;
             string day, hour, min;
-            comBox_cycle.SelectedIndex = ExecTime.ParametDecrypt(plan.ExecTime, out day, out hour, out min);
+            comBox_cycle.SelectedIndex = ExecTime.ParseCron(plan.ExecTime, out day, out hour, out min);
             comBox_day.Text = day;
             comBox_hour.Text = hour;
             comBox_min.Text = min;

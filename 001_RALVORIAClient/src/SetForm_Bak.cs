@@ -216,7 +216,7 @@ namespace RALVORIA.Client
         private static string CycleText(string cron)
         {
             string day, hour, min;
-            int cycle = ExecTime.ParametDecrypt(cron, out day, out hour, out min);
+            int cycle = ExecTime.ParseCron(cron, out day, out hour, out min);
             if (cycle == 0)
                 return hour == "" ? cron : "每" + hour + "小时";
             string time = hour + ":" + min.PadLeft(2, '0');

@@ -172,7 +172,7 @@ namespace RALVORIA.Tests
             for (int cycle = 0; cycle <= 9; cycle++)
             {
                 string cron = (string)write.Invoke(null, new object[] { null, "15", "8", "30", cycle }), day, hour, min;
-                Assert.Equal(cycle, ExecTime.ParametDecrypt(cron, out day, out hour, out min));
+                Assert.Equal(cycle, ExecTime.ParseCron(cron, out day, out hour, out min));
                 Assert.Equal(cycle == 0 ? new[] { "", "8", "" } : new[] { cycle == 9 ? "15" : "", "8", "30" }, new[] { day, hour, min });
             }
             // No hour chosen: nothing to save; a monthly plan needs its day.

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using RALVORIA.Client.CustomView.Combox;
+using RALVORIA.Client.Model;
 
 namespace RALVORIA.Client.Animation
 {
@@ -10,10 +11,10 @@ namespace RALVORIA.Client.Animation
     {
         //执行数据选择
         public static void DoDataSelection(Control dayLabel, Control dayComboBox,
-            Control hourLabel, Control hourComboBox, Control minLabel, Control minComboBox, int selectedEmployee)
+            Control hourLabel, Control hourComboBox, Control minLabel, Control minComboBox, int cycleType)
         {
             //有日期
-            if (selectedEmployee == 9)
+            if (cycleType == (int)EnumDataType.EveryMonth)
             {
                 // With a day field (period 9), the hour and minute fields slide right to make room
                 // for it. The day field is shown only after the slides finish.
@@ -39,7 +40,7 @@ namespace RALVORIA.Client.Animation
 
         //显示日期标签
         public static void ShowDayLable(Control dayLabel, Control dayComboBox,
-            Control hourLabel, Control hourComboBox, Control minuteLabel, Control minuteComboBox, int selectedEmployee)
+            Control hourLabel, Control hourComboBox, Control minuteLabel, Control minuteComboBox, int cycleType)
         {
             // Hour positions are reset before each branch, so period 0 can override them while the
             // other branches keep 142/171.
@@ -47,7 +48,7 @@ namespace RALVORIA.Client.Animation
             hourComboBox.Location = new Point(171, hourComboBox.Location.Y);
             ((ComBoxList)hourComboBox).ClearItems();
             //按小时执行
-            if (selectedEmployee == 0)
+            if (cycleType == (int)EnumDataType.EverySpace)
             {
                 dayLabel.Visible = false;
                 dayComboBox.Visible = false;
@@ -64,7 +65,7 @@ namespace RALVORIA.Client.Animation
                     ((ComBoxList)hourComboBox).AddItems(chour.ToString());
                 }
             }
-            else if (selectedEmployee == 9)//有日期
+            else if (cycleType == (int)EnumDataType.EveryMonth)//有日期
             {
                 dayLabel.Visible = true;
                 dayComboBox.Visible = true;
@@ -94,7 +95,7 @@ namespace RALVORIA.Client.Animation
 
         //执行选择结果
         public static string DoDataSelectionResult(Control dayLabel, string dayComboBox, string hourComboBox,
-            string minComboBox, int selectedEmployee)
+            string minComboBox, int cycleType)
         {
             string cronstr = "";
             // An empty hour always yields an empty string, whatever the period, so callers can
@@ -105,58 +106,58 @@ namespace RALVORIA.Client.Animation
             }
             // The result has six fields: second, minute, hour, day-of-month, month, day-of-week.
             // "?" leaves one of the two day fields unspecified.
-            switch (selectedEmployee)
+            switch (cycleType)
             {
                 //每天
-                case 1:
+                case (int)EnumDataType.EveryDay:
                     if (!string.IsNullOrWhiteSpace(minComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " * * ?";
                     break;
                     //周一
-                case 2:
+                case (int)EnumDataType.Monday:
                     if (!string.IsNullOrWhiteSpace(minComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 2";
                     break;
                     //周二
-                case 3:
+                case (int)EnumDataType.Tuesday:
                     if (!string.IsNullOrWhiteSpace(minComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 3";
                     break;
                     //周三
-                case 4:
+                case (int)EnumDataType.Wednesday:
                     if (!string.IsNullOrWhiteSpace(minComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 4";
                     break;
                     //周四
-                case 5:
+                case (int)EnumDataType.Thursday:
                     if (!string.IsNullOrWhiteSpace(minComboBox)) 
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 5";
                     break;
                     //周五
-                case 6:
+                case (int)EnumDataType.Friday:
                     if (!string.IsNullOrWhiteSpace(minComboBox)) 
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 6";
                     break;
                     //周六
-                case 7:
+                case (int)EnumDataType.Saturday:
                     if (!string.IsNullOrWhiteSpace(minComboBox)) 
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 7";
                     break;
                     //周日
-                case 8:
+                case (int)EnumDataType.Sunday:
                     // In this format day-of-week 1 is Sunday, so period 8 maps to 1 and Monday to
                     // Saturday map to 2 to 7.
                     if (!string.IsNullOrWhiteSpace(minComboBox)) 
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " ? * 1";
                     break;
                     //每月
-                case 9:
+                case (int)EnumDataType.EveryMonth:
                     // For example, day "15", hour "8" and minute "30" give "0 30 8 15 * ?".
                     if (!string.IsNullOrWhiteSpace(dayComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " " + dayComboBox + " * ?";
                     break;
                     //每几小时
-                case 0:
+                case (int)EnumDataType.EverySpace:
                     // For example, N = 3 gives "0 0 0/3 * * ?", which fires on the hour at 0, 3, 6
                     // and so on.
                     cronstr = "0 0 0/" + hourComboBox + " * * ?";

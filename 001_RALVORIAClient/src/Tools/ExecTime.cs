@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Configuration;
 using System.IO;
+using RALVORIA.Client.Model;
 
 namespace RALVORIA.Client.Tools
 {
@@ -12,11 +13,11 @@ namespace RALVORIA.Client.Tools
         /// minute, hour, day, a field that must be "*", and weekday. Too few fields throw and are
         /// caught, giving 0 with empty outputs.
         /// </summary>
-        public static int ParametDecrypt(string cipher, out string day, out string hour, out string min)
+        public static int ParseCron(string cron, out string day, out string hour, out string min)
         {
-            if (cipher != null)
+            if (cron != null)
             {
-                string[] param = cipher.Split(' ');
+                string[] param = cron.Split(' ');
                 try
                 {
                     if (param[2].Contains("/"))
@@ -24,21 +25,21 @@ namespace RALVORIA.Client.Tools
                         day = "";
                         hour = param[2].Substring(param[2].IndexOf('/') + 1);
                         min = "";
-                        return 0;
+                        return (int)EnumDataType.EverySpace;
                     }
                     else if ((param[3] == "*"))
                     {
                         day = "";
                         hour = param[2];
                         min = param[1];
-                        return 1;
+                        return (int)EnumDataType.EveryDay;
                     }
                     else if ((param[4] == "*") && param[3] != "?")
                     {
                         day = param[3];
                         hour = param[2];
                         min = param[1];
-                        return 9;
+                        return (int)EnumDataType.EveryMonth;
                     }
                     else if ((param[4] == "*") && param[3] == "?")
                     {
@@ -49,19 +50,19 @@ namespace RALVORIA.Client.Tools
                         switch (param[5])
                         {
                             case "1":
-                                return 8;
+                                return (int)EnumDataType.Sunday;
                             case "2":
-                                return 2;
+                                return (int)EnumDataType.Monday;
                             case "3":
-                                return 3;
+                                return (int)EnumDataType.Tuesday;
                             case "4":
-                                return 4;
+                                return (int)EnumDataType.Wednesday;
                             case "5":
-                                return 5;
+                                return (int)EnumDataType.Thursday;
                             case "6":
-                                return 6;
+                                return (int)EnumDataType.Friday;
                             case "7":
-                                return 7;
+                                return (int)EnumDataType.Saturday;
                         }
                         // A weekday outside 1 to 7 clears the outputs that were already set.
                         day = "";
@@ -136,10 +137,10 @@ namespace RALVORIA.Client.Tools
             return showurl;
         }
 
-        public static int ParametFileType(string cipher)
+        public static int ParametFileType(string path)
         {
             // This returns 1 only for an existing directory; files and missing paths both give 0.
-            if (Directory.Exists(cipher))
+            if (Directory.Exists(path))
             {
                 return 1;
             }
