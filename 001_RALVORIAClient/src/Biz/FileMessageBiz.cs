@@ -189,14 +189,14 @@ namespace RALVORIA.Client.Biz
         /// </summary>
         /// <param name="parm"></param>
         /// <returns></returns>
-        public ApiResult<IList<FilesEntity>> GetSchearLogList(SearchfilesByLevelParam name, out string msg)
+        public ApiResult<IList<FilesEntity>> GetSchearLogList(SearchfilesByLevelParam parm, out string msg)
         {
             // This overwrites any ParentUserId the caller set with the value from the local
             // settings ini before sending. The request always uses the locally stored value.
-            name.ParentUserId = FileTools.ReadSysSetIniString("ParentUserId");
-            ApiResult<IList<FilesEntity>> ret = SendApi.GetSignParam<IList<FilesEntity>>(name, Server.HostUrl + "SearchList/SearchfilesByLevel", out msg);
+            parm.ParentUserId = FileTools.ReadSysSetIniString("ParentUserId");
+            ApiResult<IList<FilesEntity>> ret = SendApi.GetSignParam<IList<FilesEntity>>(parm, Server.HostUrl + "SearchList/SearchfilesByLevel", out msg);
             // The log caption says default folder path, although the endpoint is a level search.
-            LogHelper.WriteParmLog<SearchfilesByLevelParam>(name, "获取默认文件夹路径请求", ret.Result);
+            LogHelper.WriteParmLog<SearchfilesByLevelParam>(parm, "获取默认文件夹路径请求", ret.Result);
             return ret;
         }
 

@@ -25,9 +25,9 @@ namespace RALVORIA.Client.Controller
         /// 发送验证码
         /// </summary>
         /// <param name="param"></param>
-        /// <param name="a"></param>
-        /// <param name="b"></param>
-        public void SendValidCode(object param,Action<bool> a,Action<string> b)
+        /// <param name="successfulAction"></param>
+        /// <param name="failedAction"></param>
+        public void SendValidCode(object param,Action<bool> successfulAction,Action<string> failedAction)
         {
             string retErrMsg = string.Empty;
             var AccountBiz = new AccountBiz();
@@ -37,11 +37,11 @@ namespace RALVORIA.Client.Controller
             {
                 // Convert.ToBoolean throws on text other than "True" or "False" in any case, and
                 // returns false for null.
-                a.Invoke(Convert.ToBoolean(retObj.Msg));
+                successfulAction.Invoke(Convert.ToBoolean(retObj.Msg));
             }
             else
             {
-                b.Invoke(!string.IsNullOrWhiteSpace(retErrMsg) ? retErrMsg : "验证码发送失败，请重试！");
+                failedAction.Invoke(!string.IsNullOrWhiteSpace(retErrMsg) ? retErrMsg : "验证码发送失败，请重试！");
             }
         }
 

@@ -109,8 +109,8 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 委托，传递保存定时任务的消息到数据库设置界面
         /// </summary>
-        /// <param name="filelist"></param>
-        public void Save_SetMessage(int filelist)
+        /// <param name="type"></param>
+        public void Save_SetMessage(int type)
         {
             // Form controls may only be touched on the thread that created them; when called from
             // a worker, the call re-enters this method through Invoke on the UI thread and then
@@ -120,11 +120,11 @@ namespace RALVORIA.Client.Controller
                 Save_SetMessageEventHandler EventHandler = new Save_SetMessageEventHandler(Save_SetMessage);//定义一个委托函数
                 // Invoke blocks the worker until the form has handled the message, so later
                 // messages from the same worker arrive in order.
-                From.Invoke(EventHandler, new object[] { filelist });//调用
+                From.Invoke(EventHandler, new object[] { type });//调用
             }
             else
             {
-                From.SaveMessage(filelist);//直接传递保存定时任务的消息到数据库设置界面
+                From.SaveMessage(type);//直接传递保存定时任务的消息到数据库设置界面
             }
         }
 
@@ -215,8 +215,8 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 委托，传递保存定时任务的消息到数据库设置界面
         /// </summary>
-        /// <param name="filelist"></param>
-        private delegate void Save_SetMessageEventHandler(int filelist);
+        /// <param name="type"></param>
+        private delegate void Save_SetMessageEventHandler(int type);
 
         private delegate void Show_ErrEventHandler(string message);
 

@@ -77,8 +77,8 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 委托，文档定时任务设置界面传消息
         /// </summary>
-        /// <param name="filelist">文档定时任务参数</param>
-        public void Save_SetMessage(int filelist)
+        /// <param name="type">文档定时任务参数</param>
+        public void Save_SetMessage(int type)
         {
             // A call from a worker re-enters via Invoke so that form members are only touched on
             // the UI thread.
@@ -86,11 +86,11 @@ namespace RALVORIA.Client.Controller
             {
                 Save_SetMessageEventHandler EventHandler = new Save_SetMessageEventHandler(Save_SetMessage);//定义一个委托函数
 
-                From.Invoke(EventHandler, new object[] { filelist });//调用
+                From.Invoke(EventHandler, new object[] { type });//调用
             }
             else
             {
-                From.SaveMessage(filelist);//直接调用文档设置的界面显示消息
+                From.SaveMessage(type);//直接调用文档设置的界面显示消息
             }
         }
 
@@ -130,7 +130,7 @@ namespace RALVORIA.Client.Controller
             }
         }
 
-        private delegate void Save_SetMessageEventHandler(int filelist);
+        private delegate void Save_SetMessageEventHandler(int type);
 
         private delegate void Show_ErrEventHandler(string message);
 
