@@ -36,7 +36,7 @@ namespace RALVORIA.Client.Biz
                 param.ParentLoginUserName = parentLoginUserName;
                 param.Version = version;
 
-                param.WxLoginType = 0;
+                param.WxLoginType = (int)WxLoginType.none;
                 param.CSN = string.Empty;
 
                 if (loginParam.WxScanQr && loginParam.WxBind)
@@ -108,8 +108,7 @@ namespace RALVORIA.Client.Biz
         public ApiResult<LoginResult> Login(out string msg)
         {
             SignParam sign = new SignParam();
-            string version = ConfigurationManager.AppSettings.Get("Version") ?? "0";
-            sign.Version = version;
+            sign.Version = ConfigurationManager.AppSettings.Get("Version") ?? "0";
             ApiResult<LoginResult> ret = SendApi.GetSignParam<LoginResult>(sign, Helper.Server.HostUrl + "Login/Login", out msg);
             LogHelper.WriteParmLog("", "获取用户配置信息", ret.Result);
             return ret;

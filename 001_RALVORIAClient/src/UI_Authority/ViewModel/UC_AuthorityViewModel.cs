@@ -280,7 +280,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
                 // When "everyone" may view, no ids are passed, so the chooser starts with nothing
                 // excluded or preselected.
                 List<string> userIds = new List<string>();
-                if (ViewItem.ID == 2)
+                if (ViewItem.ID == (int)UserChooseEnum.Part)
                 {
                     // The placeholder row (Id == Uuid.Empty) is taken out before collecting ids so
                     // it is not passed to the chooser as a user, then put back so the "add" row
@@ -310,11 +310,11 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
 
                 // The candidates for editors are limited to users who may already view: the chosen
                 // viewers when viewing is restricted, or every loaded user when everyone may view.
-                if (ViewItem.ID == 2)
+                if (ViewItem.ID == (int)UserChooseEnum.Part)
                 {
                     allUsers = ViewUserCollection.Where(m => !m.IsManager && m.Id != Uuid.Empty).ToList();
                 }
-                else if (ViewItem.ID == 1 && EditItem.ID == 2)
+                else if (ViewItem.ID == (int)UserChooseEnum.All && EditItem.ID == (int)UserChooseEnum.Part)
                 {
                     allUsers = allAuthorityUsers.Where(m => !m.IsManager && m.Id != Uuid.Empty).ToList();
                 }
@@ -345,7 +345,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
             //选择可编辑用户改发生变化
             EditSelectionChangedCommand = new RelayCommand(() =>
             {
-                if (EditItem != null && EditItem.ID == 1)
+                if (EditItem != null && EditItem.ID == (int)UserChooseEnum.All)
                 {
                     EditItemsControlVisibility = Visibility.Collapsed;
                 }
@@ -362,19 +362,19 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
                 // Choice 1 means everyone may view. Only then may "everyone" also be offered for
                 // editing; when viewing is restricted, editing can only be restricted too, since
                 // an editor must be able to view.
-                if (ViewItem != null && ViewItem.ID == 1)
+                if (ViewItem != null && ViewItem.ID == (int)UserChooseEnum.All)
                 {
                     ViewItemsControlVisibility = Visibility.Collapsed;
                     EditItemSource.Clear();
-                    EditItemSource.Add(new UserChooseEntity { ID = 1, Description = "所有人" });
-                    EditItemSource.Add(new UserChooseEntity { ID = 2, Description = "仅部分人" });
+                    EditItemSource.Add(new UserChooseEntity { ID = (int)UserChooseEnum.All, Description = "所有人" });
+                    EditItemSource.Add(new UserChooseEntity { ID = (int)UserChooseEnum.Part, Description = "仅部分人" });
                     EditItem = EditItemSource.First();
                 }
                 else
                 {
                     ViewItemsControlVisibility = Visibility.Visible;
                     EditItemSource.Clear();
-                    EditItemSource.Add(new UserChooseEntity { ID = 2, Description = "仅部分人" });
+                    EditItemSource.Add(new UserChooseEntity { ID = (int)UserChooseEnum.Part, Description = "仅部分人" });
                     EditItem = EditItemSource.First();
                 }
                 SetControlHeight();
@@ -496,7 +496,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
             // With everyone allowed to view but only some allowed to edit, every loaded
             // non-manager user is sent as a viewer, with the edit flag set only for the users in
             // the edit list. Managers and placeholder rows are never sent.
-            if (ViewItem.ID == 1 && EditItem.ID == 2)
+            if (ViewItem.ID == (int)UserChooseEnum.All && EditItem.ID == (int)UserChooseEnum.Part)
             {
                 List<AuthorityUser> viewUsers = allAuthorityUsers.Where(m => m.IsManager == false).ToList();
                 List<AuthorityUser> editUsers = EditUserCollection.Where(m => m.IsManager == false && m.Id != Uuid.Empty).ToList();
@@ -518,7 +518,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
                     authorityUsers.Add(item);
                 }
             }
-            else if (ViewItem.ID == 2)
+            else if (ViewItem.ID == (int)UserChooseEnum.Part)
             {
                 List<AuthorityUser> viewUsers = ViewUserCollection.Where(m => m.IsManager == false && m.Id != Uuid.Empty).ToList();
                 authorityUsers.AddRange(viewUsers);
@@ -607,28 +607,28 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
             var viewUser=ViewUserCollection.Where(m =>m.IsManager==false).FirstOrDefault();
             if (ViewUserCollection.Count !=0 && viewUser!=null)
             {
-                ViewItem = ViewItemSource.Where(m => m.ID == 2).FirstOrDefault();
+                ViewItem = ViewItemSource.Where(m => m.ID == (int)UserChooseEnum.Part).FirstOrDefault();
                 ViewItemsControlVisibility = Visibility.Visible;
             }
             else
             {
-                ViewItem = ViewItemSource.Where(m => m.ID == 1).FirstOrDefault();
+                ViewItem = ViewItemSource.Where(m => m.ID == (int)UserChooseEnum.All).FirstOrDefault();
                 ViewItemsControlVisibility = Visibility.Collapsed;
             }
 
             var editUser=EditUserCollection.Where(m =>m.IsManager==false).FirstOrDefault();
             // Restricted viewing forces restricted editing, and the edit choices are cut down to
             // choice 2 only, the same as in the view selection handler.
-            if ((EditUserCollection.Count != 0 && editUser!=null )|| ViewItem.ID == 2)
+            if ((EditUserCollection.Count != 0 && editUser!=null )|| ViewItem.ID == (int)UserChooseEnum.Part)
             {
                 EditItemSource.Clear();
-                EditItemSource.Add(new UserChooseEntity { ID = 2, Description = "仅部分人" });
+                EditItemSource.Add(new UserChooseEntity { ID = (int)UserChooseEnum.Part, Description = "仅部分人" });
                 EditItem = EditItemSource.First();
                 EditItemsControlVisibility = Visibility.Visible;
             }
             else
             {
-                EditItem = EditItemSource.Where(m => m.ID == 1).FirstOrDefault();
+                EditItem = EditItemSource.Where(m => m.ID == (int)UserChooseEnum.All).FirstOrDefault();
                 EditItemsControlVisibility = Visibility.Collapsed;
             }
 
@@ -680,7 +680,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
         {
             if (ViewItem != null)
             {
-                if (ViewItem.ID == 1)
+                if (ViewItem.ID == (int)UserChooseEnum.All)
                 {
                     ControlHeight = 391;
                     ViewHeight = 60;
@@ -696,14 +696,14 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
             {
                 // This reads ViewItem without a null check, so it depends on ViewItem being set
                 // whenever EditItem is.
-                if (EditItem.ID == 1 && ViewItem.ID == 1)
+                if (EditItem.ID == (int)UserChooseEnum.All && ViewItem.ID == (int)UserChooseEnum.All)
                 {
                     // The heights step by 129 for each list that is shown in full: 262 with both
                     // lists collapsed to 60, 391 with one list at 189, and 520 with both at 189.
                     ControlHeight = 262;
                     EditHeight = 60;
                 }
-                else if (EditItem.ID == 2 && ViewItem.ID == 1)
+                else if (EditItem.ID == (int)UserChooseEnum.Part && ViewItem.ID == (int)UserChooseEnum.All)
                 {
                     ControlHeight = 391;
                     EditHeight = 189;
