@@ -71,15 +71,12 @@ namespace RALVORIA.Client.Controller
                 }
 
                 var errMsg = string.Empty;
-                // This is the same object as loginParam, so setting Version here also changes the
-                // caller's instance.
-                var loginParam_v = loginParam;
                 // The configured Version is sent with the request, or "0" when the app setting is
                 // absent.
-                loginParam_v.Version = ConfigurationManager.AppSettings.Get("Version") ?? "0";
+                loginParam.Version = ConfigurationManager.AppSettings.Get("Version") ?? "0";
 
                 var biz = new LoginBiz();
-                var res = biz.Login(loginParam_v, out errMsg);
+                var res = biz.Login(loginParam, out errMsg);
                 if (res.Result == 1)
                 {
                     //账号更换，清除原账号备份计划任务
@@ -91,18 +88,18 @@ namespace RALVORIA.Client.Controller
                     // Clears the old schedule only when the saved parent login, login id and union
                     // id all differ from this request and the saved phone equals the requested
                     // one; the saved phone is decrypted first because it is stored encrypted.
-                    if (priLoginId != loginParam_v.ParentLoginUserName && loginId != loginParam_v.Username && phone == loginParam_v.PhoneNumb && wxUnionId != loginParam_v.WxUnionId)
+                    if (priLoginId != loginParam.ParentLoginUserName && loginId != loginParam.Username && phone == loginParam.PhoneNumb && wxUnionId != loginParam.WxUnionId)
                     {
                         ClearAutoTask_v42();
                     }
 
-                    FileTools.WriteSysSetIniString("LoginType", loginParam_v.LoginType.ToString());
-                    FileTools.WriteSysSetIniString("PhoneNumb", !string.IsNullOrWhiteSpace(loginParam_v.PhoneNumb) ? DEncrypt.ParametEncrypt(loginParam_v.PhoneNumb) : string.Empty);
-                    FileTools.WriteSysSetIniString("WxOpenId", loginParam_v.WxOpenId);
-                    FileTools.WriteSysSetIniString("WxUnionId", loginParam_v.WxUnionId);
-                    FileTools.WriteSysSetIniString("LoginId", loginParam_v.Username);
-                    FileTools.WriteSysSetIniString("PriLoginId", loginParam_v.ParentLoginUserName);
-                    FileTools.WriteSysSetIniString("ParentLoginUserName", loginParam_v.ParentLoginUserName);
+                    FileTools.WriteSysSetIniString("LoginType", loginParam.LoginType.ToString());
+                    FileTools.WriteSysSetIniString("PhoneNumb", !string.IsNullOrWhiteSpace(loginParam.PhoneNumb) ? DEncrypt.ParametEncrypt(loginParam.PhoneNumb) : string.Empty);
+                    FileTools.WriteSysSetIniString("WxOpenId", loginParam.WxOpenId);
+                    FileTools.WriteSysSetIniString("WxUnionId", loginParam.WxUnionId);
+                    FileTools.WriteSysSetIniString("LoginId", loginParam.Username);
+                    FileTools.WriteSysSetIniString("PriLoginId", loginParam.ParentLoginUserName);
+                    FileTools.WriteSysSetIniString("ParentLoginUserName", loginParam.ParentLoginUserName);
 
                     FileTools.WriteSysSetIniString("UserName", res.Msg.UserName);
                     FileTools.WriteSysSetIniString("NickName", res.Msg.NickName);
@@ -124,12 +121,12 @@ namespace RALVORIA.Client.Controller
 
                     // The password is saved encrypted, or as an empty string when blank, so an
                     // empty value is never passed to the encryptor.
-                    FileTools.WriteSysSetIniString("PassWord", !string.IsNullOrWhiteSpace(loginParam_v.Password) ? DEncrypt.ParametEncrypt(loginParam_v.Password) : string.Empty);
-                    FileTools.WriteSysSetIniString("IsRemember", loginParam_v.IsRemember);
+                    FileTools.WriteSysSetIniString("PassWord", !string.IsNullOrWhiteSpace(loginParam.Password) ? DEncrypt.ParametEncrypt(loginParam.Password) : string.Empty);
+                    FileTools.WriteSysSetIniString("IsRemember", loginParam.IsRemember);
 
-                    FileTools.WriteSysSetIniString("WxScanQr", loginParam_v.WxScanQr.ToString());
+                    FileTools.WriteSysSetIniString("WxScanQr", loginParam.WxScanQr.ToString());
                     // WxBind is saved as true only for QR logins whose bind flag is also set.
-                    FileTools.WriteSysSetIniString("WxBind", loginParam_v.WxScanQr && loginParam_v.WxBind ? true.ToString() : false.ToString());
+                    FileTools.WriteSysSetIniString("WxBind", loginParam.WxScanQr && loginParam.WxBind ? true.ToString() : false.ToString());
 
                     FileTools.WriteSysSetIniString("AgentName", res.Msg.AgentName);
                     FileTools.WriteSysSetIniString("AgentTel", res.Msg.AgentTel);
@@ -157,9 +154,9 @@ namespace RALVORIA.Client.Controller
 
                     var cnfg = CfgHelper.GetCfgInfo();
                     // Settings are written back only when the auto-login flag actually changes.
-                    if (loginParam_v.IsAutoLogin != cnfg.AppLogin)
+                    if (loginParam.IsAutoLogin != cnfg.AppLogin)
                     {
-                        cnfg.AppLogin = loginParam_v.IsAutoLogin;
+                        cnfg.AppLogin = loginParam.IsAutoLogin;
                         CfgHelper.SaveCfgInfo(cnfg);
                     }
 

@@ -145,13 +145,12 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 分页获取文件列表数据
         /// </summary>
-        /// <param name="o"></param>
-        public static void GetSearchCatalogPagingData(PageRequest<SearchFilesListByNameParam> o)
+        /// <param name="param"></param>
+        public static void GetSearchCatalogPagingData(PageRequest<SearchFilesListByNameParam> param)
         {
             //显示列表提示加载
             SendHandlerMain.SendMessage(null, FromEnum.Start_UpdataListView);
             string _errorMsg;
-            PageRequest<SearchFilesListByNameParam> param = o;
             var dataInfo = FileMessageBiz.SearchFilesPagingList_SearchTxt(param, out _errorMsg);
             if (dataInfo.Result == 1)
             {
@@ -166,13 +165,12 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 分页获取文件列表数据
         /// </summary>
-        /// <param name="o"></param>
-        public static void GetCatalogPagingData(PageRequest<SearchFilesListParam> o)
+        /// <param name="param"></param>
+        public static void GetCatalogPagingData(PageRequest<SearchFilesListParam> param)
         {
             //显示列表提示加载
             SendHandlerMain.SendMessage(null, FromEnum.Start_UpdataListView);
             string _errorMsg;
-            PageRequest<SearchFilesListParam> param = o;
             var dataInfo = FileMessageBiz.SearchFilesPagingList(param, out _errorMsg);
             if (dataInfo.Result == 1)
             {
@@ -188,13 +186,12 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 分页获取文件列表数据
         /// </summary>
-        /// <param name="o"></param>
-        public static void GetInternalFilesPagingData(PageRequest<SearchFileCommonParam> o)
+        /// <param name="param"></param>
+        public static void GetInternalFilesPagingData(PageRequest<SearchFileCommonParam> param)
         {
             //显示列表提示加载
             SendHandlerMain.SendMessage(null, FromEnum.Start_UpdataListView);
             string _errorMsg;
-            PageRequest<SearchFileCommonParam> param = o;
             var dataInfo = FileMessageBiz.SearchFilesPagingList_InternalShare(param, out _errorMsg);
             if (dataInfo.Result == 1)
             {
@@ -306,7 +303,7 @@ namespace RALVORIA.Client.Controller
                 var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
                 var lenght = From.fm.Fileurl.Count;
                 var isMe = From.fm.Fileurl.Count <= 2;
-                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.ordinary;
+                FileLevel level = lenght > 1 ? From.fm.Fileurl[1].Level : FileLevel.ordinary;
                 if (lenght == 2 && level == FileLevel.internalsharing)
                     SearchFilesList_InternalShareV42(param.filesid);
                 else
@@ -329,7 +326,7 @@ namespace RALVORIA.Client.Controller
                 var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
                 var lenght = From.fm.Fileurl.Count;
                 var isMe = From.fm.Fileurl.Count <= 2;
-                FileLevel level = lenght > 1 ? (FileLevel)From.fm.Fileurl[1].Level : FileLevel.ordinary;
+                FileLevel level = lenght > 1 ? From.fm.Fileurl[1].Level : FileLevel.ordinary;
                 if (lenght == 2 && level == FileLevel.internalsharing)
                     SearchFilesList_InternalShareV42(param.filesid);
                 else
@@ -459,13 +456,12 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 文件上传
         /// </summary>
-        /// <param name="o"></param>
-        public void Upload(UpLoadFile_Param o)
+        /// <param name="param"></param>
+        public void Upload(UpLoadFile_Param param)
         {
             try
             {
                 FileMessageBiz mainbiz = new FileMessageBiz();
-                UpLoadFile_Param param = o;
                 List<string> pathList = new List<string> { param.filename };
                 param.filename = string.Empty;
                 flag = true;
@@ -803,10 +799,9 @@ namespace RALVORIA.Client.Controller
         /// <summary>
         /// 文件下载
         /// </summary>
-        /// <param name="o"></param>
-        public void Downland(object[] o)
+        /// <param name="objVal"></param>
+        public void Downland(object[] objVal)
         {
-            object[] objVal = o;
             if (objVal.Length != 2)
             {
                 SendHandlerMain.SendMessage("传入参数不正确！", FromEnum.Show_Err);
@@ -937,9 +932,8 @@ namespace RALVORIA.Client.Controller
         }
         #endregion
         #region 在线编辑
-        public void GetOnlineEditUrl(OpenFileParam o)
+        public void GetOnlineEditUrl(OpenFileParam param)
         {
-            OpenFileParam param = o;
             OnlineEditBiz onlineEditBiz = new OnlineEditBiz();
             DownloadFileParam fileParam = new DownloadFileParam(param.FileId);
             var wpsdataInfo = onlineEditBiz.GetOnlineEditUrl_WPS(fileParam);
@@ -1282,11 +1276,10 @@ namespace RALVORIA.Client.Controller
         }
 
 
-        public void GetFavoritesOnlineEditUrl(OpenFileParam o)
+        public void GetFavoritesOnlineEditUrl(OpenFileParam param)
         {
 
             string _errorMsg = string.Empty;
-            OpenFileParam param = o;
             FileMessageBiz fileBiz = new FileMessageBiz();
             var apiResult = fileBiz.GetFileInfoByFileID(new SearchFilesParam { FileId = param.FileId }, out _errorMsg);
             if (apiResult.Result == 1)

@@ -29,8 +29,7 @@ namespace RALVORIA.Client.Helper
                     fs.Close();
                 }
                 string json = File.ReadAllText(path);
-                var res = JsonConvert.DeserializeObject<List<DownlandList>>(json);
-                return res;
+                return JsonConvert.DeserializeObject<List<DownlandList>>(json);
             }
             catch (Exception ex)
             {

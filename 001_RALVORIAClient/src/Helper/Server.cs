@@ -20,9 +20,7 @@ namespace RALVORIA.Client.Helper
         {
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
-            object o = serializer.Deserialize(new JsonTextReader(sr), typeof(T));
-            T t = o as T;
-            return t;
+            return serializer.Deserialize(new JsonTextReader(sr), typeof(T)) as T;
         }
 
         /// <summary>
@@ -51,13 +49,11 @@ namespace RALVORIA.Client.Helper
             using (var client = CreateHttpClient())
             using (var content = param == null ? null : CreateHttpContent(param))
             {
-                HttpResponseMessage postResponseMsg = null;
                 //等待请求完成
-                postResponseMsg = client.PostAsync(host, content).Result;
+                HttpResponseMessage postResponseMsg = client.PostAsync(host, content).Result;
                 if (postResponseMsg.StatusCode == HttpStatusCode.OK)
                 {
-                    string result = postResponseMsg.Content.ReadAsStringAsync().Result;
-                    return result;
+                    return postResponseMsg.Content.ReadAsStringAsync().Result;
                 }
                 else
                 {
@@ -183,13 +179,11 @@ namespace RALVORIA.Client.Helper
             using (var client = CreateHttpClient())
             using (var content = param == null ? null : TaskCreateHttpContent(param))
             {
-                HttpResponseMessage postResponseMsg = null;
                 //等待请求完成
-                postResponseMsg = client.PostAsync(host, content).Result;
+                HttpResponseMessage postResponseMsg = client.PostAsync(host, content).Result;
                 if (postResponseMsg.StatusCode == HttpStatusCode.OK)
                 {
-                    string result = postResponseMsg.Content.ReadAsStringAsync().Result;
-                    return result;
+                    return postResponseMsg.Content.ReadAsStringAsync().Result;
                 }
                 else
                 {

@@ -50,9 +50,8 @@ namespace RALVORIA.Client.Helper
         {
             //判断是否需要连接测试版本环境
             bool ifTestVersion = System.Convert.ToBoolean(Server.TestVersion ?? "false");
-            var RemoteUrl = Constants.RemoteUrl;
             var SN = ifTestVersion == true ? Path.Combine("UpdateTest", SoftExeName) : SoftExeName;
-            var url = Path.Combine(RemoteUrl, SN + "", "upgrade.xml");
+            var url = Path.Combine(Constants.RemoteUrl, SN + "", "upgrade.xml");
             WebClient clientReq = new WebClient();
             clientReq.DownloadDataCompleted += (e, r) =>
              {
