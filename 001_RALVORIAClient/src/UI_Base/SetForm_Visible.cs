@@ -72,7 +72,8 @@ namespace RALVORIA.Client.UI_Base
                 DataTable dt = this.skinDataGridView_role.DataSource as DataTable;
                 if (dt == null) dt = new DataTable();
                 // The 50-department limit is only enforced here when the user adds one. Rows
-                // loaded from the saved choices at 210 are not counted against it.
+                // loaded from the saved choices in VisibleRoleList_Completed are not counted
+                // against it.
                 if (dt.Rows.Count >= 50)
                 {
                     MsgBox.Show("已经选择50个部门，超出了限制！", "提示信息", MsgBoxIcon.Warning);
@@ -88,7 +89,7 @@ namespace RALVORIA.Client.UI_Base
                 this.skinDataGridView_role.ClearSelection();
                 this.skinLbl_seltitle.Text = string.Format("已选择{0}个部门", dt.Rows.Count);
                 // The department moves from the left list to the grid, so it can never be added
-                // twice. Removing a row at 110 puts it back.
+                // twice. Removing a row in skinDataGridView_CellClick puts it back.
                 chatListBox_role.Items[0].SubItems.Remove(subitem);
             }
         }
@@ -108,8 +109,8 @@ namespace RALVORIA.Client.UI_Base
                 if (dbr != null)
                 {
                     // A new item is rebuilt from the name and the hidden info column. The id is
-                    // kept in Tag so that the filter at 242 and a later add both see the same
-                    // value.
+                    // kept in Tag so that the filter in SearchList_Completed and a later add both
+                    // see the same value.
                     ChatListSubItem sitem = new ChatListSubItem(0, dbr.Cells["name"].Value.ToString(), string.Empty, "部门", ChatListSubItem.UserStatus.Away, Resources.hy_1)
                     {
                         Tag = dbr.Cells["info"].Value
@@ -247,8 +248,9 @@ namespace RALVORIA.Client.UI_Base
                 }));
             }
             // The department list is loaded only after the existing choices have been queued onto
-            // the UI thread. That way the filter at 242 can already see them in the grid. If this
-            // call went first, already chosen departments could show up on both sides.
+            // the UI thread. That way the filter in SearchList_Completed can already see them in
+            // the grid. If this call went first, already chosen departments could show up on both
+            // sides.
             VisiblePersonBiz.GetUserRoleList(SearchList_Completed, SearchList_Failed, "");
         }
         /// <summary>
@@ -344,8 +346,8 @@ namespace RALVORIA.Client.UI_Base
             int i = 0;
             // Characters are added one at a time until the byte count reaches maxLength * 2. For
             // example, four characters of two bytes each give 8 bytes, and with maxLength 5 the
-            // loop stops at five characters, 10 bytes. The check at 302 guarantees the input has
-            // more bytes than that, so the loop ends before it runs past the string.
+            // loop stops at five characters, 10 bytes. The maxLength * 2 check above guarantees
+            // the input has more bytes than that, so the loop ends before it runs past the string.
             while (Encoding.Default.GetBytes(rststr).Length < maxLength * 2)
             {
                 i++;
