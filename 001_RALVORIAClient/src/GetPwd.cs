@@ -183,14 +183,14 @@ namespace RALVORIA.Client
             this.skinBtn_sendcode.BackColor = Color.Transparent;
             this.skinBtn_sendcode.BorderColor = Color.Transparent;
             this.skinBtn_sendcode.ControlState = ControlState.Normal;
-            this.skinBtn_sendcode.DownBack = (Image) Properties.Resources.setlistnewsetbtnbg;
+            this.skinBtn_sendcode.DownBack = Properties.Resources.setlistnewsetbtnbg;
             this.skinBtn_sendcode.DrawType = DrawStyle.Img;
             this.skinBtn_sendcode.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
             this.skinBtn_sendcode.ForeColor = Color.White;
             this.skinBtn_sendcode.Location = new Point(0xcb, 0x29);
-            this.skinBtn_sendcode.MouseBack = (Image) Properties.Resources.setlistnewsetbtnbg;
+            this.skinBtn_sendcode.MouseBack = Properties.Resources.setlistnewsetbtnbg;
             this.skinBtn_sendcode.Name = "skinBtn_sendcode";
-            this.skinBtn_sendcode.NormlBack = (Image) Properties.Resources.setlistnewsetbtnbg;
+            this.skinBtn_sendcode.NormlBack = Properties.Resources.setlistnewsetbtnbg;
             this.skinBtn_sendcode.Size = new Size(80, 0x1c);
             this.skinBtn_sendcode.TabIndex = 2;
             this.skinBtn_sendcode.Tag = "0";
@@ -243,7 +243,7 @@ namespace RALVORIA.Client
             this.skinText_vcode.WaterText = "验证码";
             this.skinText_vcode.WordWrap = true;
             this.skinBtn_valid.BackColor = Color.Transparent;
-            this.skinBtn_valid.BackgroundImage = (Image) Properties.Resources.setokbtn;
+            this.skinBtn_valid.BackgroundImage = Properties.Resources.setokbtn;
             this.skinBtn_valid.BorderColor = Color.Transparent;
             this.skinBtn_valid.ControlState = ControlState.Normal;
             this.skinBtn_valid.DownBack = null;
@@ -335,7 +335,7 @@ namespace RALVORIA.Client
             this.skinPanel_loading.TabIndex = 0x63;
             this.gifBox_loading.BorderColor = Color.Transparent;
             this.gifBox_loading.Cursor = Cursors.Arrow;
-            this.gifBox_loading.Image = (Image) Properties.Resources.lading;
+            this.gifBox_loading.Image = Properties.Resources.lading;
             this.gifBox_loading.Location = new Point(0x85, 0x30);
             this.gifBox_loading.Name = "gifBox_loading";
             this.gifBox_loading.Size = new Size(30, 30);
@@ -343,7 +343,7 @@ namespace RALVORIA.Client
             this.skinPicBox_close.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.skinPicBox_close.BackColor = Color.Transparent;
             this.skinPicBox_close.ErrorImage = null;
-            this.skinPicBox_close.Image = (Image) Properties.Resources.setclosenew;
+            this.skinPicBox_close.Image = Properties.Resources.setclosenew;
             this.skinPicBox_close.InitialImage = null;
             this.skinPicBox_close.Location = new Point(0x122, 20);
             this.skinPicBox_close.Name = "skinPicBox_close";
@@ -397,8 +397,7 @@ namespace RALVORIA.Client
         {
             if (msg.GetType().IsEnum)
             {
-                FromEnum enum2 = (FromEnum) msg;
-                switch (enum2)
+                switch ((FromEnum) msg)
                 {
                     case FromEnum.Send_VCode:
                         this.threadevent.SendVCode(Convert.ToBoolean(sender));
@@ -465,8 +464,8 @@ namespace RALVORIA.Client
                 this.skinPanel_valid.Visible = true;
                 this.skinPanel_showpwd.Visible = false;
                 string phonenum = string.Empty;
-                bool flag2 = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString("ParentUserId")) || (FileTools.ReadSysSetIniString("ParentUserId") == (string) Uuid.Empty);
-                if (flag2)
+                bool isMainAccount = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString("ParentUserId")) || (FileTools.ReadSysSetIniString("ParentUserId") == (string) Uuid.Empty);
+                if (isMainAccount)
                 {
                     phonenum = FileTools.ReadSysSetIniString("username");
                 }
@@ -510,11 +509,11 @@ namespace RALVORIA.Client
             }
             else
             {
-                string str1 = CommonMethod.GenerateNumberCode();
-                this.skinText_vcode.Tag = str1;
+                string vcode = CommonMethod.GenerateNumberCode();
+                this.skinText_vcode.Tag = vcode;
                 this.skinBtn_sendcode.Enabled = false;
                 this.skinBtn_sendcode.Text = "正在发送…";
-                param.VCode = str1;
+                param.VCode = vcode;
                 ThreadPool.QueueUserWorkItem(new WaitCallback(FilePwdThreadEvent.SendValidCode), param);
             }
         }
@@ -531,13 +530,13 @@ namespace RALVORIA.Client
             }
             else
             {
-                string str = this.skinText_vcode.Tag.ToString();
-                string str2 = this.skinText_vcode.Text.Trim();
-                if (string.IsNullOrWhiteSpace(str2))
+                string vcode = this.skinText_vcode.Tag.ToString();
+                string inputVcode = this.skinText_vcode.Text.Trim();
+                if (string.IsNullOrWhiteSpace(inputVcode))
                 {
                     MsgBox.Show("请输入验证码", "提示信息", MsgBoxIcon.Warning);
                 }
-                else if (str.ToLower() != str2.ToLower())
+                else if (vcode.ToLower() != inputVcode.ToLower())
                 {
                     MsgBox.Show("验证码输入错误", "提示信息", MsgBoxIcon.Warning);
                 }
