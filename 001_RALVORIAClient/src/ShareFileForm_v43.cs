@@ -245,33 +245,24 @@ namespace RALVORIA.Client
         private void FormInit_Func()
         {
             this.skinTab_send.Enter += new EventHandler(this.skinTab_send_Enter);
-            SkinComboBox box = this.skinCombo_valid;
-            ComboBox.ObjectCollection items = box.Items;
             // Entries are added longest first, and SelectedIndex 0 below makes the permanent
             // option the default. Reordering them changes the default validity.
-            ListItem item = new ListItem {
+            this.skinCombo_valid.Items.Add(new ListItem {
                 Text = "永久有效",
                 Value = "73000"
-            };
-            items.Add(item);
-            items = this.skinCombo_valid.Items;
-            item = new ListItem {
+            });
+            this.skinCombo_valid.Items.Add(new ListItem {
                 Text = "1月有效",
                 Value = "30"
-            };
-            items.Add(item);
-            items = this.skinCombo_valid.Items;
-            item = new ListItem {
+            });
+            this.skinCombo_valid.Items.Add(new ListItem {
                 Text = "7天有效",
                 Value = "7"
-            };
-            items.Add(item);
-            items = this.skinCombo_valid.Items;
-            item = new ListItem {
+            });
+            this.skinCombo_valid.Items.Add(new ListItem {
                 Text = "1天有效",
                 Value = "1"
-            };
-            items.Add(item);
+            });
             this.skinCombo_valid.SelectedIndex = 0;
             // When no file list was supplied, the dialog reports the error and closes itself
             // during Load.
@@ -327,11 +318,9 @@ namespace RALVORIA.Client
         /// </summary>
         private void ReceiveParam(object sender, object msg)
         {
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
-                FromEnum msgType = (FromEnum) msg;
-                switch (msgType)
+                switch ((FromEnum) msg)
                 {
                     case FromEnum.Show_ShareLink:
                         this.threadevent.Show_ShareLink(sender as ShareLinkParam);
@@ -372,12 +361,9 @@ namespace RALVORIA.Client
             // The share name is stored in Tag so the copy button can quote it in the clipboard
             // text.
             this.skinText_link.Tag = param.ShareName;
-            SkinTextBox box = this.skinText_link;
-            string shareHostUrl = Server.ShareHostUrl;
             // The link carries only the encrypted share Id. It is URL-encoded because the
             // encrypted text may contain characters that are not safe in a query string.
-            object[] objArray1 = new object[] { shareHostUrl, "?id=", HttpUtility.UrlEncode(DEncrypt.Encrypt(param.Id)) };
-            box.Text = string.Concat(objArray1);
+            this.skinText_link.Text = Server.ShareHostUrl + "?id=" + HttpUtility.UrlEncode(DEncrypt.Encrypt(param.Id));
             // The validity label is read from the combo at display time, not from the value sent
             // with the request.
             this.skinLbl_5.Text = ((ListItem) this.skinCombo_valid.SelectedItem).Text;
@@ -399,17 +385,17 @@ namespace RALVORIA.Client
 
         public void Show_ShareAccount(List<ShareUserParam> param)
         {
-            ChatListItem ldef = new ChatListItem("账户列表", true);
+            ChatListItem users = new ChatListItem("账户列表", true);
             if (param != null)
             {
                 foreach (ShareUserParam p in param)
                 {
                     // Null nicknames and Ids become empty strings, so every list entry has a
                     // non-null label and Tag.
-                    ChatListSubItem ls = new ChatListSubItem(0, p.NickName ?? "", string.Empty, "账户", ChatListSubItem.UserStatus.Away, Resources.hy_1) {
+                    ChatListSubItem subItem = new ChatListSubItem(0, p.NickName ?? "", string.Empty, "账户", ChatListSubItem.UserStatus.Away, Resources.hy_1) {
                         Tag = p.Id ?? ""
                     };
-                    ldef.SubItems.Add(ls);
+                    users.SubItems.Add(subItem);
                 }
             }
         }
