@@ -172,9 +172,9 @@ namespace RALVORIA.Client
                 string tel = string.Empty;
                 // True when no parent user id is stored, or it equals Uuid.Empty. That case is
                 // handled as the main account, whose user name serves as the phone number.
-                bool IsSubuser = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString(FileCfgKey.ParentUserId)) ||
+                bool isMainAccount = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString(FileCfgKey.ParentUserId)) ||
                     FileTools.ReadSysSetIniString(FileCfgKey.ParentUserId) == Uuid.Empty;
-                if (IsSubuser)//主账户：取用户名为手机号码
+                if (isMainAccount)//主账户：取用户名为手机号码
                 {
                     tel = FileTools.ReadSysSetIniString(FileCfgKey.username);
                     // With no phone number, the account info panel is offered. The dialog itself
@@ -247,22 +247,21 @@ namespace RALVORIA.Client
                 {
                     FileurlMange.Fileurl_Param fileurl_R = fm.GetRootFolderRole();
                     DataGridViewRow dgvrow = skinDgv_main.Rows[e.RowIndex];
-                    List<RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param> skins = new List<RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param>();
-                    RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param skin = new RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param();
-                    skin.filesid = ((FilesEntity)dgvrow.Tag).Id;
-                    skins.Add(skin);
+                    List<RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param> deleteParams = new List<RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param>();
+                    RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param deleteParam = new RALVORIA.Client.SendHandler.HelperClass.Delete_File_Param();
+                    deleteParam.filesid = ((FilesEntity)dgvrow.Tag).Id;
+                    deleteParams.Add(deleteParam);
                     // Inside a sharing root, deletion removes the share through Delete_Share
                     // instead of deleting the file.
                     if (fileurl_R.Level == FileLevel.sharing)
-                        ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_Share), skins);
+                        ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_Share), deleteParams);
                     else
                     {
-                        ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_File), skins);
+                        ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_File), deleteParams);
                         //若是上传中或上传失败的文件，中止上传
                         if (dgvrow.Cells["FileName"].Value.ToString().Contains("上传中") || dgvrow.Cells["FileName"].Value.ToString().Contains("上传失败"))
                         {
-                            string tmpFileId = ((FilesEntity)dgvrow.Tag).Id; // 当前点击文件的ID值。
-                            AbortUploadFunc(tmpFileId);
+                            AbortUploadFunc(((FilesEntity)dgvrow.Tag).Id);
                         }
                             
                     }
@@ -533,7 +532,7 @@ namespace RALVORIA.Client
                     // At the top level (urlparm.Level 0) of the folder whose name equals the
                     // RootShowName setting, non-ordinary items lose download, delete, rename and
                     // share.
-                    if (file != null && file.Level != FileLevel.ordinary && urlparm.Level == 0 && System.Configuration.ConfigurationManager.AppSettings.Get("RootShowName") == urlparm.FileName)
+                    if (file != null && file.Level != FileLevel.ordinary && urlparm.Level == FileLevel.system && System.Configuration.ConfigurationManager.AppSettings.Get("RootShowName") == urlparm.FileName)
                     {
                         dgv.Rows[e.RowIndex].Cells["DownLoad"].Value = Properties.Resources.none;
                         dgv.Rows[e.RowIndex].Cells["DownLoad"].ToolTipText = null;
@@ -549,7 +548,7 @@ namespace RALVORIA.Client
                     // copy right.
                     if (fileurl_R.Level != FileLevel.ordinary)
                     {
-                        if (urlparm.Level == 0 && file.Level == FileLevel.ordinary)
+                        if (urlparm.Level == FileLevel.system && file.Level == FileLevel.ordinary)
                         {
                             move_MenuItem.Enabled = move_MenuItem.Enabled;
                             copy_MenuItem.Enabled = false;

@@ -204,12 +204,12 @@ namespace RALVORIA.Client
             }
             CfgHelper.Player(PlayerEnum.warn);
             if (DialogResult.OK != MsgBox.Show("确认删除?", "提示信息", MsgBoxBtn.OKCancel, MsgBoxIcon.Question)) return;
-            List<Delete_File_Param> skins = files.Select(f => new Delete_File_Param { filesid = f.Id }).ToList();
+            List<Delete_File_Param> deleteParams = files.Select(f => new Delete_File_Param { filesid = f.Id }).ToList();
             if (fm.GetRootFolderRole().Level == FileLevel.sharing)
-                ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_Share), skins);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_Share), deleteParams);
             else
             {
-                ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_File), skins);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.Delete_File), deleteParams);
                 files.Where(f => f.State == FileState.uploading).ToList().ForEach(f => AbortUploadFunc(f.Id));
             }
         }

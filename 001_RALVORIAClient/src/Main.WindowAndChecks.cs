@@ -373,7 +373,7 @@ namespace RALVORIA.Client
                     #region 访问目录列表
                     var userId = FileTools.ReadSysSetIniString("ParentUserId");
                     var isRoot = fm.Fileurl.Count <= 2;//判断是否为根目录，入参层级不同
-                    Entity.FileLevel level = fm.Fileurl.Count > 1 ? fm.Fileurl[1].Level : 0;//判断进入节点层级，传入层级不同
+                    Entity.FileLevel level = fm.Fileurl.Count > 1 ? fm.Fileurl[1].Level : Entity.FileLevel.system;//判断进入节点层级，传入层级不同
                     var ConditionParams = new SearchFilesListParam(urlparm.FileId, userId, isRoot, level);
                     ThreadPool.QueueUserWorkItem(Controller.MainThreadEvent.GetCatalogData, ConditionParams);
                     #endregion
