@@ -499,8 +499,7 @@ namespace RALVORIA.Client
 
         private void ReceiveParam(object sender, object msg)
         {
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 RegisterFromEnum status = (RegisterFromEnum)msg;
                 switch (status)

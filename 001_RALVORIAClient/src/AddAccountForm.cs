@@ -244,8 +244,7 @@ namespace RALVORIA.Client
         /// </summary>
         private void ReceiveParam(object sender, object msg)
         {
-            Type t = msg.GetType();
-            if (t.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 AccountFromEnum accountfrom = (AccountFromEnum)msg;
                 switch (accountfrom)

@@ -71,8 +71,7 @@ namespace RALVORIA.Client
         {
             if (msg.GetType().IsEnum)
             {
-                FromEnum MyEnum = (FromEnum)msg;
-                switch (MyEnum)
+                switch ((FromEnum)msg)
                 {
                     default: break;
                 }

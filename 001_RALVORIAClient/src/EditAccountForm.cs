@@ -472,8 +472,7 @@ namespace RALVORIA.Client
         /// <param name="msg"></param>
         private void ReceiveParam(object sender, Object msg)
         {
-            Type _argType = msg.GetType();
-            if (_argType.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 AccountFromEnum _formState = (AccountFromEnum)msg;
                 switch (_formState)

@@ -544,8 +544,7 @@ namespace RALVORIA.Client
         private void ReceiveParam(object sender, object msg)
         {
             // msg must not be null. Non-enum messages and unlisted enum values are ignored.
-            Type objType = msg.GetType();
-            if (objType.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 FromEnum num = (FromEnum)msg;
                 switch (num)

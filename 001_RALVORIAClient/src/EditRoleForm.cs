@@ -137,8 +137,7 @@ namespace RALVORIA.Client
         private void ReceiveParam(object sender, object msg)
         {
             // Only enum messages are handled; any other payload is ignored.
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 AccountFromEnum accountFrom = (AccountFromEnum)msg;
                 switch (accountFrom)

@@ -752,8 +752,7 @@ namespace RALVORIA.Client
         {
             // Only enum messages are handled; other message types are ignored. The sender carries
             // the payload text, such as an error message or an upgrade URL.
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 FromEnum message = (FromEnum)msg;
                 switch (message)

@@ -498,8 +498,7 @@ namespace RALVORIA.Client
         {
             // The payload travels in sender and the kind of result in msg. Non-enum messages are
             // ignored.
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
                 switch ((AccountFromEnum)msg)
                 {

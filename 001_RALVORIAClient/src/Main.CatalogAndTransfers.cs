@@ -666,11 +666,9 @@ namespace RALVORIA.Client
             // Only enum messages are dispatched, and the payload travels in sender. Non-enum
             // messages and enum values not listed here are ignored. The "as" casts yield null when
             // the payload type does not match.
-            Type type = msg.GetType();
-            if (type.IsEnum)
+            if (msg.GetType().IsEnum)
             {
-                FromEnum e = (FromEnum)msg;
-                switch (e)
+                switch ((FromEnum)msg)
                 {
                     case FromEnum.Show_UploadParts:
                         threadevent.Show_UploadParts(sender as DownLand_FileProgress);

@@ -229,12 +229,9 @@ namespace RALVORIA.Client
 
         private void ReceiveParam(object sender, object msg)
         {
-            Type msgType = msg.GetType();
-
-            if (msgType.IsEnum)
+            if (msg.GetType().IsEnum)
             {
-                FromEnum def = (FromEnum)msg;
-                switch (def)
+                switch ((FromEnum)msg)
                 {
                     case FromEnum.Show_ShareAccount:
                         // If the sender is not a List<ShareUserParam>, as yields null, and
