@@ -47,10 +47,10 @@ namespace RALVORIA.Client
             UploadplanEntity plan = Tag as UploadplanEntity;
             if (plan == null)
             {
-                comBox_cycle.SelectedIndex = 1;
+                comBox_cycle.SelectedIndex = (int)EnumDataType.EveryDay;
                 comBox_hour.Text = "2";
                 comBox_min.Text = "0";
-                comBox_days.Text = DataTools.GetSavaDataShowname(30);
+                comBox_days.Text = DataTools.GetSavaDataShowname((int)EnumSaveDataType.Thirty);
                 // The default target is the company's backup folder.
                 ThreadPool.QueueUserWorkItem(new WaitCallback(threadevent.GetDefaultSaveUrl), new SearchfilesByLevelParam(""));
                 return;

@@ -217,10 +217,10 @@ namespace RALVORIA.Client
         {
             string day, hour, min;
             int cycle = ExecTime.ParseCron(cron, out day, out hour, out min);
-            if (cycle == 0)
+            if (cycle == (int)EnumDataType.EverySpace)
                 return hour == "" ? cron : "每" + hour + "小时";
             string time = hour + ":" + min.PadLeft(2, '0');
-            return EnumUtility.ToDictionary(typeof(EnumDataType))[cycle] + (cycle == 9 ? day + "日 " : " ") + time;
+            return EnumUtility.ToDictionary(typeof(EnumDataType))[cycle] + (cycle == (int)EnumDataType.EveryMonth ? day + "日 " : " ") + time;
         }
 
         #endregion
