@@ -224,7 +224,7 @@ namespace RALVORIA.Client
             SendHandler.SendHandlerMain.callBackEventSend += ReceiveParam;
             FormClosed += Main_FormClosed;
             FormClosing += Main_FormClosing;
-            Shown += (e, s) => {
+            Shown += (s, e) => {
                 // The Shown event runs after the window is first displayed, so these account and
                 // disk checks appear over a visible main window rather than delaying its creation.
                 var isparent = string.IsNullOrWhiteSpace(FileTools.ReadSysSetIniString("ParentUserId")) || FileTools.ReadSysSetIniString("ParentUserId") == (string)Uuid.Empty;

@@ -102,13 +102,13 @@ namespace RALVORIA.Client
         /// <param name="e"></param>
         private void senseTreeView_folder_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
-            var idParentNode = e.Node;
+            var parentNode = e.Node;
             // The children are rebuilt from FloderList on every expand, so the tree always matches
             // the last loaded list. Clearing first also removes the empty placeholder node that
             // made this node expandable.
             var node_id = ((FilesEntity) e.Node.Tag).Id;
             //文件夹点击事件
-            idParentNode.Nodes.Clear();
+            parentNode.Nodes.Clear();
             //找到父ID为choosenodeId的节点
             var chfolder =
                 FloderList.Where(p => p.ParentId == node_id)
@@ -120,15 +120,15 @@ namespace RALVORIA.Client
                 nextNode.Text = item.Name;
                 nextNode.Tag = item;
                 nextNode.SelectedImageIndex = 2;
-                idParentNode.Nodes.Add(nextNode);
+                parentNode.Nodes.Add(nextNode);
                 //判断该节点是否有子节点
 
-                var chfoldercount = FloderList.Where(p => p.ParentId == item.Id);
+                var children = FloderList.Where(p => p.ParentId == item.Id);
 
                 // A child that has children of its own gets one empty placeholder node, so the
                 // tree shows it as expandable without building its subtree until the user opens
                 // it.
-                if (chfoldercount != null && chfoldercount.Count() > 0)
+                if (children != null && children.Count() > 0)
                 {
                     //添加一个空节点  
                     var chnextNode = new TreeNode();

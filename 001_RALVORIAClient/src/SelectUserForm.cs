@@ -44,8 +44,8 @@ namespace RALVORIA.Client
         {
             if (es.Button == MouseButtons.Left)
             {
-                CCWin.SkinControl.ChatListSubItem aaa = e.MouseOnSubItem;
-                if (aaa == null)
+                CCWin.SkinControl.ChatListSubItem subItem = e.MouseOnSubItem;
+                if (subItem == null)
                     return;
 
                 // The table is bound in FormInit_Func during Load, so the null fallback only
@@ -63,9 +63,9 @@ namespace RALVORIA.Client
 
                 DataRow row = dt.NewRow();
                 row["icon"] = Properties.Resources.hy_selected;
-                row["name"] = aaa.NicName;
+                row["name"] = subItem.NicName;
                 row["del"] = Properties.Resources.del;
-                row["info"] = aaa.Tag;
+                row["info"] = subItem.Tag;
                 dt.Rows.Add(row);
                 skinDataGridView_accounts.DataSource = dt;
                 skinLbl_seltitle.Text = string.Format("已选择{0}个接收者", dt.Rows.Count);
@@ -73,7 +73,7 @@ namespace RALVORIA.Client
                 // Moves rather than copies: the account leaves the left list so it cannot be
                 // selected twice. This assumes the list has a group at index 0, which
                 // Show_ShareAccount always adds.
-                chatListBox_accounts.Items[0].SubItems.Remove(aaa);
+                chatListBox_accounts.Items[0].SubItems.Remove(subItem);
             }
         }
 
@@ -88,7 +88,7 @@ namespace RALVORIA.Client
                 {
                     // Rebuilds the list entry from the grid row; the hidden "info" column carries
                     // the account id back as the Tag.
-                    CCWin.SkinControl.ChatListSubItem aa = new CCWin.SkinControl.ChatListSubItem(0,
+                    CCWin.SkinControl.ChatListSubItem subItem = new CCWin.SkinControl.ChatListSubItem(0,
                         row.Cells["name"].Value.ToString(), String.Empty, 
                         "账户", CCWin.SkinControl.ChatListSubItem.UserStatus.Away,
                         Properties.Resources.hy_)
@@ -97,7 +97,7 @@ namespace RALVORIA.Client
                     // arrives it may be empty, so a group is created to hold the returned account.
                     if (chatListBox_accounts.Items.Count < 1)
                         chatListBox_accounts.Items.Add(new CCWin.SkinControl.ChatListItem("账户列表", true));
-                    chatListBox_accounts.Items[0].SubItems.Add(aa);
+                    chatListBox_accounts.Items[0].SubItems.Add(subItem);
 
                     ((CCWin.SkinControl.SkinDataGridView)sender).Rows.Remove(row);
                     skinLbl_seltitle.Text = string.Format("已选择{0}个接收者", ((CCWin.SkinControl.SkinDataGridView)sender).Rows.Count);
@@ -270,12 +270,12 @@ namespace RALVORIA.Client
             {
                 foreach (var item in param)
                 {
-                    CCWin.SkinControl.ChatListSubItem aa = new CCWin.SkinControl.ChatListSubItem(0,
+                    CCWin.SkinControl.ChatListSubItem subItem = new CCWin.SkinControl.ChatListSubItem(0,
                     item.NickName == null ? "" : item.NickName, String.Empty,
                     "账户", CCWin.SkinControl.ChatListSubItem.UserStatus.Away,
                     Properties.Resources.hy_)
                     { Tag = item.Id == null ? "" : item.Id };
-                    users.SubItems.Add(aa);
+                    users.SubItems.Add(subItem);
                 }
             }
 

@@ -16,7 +16,7 @@ namespace RALVORIA.Client
             //将窗体关闭时间，关联到对话框窗体关闭事件UI操作
             this.FormClosed += new FormClosedEventHandler(UIEventHandler.MainUIEventHandler.ShowDialogFormClosed);
             //窗体加载事件
-            this.Load += (e, s) =>
+            this.Load += (s, e) =>
             {
                 //系统配置信息
                 Model.Syscfg cfgObj = Helper.CfgHelper.GetCfgInfo();
@@ -99,9 +99,9 @@ namespace RALVORIA.Client
                       {
                           this.MSMRemind = cfgObj.MSMRemind = false;
                       }
-                      // isFlg takes the loaded value, so the save path can compare the two fields
-                      // and send an update only when the user changed the choice.
-                      isFlg = MSMRemind;
+                      // wantMSMRemind takes the loaded value, so the save path can compare the two
+                      // fields and send an update only when the user changed the choice.
+                      wantMSMRemind = MSMRemind;
                       // The controls belong to the UI thread, so their update is marshalled back
                       // with BeginInvoke.
                       this.BeginInvoke(new Action(() =>
@@ -167,7 +167,7 @@ namespace RALVORIA.Client
             System.Threading.ThreadPool.QueueUserWorkItem(s =>
             {
                 // Only a changed choice is sent. SMS_CheckBox is read from this pool thread.
-                if (MSMRemind != isFlg)
+                if (MSMRemind != wantMSMRemind)
                 {
                     MSMRemind = cfgObj.MSMRemind = SMS_CheckBox.Checked;
                     RALVORIA.Common.ApiResult<string> reuslt = Biz.AccountBiz.BackupReminder(cfgObj.MSMRemind, out msg);
@@ -286,11 +286,11 @@ namespace RALVORIA.Client
         }
 
         /// <summary>
-        /// MSMRemind is the server-side value as loaded or last sent; isFlg is the choice the user
-        /// currently wants.
+        /// MSMRemind is the server-side value as loaded or last sent; wantMSMRemind is the choice the
+        /// user currently wants.
         /// </summary>
         bool MSMRemind = false;
-        bool isFlg = false;
+        bool wantMSMRemind = false;
         /// <summary>
         /// Before the alert can be turned on, a phone number must be present. An account whose
         /// ParentUserId equals Uuid.Empty is checked by UserName; any other account is checked by
@@ -301,14 +301,14 @@ namespace RALVORIA.Client
             SMS_CheckBox.Checked = !SMS_CheckBox.Checked;
             if (SMS_CheckBox.Checked)
             {
-                isFlg = true;
+                wantMSMRemind = true;
                 if (param.ParentUserId == (string)Uuid.Empty)
                 {
                     if (string.IsNullOrWhiteSpace(param.UserName))
                     {
                         MsgBox.Show("您还没有绑定手机号,请在账户信息中绑定手机号后，再使用");
                         SMS_CheckBox.Checked = false;
-                        isFlg = false;
+                        wantMSMRemind = false;
                         return;
                     }
                 }
@@ -318,14 +318,14 @@ namespace RALVORIA.Client
                     {
                         MsgBox.Show("您还没有绑定手机号,请在账户信息中绑定手机号后，再使用");
                         SMS_CheckBox.Checked = false;
-                        isFlg = false;
+                        wantMSMRemind = false;
                         return;
                     }
                 }
             }
             else
             {
-                isFlg = false;
+                wantMSMRemind = false;
             }
            
             SMS_PictureBox.Image = SMS_CheckBox.Checked ? Properties.Resources.fx_selected : Properties.Resources.fx_default;
