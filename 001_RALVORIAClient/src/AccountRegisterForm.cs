@@ -847,7 +847,7 @@ namespace RALVORIA.Client
 
         private void skinBtn_QrCheckTel_Click(object sender, EventArgs e)
         {
-            RegisterUserRequestParam param = skinPanel_bz1_2.Tag as RegisterUserRequestParam ?? null;
+            RegisterUserRequestParam param = skinPanel_bz1_2.Tag as RegisterUserRequestParam;
             if (param == null)
             {
                 ShowToolTip(skinBtn_QrCheckTel, "获取微信信息异常，请重新扫码注册！");

@@ -599,8 +599,7 @@ namespace RALVORIA.Client
                 this.skinPictureBox2.Image = Resources._false;
             }
 
-            bool validFlag = RegexCheck.CheckPwd1(pwd);
-            if (validFlag)
+            if (RegexCheck.CheckPwd1(pwd))
             {
                 validIst = true;
                 this.skinPictureBox1.Image = Resources._true;

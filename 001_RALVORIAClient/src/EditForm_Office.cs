@@ -546,8 +546,8 @@ namespace RALVORIA.Client
             // msg must not be null. Non-enum messages and unlisted enum values are ignored.
             if (msg.GetType().IsEnum)
             {
-                FromEnum num = (FromEnum)msg;
-                switch (num)
+                FromEnum kind = (FromEnum)msg;
+                switch (kind)
                 {
                     case FromEnum.OnlineEdit_SaveDoc:
                         // sender carries the text passed on to the handler.
@@ -557,7 +557,7 @@ namespace RALVORIA.Client
                         threadevent.AutoSaveDoc_Handler(sender.ToString());
                         break;
                     case FromEnum.OnlineEdit_ErrMsg:
-                        threadevent.Show_ErrHandler(new object[] { num, sender.ToString() });
+                        threadevent.Show_ErrHandler(new object[] { kind, sender.ToString() });
                         break;
                 }
             }
@@ -584,8 +584,7 @@ namespace RALVORIA.Client
             {
                 this.skinBtn_cancel.Enabled = true;
                 // Refresh and close happen only if the user acknowledges with OK.
-                DialogResult dr = MsgBox.Show("文档保存成功", "提示信息", MsgBoxIcon.Success);
-                if (DialogResult.OK == dr)
+                if (DialogResult.OK == MsgBox.Show("文档保存成功", "提示信息", MsgBoxIcon.Success))
                 {
                     //保存成功后重载数据列表
                     if (putTextHandler != null)
@@ -638,8 +637,7 @@ namespace RALVORIA.Client
         {
             if (msg == null) return;
             // Expects element 0 to be a FromEnum and element 1 to be the message text.
-            FromEnum num = (FromEnum)msg[0];
-            switch (num)
+            switch ((FromEnum)msg[0])
             {
                 // Only this case restores the buttons and hides the spinner. The message box is
                 // shown for every case.

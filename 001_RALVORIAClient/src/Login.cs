@@ -426,9 +426,7 @@ namespace RALVORIA.Client
             // Cancelling keeps the redirect page from loading; only the query string of its URL is
             // needed.
             e.Cancel = true; //取消转向事件
-            var url = e.Url;
-
-            WeChatLogin(url);
+            WeChatLogin(e.Url);
         }
         private void timer_loadingQr_Tick(object sender, EventArgs e)
         {

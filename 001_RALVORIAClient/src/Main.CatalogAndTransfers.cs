@@ -484,8 +484,7 @@ namespace RALVORIA.Client
                 // A non-empty param means subfolders already have their own permissions. The user
                 // must confirm that those will be reset. Their ids are passed to AuthorityForm.
                 string str = "暂不支持对多级文件夹设置权限，继续设置将会重置以下文件夹的权限：\r\n" + string.Join("", strpaths.ToArray());
-                DialogResult dresult = MsgBox.Show(str, "提示", MsgBoxBtn.OKCancel, MsgBoxIcon.Warning);
-                if (DialogResult.OK == dresult)
+                if (DialogResult.OK == MsgBox.Show(str, "提示", MsgBoxBtn.OKCancel, MsgBoxIcon.Warning))
                 {
                     AuthorityForm authform = new AuthorityForm(filesEntity.Id, strids);
                     authform.ShowDialog();

@@ -217,7 +217,7 @@ namespace RALVORIA.Client
                 if (taskParam.Tasks.Count > 0)
                 {
                     FileMessageBiz filebiz = new FileMessageBiz();
-                    var ars = filebiz.InsertTaskFunc(taskParam);
+                    filebiz.InsertTaskFunc(taskParam);
                 }
             }
             catch (Exception ex)
