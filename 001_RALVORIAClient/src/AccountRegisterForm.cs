@@ -61,7 +61,7 @@ namespace RALVORIA.Client
 
             if (filter.IsMatch(tb.Text.TrimEnd()))
             {
-                tb.Text = tb.Text.TrimEnd().Substring(0, tb.Text.Length - 1).ToString();
+                tb.Text = filter.Replace(tb.Text, string.Empty);
                 //设置SelectionStart和SelectionLength将选定文本范围的起始位置和文本范围中的字符数
                 tb.Select(tb.Text.Length, tb.Text.Length);
             }
