@@ -175,9 +175,10 @@ namespace RALVORIA.Tests
                 Assert.Equal(cycle, ExecTime.ParseCron(cron, out day, out hour, out min));
                 Assert.Equal(cycle == 0 ? new[] { "", "8", "" } : new[] { cycle == 9 ? "15" : "", "8", "30" }, new[] { day, hour, min });
             }
-            // No hour chosen: nothing to save; a monthly plan needs its day.
+            // No hour chosen: nothing to save; a monthly plan needs its day and minute.
             Assert.Equal("", write.Invoke(null, new object[] { null, "15", "", "30", 1 }));
             Assert.Equal("", write.Invoke(null, new object[] { null, "", "8", "30", 9 }));
+            Assert.Equal("", write.Invoke(null, new object[] { null, "15", "8", "", 9 }));
         }
     }
 

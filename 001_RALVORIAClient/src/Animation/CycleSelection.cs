@@ -153,7 +153,7 @@ namespace RALVORIA.Client.Animation
                     //每月
                 case (int)EnumDataType.EveryMonth:
                     // For example, day "15", hour "8" and minute "30" give "0 30 8 15 * ?".
-                    if (!string.IsNullOrWhiteSpace(dayComboBox))
+                    if (!string.IsNullOrWhiteSpace(dayComboBox) && !string.IsNullOrWhiteSpace(minComboBox))
                         cronstr = "0 " + minComboBox + " " + hourComboBox + " " + dayComboBox + " * ?";
                     break;
                     //每几小时
