@@ -26,11 +26,6 @@ namespace RALVORIA.Common.Aliyun
             client = new OssClient(endpoint, securityToken, null);
         }
 
-        public void DeleteObjectName(string bucketName, string objectKey)
-        {
-            client.Send("DELETE", bucketName, OssClient.Key(null, objectKey), null, 0, null);
-        }
-
         /// <summary>Folder object "folderKey/" (none for the root).</summary>
         public void CreatObjectName(string bucketName, string folderKey)
         {

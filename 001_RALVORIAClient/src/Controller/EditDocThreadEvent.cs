@@ -102,10 +102,6 @@ namespace RALVORIA.Client.Controller
                            ulParam.endpoint, ulParam.AccessKeyID,
                            ulParam.AccessKeySecret, ulParam.SecurityToken);
 
-                    //如果是新建文件，新建时的空文件会被不属于删掉，如果是原编辑文件则不会被删
-                    //删除原有的临时文件
-                    mulUpload.DeleteObjectName(ulParam.BucketName, fileInfo.Path);
-
                     //上传编辑后的文件
                     mulUpload.CreatObjectName(ulParam.BucketName, System.IO.Path.GetDirectoryName(fileInfo.Path));
                     mulUpload.UploadMultipart(ulParam.BucketName, localfile,
@@ -184,10 +180,6 @@ namespace RALVORIA.Client.Controller
                     MultipartUploadSample mulUpload = new MultipartUploadSample(
                            ulParam.endpoint, ulParam.AccessKeyID,
                            ulParam.AccessKeySecret, ulParam.SecurityToken);
-
-                    //如果是新建文件，新建时的空文件会被不属于删掉，如果是原编辑文件则不会被删
-                    //删除原有的临时文件
-                    mulUpload.DeleteObjectName(ulParam.BucketName, fileInfo.Path);
 
                     //上传编辑后的文件
                     mulUpload.CreatObjectName(ulParam.BucketName, System.IO.Path.GetDirectoryName(fileInfo.Path));
