@@ -847,7 +847,7 @@ namespace RALVORIA.Client.Controller
                             {
                                 if (p.Type == FileType.folder)
                                 {
-                                    string filePath = basePath + "/" + p.Path.Replace(fileDir, "").Trim('/');
+                                    string filePath = basePath + "/" + (string.IsNullOrEmpty(fileDir) ? p.Path : p.Path.Replace(fileDir, "")).Trim('/');
                                     if (!Directory.Exists(filePath)) Directory.CreateDirectory(filePath);
                                 }
                             });
@@ -1603,6 +1603,15 @@ namespace RALVORIA.Client.Controller
             catch (Exception ex)
             {
                 LogHelper.WriteParmLog<Exception>(ex, "企业云盘连接Socket服务器重试失败！", -1);
+                if ((RetryNum = RetryNum + 1) > 3)
+                {
+                    SendMessage msg = new SendMessage();
+                    msg.ifExit = true;
+                    msg.SendUserId = Userid;
+                    msg.SendUserName = "企业云盘链接服务异常，请检查您的网络后重试！";
+                    ShowMessage(msg);
+                    return;
+                }
                 client_ConnectFailedRetry();
             }
         }
