@@ -192,6 +192,7 @@ namespace RALVORIA.Client
                 #region 窗体事件注册
                 //窗体事件注册
                 SendHandlerEditDoc.eventSend += new EditDocHandler(ReceiveParam);
+                this.FormClosed += (s, ev) => SendHandlerEditDoc.eventSend -= new EditDocHandler(ReceiveParam);
                 this.skinPicBox_close.MouseMove += UIEventHandler.LoginUIEventHandler.skinPictureBoxMouseMove;
                 this.skinPicBox_close.MouseLeave += UIEventHandler.LoginUIEventHandler.skinPictureBoxMouseLeave;
                 this.FormClosed += UIEventHandler.MainUIEventHandler.ShowDialogFormClosed;//原登陆界面关闭调用  
@@ -354,10 +355,10 @@ namespace RALVORIA.Client
             // The save button and autosave stay off until the document has finished opening.
             this.skinBtn_save.Enabled = false;
             this.timer_autosave.Enabled = false;
-            Task.Factory.StartNew(new Action(() =>
+            this.BeginInvoke(new Action(() =>
             {
-                // Serialises Open calls on the control instance, because this block runs on a pool
-                // thread.
+                // Serialises Open calls on the control instance. This block runs on the UI
+                // thread that owns the control.
                 lock (this.axFramerControl_Office)
                 {
                     try
