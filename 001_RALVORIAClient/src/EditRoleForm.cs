@@ -88,12 +88,13 @@ namespace RALVORIA.Client
         private void FormInit_Func()
         {
             threadevent = new EditRoleThreadEvent(this);
-            // The handler is static and shared, so it must be removed in FormClose_Func; closing
-            // by any path that skips it leaves this form subscribed.
+            // The handler is static and shared, so it is removed in FormClose_Func and again
+            // when the form closes by any other path.
             SendHandlerEditRole.eventSend += new EditRoleHandler(ReceiveParam);//添加事件
             skinPicBox_close.MouseMove += LoginUIEventHandler.skinPictureBoxMouseMove;
             skinPicBox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerEditRole.eventSend -= new EditRoleHandler(ReceiveParam);//移除事件
             if (Tag != null)
                 skinTxt_name.Text= (Tag as RoleResultParam).Name;//显示部门名称
         }

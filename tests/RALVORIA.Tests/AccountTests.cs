@@ -190,6 +190,10 @@ namespace RALVORIA.Tests
             SignIn(Main);
             var form = new EditRoleForm(null) { Text = "新增部门" };
             form.Show();
+            form.Close(); // as by Alt+F4: the closed form hears no later department message
+            Assert.Null(typeof(Client.SendHandler.SendHandlerEditRole).GetField("eventSend", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+            form = new EditRoleForm(null) { Text = "新增部门" };
+            form.Show();
             Get<SkinButton>(form, "skinBtn_sure").PerformClick(); // no name yet
             Assert.True(Get<SkinButton>(form, "skinBtn_sure").Enabled);
             Get<SkinTextBox>(form, "skinTxt_name").Text = "财务部";
