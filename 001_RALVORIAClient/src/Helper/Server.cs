@@ -31,10 +31,26 @@ namespace RALVORIA.Client.Helper
         /// <returns></returns>
         public static void DoPostAsync(string host, object param)
         {
-            using (var client = CreateHttpClient())
-            using (var content = param == null ? null : CreateHttpContent(param))
+            var client = CreateHttpClient();
+            var content = param == null ? null : CreateHttpContent(param);
+            try
             {
-                var postResponseMsg = client.PostAsync(host, content);
+                var postResponseMsg = client.PostAsync(host, content).ContinueWith(t =>
+                {
+                    var error = t.Exception;
+                    if (!t.IsFaulted && !t.IsCanceled)
+                        t.Result.Dispose();
+                    if (content != null)
+                        content.Dispose();
+                    client.Dispose();
+                });
+            }
+            catch
+            {
+                if (content != null)
+                    content.Dispose();
+                client.Dispose();
+                throw;
             }
         }
 
