@@ -80,8 +80,8 @@ namespace RALVORIA.Client
 
                 #region 根据选择的文件逐一验证可显示的菜单项
                 // Every row is scanned, not just the one clicked, so the toolbar reflects the
-                // whole current selection. A break stops the scan early, so rows after it are
-                // neither checked nor counted in SelCount.
+                // whole current selection. Every ticked row is checked and counted in
+                // SelCount.
                 foreach (DataGridViewRow row in skinDgv_main.Rows)
                 {
                     if (Convert.ToBoolean(row.Cells["FileSel"].Value))
@@ -102,7 +102,7 @@ namespace RALVORIA.Client
                                     root_share = false;
                                     root_down = false;
                                     root_move = false;
-                                    break;
+                                    continue;
                                 }
                             }
                             else
@@ -113,7 +113,7 @@ namespace RALVORIA.Client
                                 root_down = false;
                                 root_del = false;
                                 root_move = false;
-                                break;
+                                continue;
                             }
                         }
                         else
@@ -133,7 +133,7 @@ namespace RALVORIA.Client
                                 {
                                     root_share = false;
                                     root_down = false;
-                                    break;
+                                    continue;
                                 }
                             }
                             else
