@@ -236,7 +236,7 @@ namespace RALVORIA.Client
                     {
                         var obj = item as RALVORIA.Client.CustomView.Combox.TaskList;
                         var model = obj.GetBaseParamFunc();
-                        if (GeneralUtil.IsNull(model)) return;
+                        if (GeneralUtil.IsNull(model)) continue;
                         var json = new DownlandList
                         {
                             ShowName = model.showname,
@@ -256,7 +256,7 @@ namespace RALVORIA.Client
                     {
                         var obj = item as RALVORIA.Client.CustomView.Combox.TaskList;
                         var model = obj.GetBaseParamFunc();
-                        if (GeneralUtil.IsNull(model)) return;
+                        if (GeneralUtil.IsNull(model)) continue;
                         var json = new DownlandList
                         {
                             ShowName = model.showname,
