@@ -226,6 +226,7 @@ namespace RALVORIA.Client
             //拉伸结束
             this.skinPicBox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerSelectFolder.eventSend -= ReceiveParam;
             // The folder list is fetched on a thread-pool thread so the dialog appears before the
             // server answers. The result comes back as a Show_FloderList or Show_Err message.
             ThreadPool.QueueUserWorkItem(this.GetTreeViewData);
