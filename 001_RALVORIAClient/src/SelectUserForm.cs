@@ -22,12 +22,13 @@ namespace RALVORIA.Client
         {
             InitializeComponent();
 
-            // Subscribes to a static event; the matching unsubscribe is only in FormClose_Func, so
-            // every path that closes the dialog has to go through it.
+            // Subscribes to a static event; it is unsubscribed in FormClose_Func and again when
+            // the form closes by any other path.
             SendHandlerSelUser.eventSend += new SelUserHandler(ReceiveParam);
             threadevent = new SelUserThreadEvent(this);
             //设置对话框关闭事件
             this.FormClosed += new FormClosedEventHandler(MainUIEventHandler.ShowDialogFormClosed);
+            this.FormClosed += (s, args) => SendHandlerSelUser.eventSend -= new SelUserHandler(ReceiveParam);
         }
 
         private void SelectUserForm_Load(object sender, EventArgs e)
