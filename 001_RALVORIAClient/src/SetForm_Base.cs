@@ -146,10 +146,10 @@ namespace RALVORIA.Client
             cfgObj.AutoRememberPwd = this.skinCheckBox_rempwd.Checked;
             cfgObj.SevenAuth = this.skinCheckBox_sevenauth.Checked;
 
-            // The path box is read-only and filled from the folder dialog, but a blank value still
-            // reaches CreateDirectory here.
+            // The path box is read-only and filled from the folder dialog; a blank value is saved
+            // as it is, without creating a directory.
             string downpath = this.skinText_path.Text.Trim();
-            if (!System.IO.Directory.Exists(downpath))
+            if (!string.IsNullOrEmpty(downpath) && !System.IO.Directory.Exists(downpath))
             {
                 System.IO.Directory.CreateDirectory(downpath);
             }
