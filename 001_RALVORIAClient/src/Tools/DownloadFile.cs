@@ -31,13 +31,15 @@ namespace RALVORIA.Client.Tools
             // file is overwritten even if the download then fails.
             FileStream fs = new FileStream(strfilename, FileMode.Create);
             long nowPosition = 0; //移动的大小
+            WebResponse response = null;
             try
             {
                 DateTime timenow = DateTime.Now;
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(strurl);
                 // This raises the per-host limit for the whole process, not only for this request.
                 ServicePointManager.DefaultConnectionLimit = 20;// 默认最大链接数为2，我改为20
-                long? nFileLen = request.GetResponse().ContentLength;
+                response = request.GetResponse();
+                long? nFileLen = response.ContentLength;
 
                 // An empty body reports completion at once without reading the stream.
                 if (nFileLen == 0)
@@ -45,9 +47,10 @@ namespace RALVORIA.Client.Tools
                     callback(1, 0, "");
                     DownloadList.Remove(fileid + "_" + strfilename);
                     fs.Close();
+                    response.Close();
                     return;
                 }
-                Stream ns = request.GetResponse().GetResponseStream();
+                Stream ns = response.GetResponseStream();
                 byte[] nbytes = new byte[2097152];
                 int nReadSize = 0;
                 while ((nReadSize = ns.Read(nbytes, 0, 2097152)) > 0)
@@ -66,10 +69,13 @@ namespace RALVORIA.Client.Tools
                 DownloadList.Remove(fileid + "_" + strfilename);
                 fs.Close();
                 ns.Close();
+                response.Close();
             }
             catch (Exception ex)
             {
                 LogHelper.WriteParmLog(ex.ToString(), "下载文件出错！", -1);
+                if (response != null)
+                    response.Close();
                 DownloadList.Remove(fileid + "_" + strfilename);
                 fs.Close();
                 // A partial file is removed so a failed download leaves nothing behind.
