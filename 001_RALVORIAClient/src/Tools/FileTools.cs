@@ -22,7 +22,7 @@ namespace RALVORIA.Client.Tools
             string newuserid = ReadSysSetIniString("ParentUserId");
             // A parent user id, when it is set, takes the place of the own user id in the storage
             // path.
-            if (newuserid != Common.Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(newuserid) && newuserid != Common.Uuid.Empty.ToString())
             {
                 userid = newuserid;
             }
