@@ -99,7 +99,14 @@ namespace RALVORIA.Client.UI_Base.WPF
 
             processinfo.WorkingDirectory = copydir.Substring(0, copydir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             processinfo.Arguments = UpgradeHelper.GetUpdateArguments(this.SoftExeName, updatebaseDir, cachedir, suf);
-            Process.Start(processinfo);
+            try
+            {
+                Process.Start(processinfo);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return;
+            }
             _flg = true;
             this.Close();
         }
