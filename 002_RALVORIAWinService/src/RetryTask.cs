@@ -33,7 +33,12 @@ namespace RALVORIA.WinService
                 if (jsonDataParamList == null || jsonDataParamList.Count < 1) return;
                 // Records whose ID is still in guidIdList are being uploaded. They are dropped so
                 // the same file is not submitted twice.
-                List<JsonDataParam> ContainsList = jsonDataParamList.Join(guidIdList, m => m.ID, p => p, (m, p) => m)?.ToList();//取交集
+                string[] guidIdSnapshot;
+                lock (guidIdList)
+                {
+                    guidIdSnapshot = guidIdList.ToArray();
+                }
+                List<JsonDataParam> ContainsList = jsonDataParamList.Join(guidIdSnapshot, m => m.ID, p => p, (m, p) => m)?.ToList();//取交集
                 foreach (JsonDataParam item in ContainsList)
                 {
                     jsonDataParamList.Remove(item);//排除重复添加计划 这里取消是为了防止  甲计划执行 而乙计划读取到了甲计划的内容
