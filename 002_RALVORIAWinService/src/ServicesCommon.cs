@@ -186,7 +186,7 @@ namespace RALVORIA.WinService
                             RetryTask.guidIdList.Remove(jsonObj.ID);
                             return;
                         }
-                        AccountId = GetUserMessageRes.Msg.AccountId;
+                        AccountId = GetUserMessageRes2.Msg.AccountId;
                     }
 
                     //文件上传写入数据库
