@@ -122,9 +122,9 @@ namespace UpdateTool
         /// </summary>
         private void StartBat()
         {
-            // Runs on a pool thread and only if UpdateTool.bat exists in AppDir. AppDir is passed
+            // Runs on a foreground thread and only if UpdateTool.bat exists in AppDir. AppDir is passed
             // quoted as its single argument.
-            Task.Factory.StartNew(() =>
+            new System.Threading.Thread(() =>
             {
                 try
                 {
@@ -138,14 +138,14 @@ namespace UpdateTool
                     start.RedirectStandardOutput = true;
                     Process p = Process.Start(start);
                     // Draining the redirected output keeps the script from stalling on a full
-                    // pipe. This task ends when the script does, and the text is discarded.
+                    // pipe. This thread ends when the script does, and the text is discarded.
                     string output = p.StandardOutput.ReadToEnd();
                 }
                 catch (Exception ex)
                 {
                     File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "errorlog.txt"), "\r\n执行批处理:" + ex.Message);
                 }
-            });
+            }).Start();
         }
         public DownFileProcess dwp { get; set; }
     }
