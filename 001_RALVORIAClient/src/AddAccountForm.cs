@@ -183,7 +183,7 @@ namespace RALVORIA.Client
             gifBox_loading.Visible = true;
             string parentuserid;
             string defparuserid = FileTools.ReadSysSetIniString("ParentUserId");
-            if (defparuserid != Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(defparuserid) && defparuserid != Uuid.Empty.ToString())
                 parentuserid = defparuserid;
             else parentuserid = FileTools.ReadSysSetIniString("userid");
             userparam.ParentUserId = parentuserid;
@@ -208,7 +208,7 @@ namespace RALVORIA.Client
             skinTxt_pwd.SkinTxt.TextChanged += new EventHandler(skinTxt_pwd_TextChanged);
             string parentuserid;
             string defparuserid = FileTools.ReadSysSetIniString("ParentUserId");
-            if (defparuserid != Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(defparuserid) && defparuserid != Uuid.Empty.ToString())
                 parentuserid = defparuserid;
             else parentuserid = FileTools.ReadSysSetIniString("userid");
             SearchRoleRequestParam roleparam = new SearchRoleRequestParam { ParentUserId = parentuserid };

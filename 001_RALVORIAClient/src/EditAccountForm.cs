@@ -255,7 +255,7 @@ namespace RALVORIA.Client
                 //获取管理账号id
                 string _parentuserid = string.Empty;
                 string app_parentuserid = FileTools.ReadSysSetIniString("ParentUserId");//账号用户表ID
-                if (app_parentuserid != Uuid.Empty.ToString())
+                if (!string.IsNullOrEmpty(app_parentuserid) && app_parentuserid != Uuid.Empty.ToString())
                     _parentuserid = app_parentuserid;
                 else
                     _parentuserid = FileTools.ReadSysSetIniString("userid");//账号ID
@@ -394,7 +394,7 @@ namespace RALVORIA.Client
                 //获取管理账号id
                 string _parentuserid = string.Empty;
                 string app_parentuserid = FileTools.ReadSysSetIniString("ParentUserId");//账号用户表ID
-                if (app_parentuserid != Uuid.Empty.ToString())
+                if (!string.IsNullOrEmpty(app_parentuserid) && app_parentuserid != Uuid.Empty.ToString())
                     _parentuserid = app_parentuserid;
                 else
                     _parentuserid = FileTools.ReadSysSetIniString("userid");//账号ID

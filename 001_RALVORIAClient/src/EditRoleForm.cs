@@ -65,9 +65,9 @@ namespace RALVORIA.Client
             if (Tag != null)
                 roleinfo.RoleId = (Tag as RoleResultParam).Id;
             string parentuserid = FileTools.ReadSysSetIniString("ParentUserId");
-            // When ParentUserId equals the empty Uuid, the lower-case "userid" key is read as the
+            // When ParentUserId is empty or Uuid.Empty, the lower-case "userid" key is read as the
             // company id instead; "UserId" below is a separate read.
-            if (parentuserid != Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(parentuserid) && parentuserid != Uuid.Empty.ToString())
                 roleinfo.ParentUserId = parentuserid;//保存公司编号
             else
                 roleinfo.ParentUserId = FileTools.ReadSysSetIniString("userid");//保存公司编号

@@ -54,8 +54,8 @@ namespace RALVORIA.Client
 
             string parentUser = FileTools.ReadSysSetIniString("ParentUserId");
             // The invitation targets the parent account when one is set; a ParentUserId equal to
-            // Uuid.Empty means this user is itself the main account, so its own userid is used.
-            string account = (parentUser != Uuid.Empty.ToString()) ? parentUser : FileTools.ReadSysSetIniString("userid");
+            // Uuid.Empty or none means this user is the main account, so its own userid is used.
+            string account = (!string.IsNullOrEmpty(parentUser) && parentUser != Uuid.Empty.ToString()) ? parentUser : FileTools.ReadSysSetIniString("userid");
 
             GetUserAccount();
 

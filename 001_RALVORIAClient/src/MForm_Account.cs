@@ -410,8 +410,8 @@ namespace RALVORIA.Client
             var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
             string parridforsearch;
             // A sub-account lists under its parent's id, so every user in one company sees the
-            // same list. Only when ParentUserId equals Uuid.Empty is the user's own id used.
-            if (parentUserId != Uuid.Empty.ToString()) parridforsearch = parentUserId; else parridforsearch = FileTools.ReadSysSetIniString("userid");
+            // same list. Only an empty ParentUserId or Uuid.Empty uses the user's own id.
+            if (!string.IsNullOrEmpty(parentUserId) && parentUserId != Uuid.Empty.ToString()) parridforsearch = parentUserId; else parridforsearch = FileTools.ReadSysSetIniString("userid");
             var accparam = new AccRequestParam { ParentUserId = parridforsearch };
 
             // The reset is posted to the UI thread and disables Add. Add is re-enabled only in
@@ -450,7 +450,7 @@ namespace RALVORIA.Client
         {
             var parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
             string parridforsearch;
-            if (parentUserId != Uuid.Empty.ToString()) parridforsearch = parentUserId; else parridforsearch = FileTools.ReadSysSetIniString("userid");
+            if (!string.IsNullOrEmpty(parentUserId) && parentUserId != Uuid.Empty.ToString()) parridforsearch = parentUserId; else parridforsearch = FileTools.ReadSysSetIniString("userid");
 
             var roleparam = new SearchRoleRequestParam { ParentUserId = parridforsearch };
 

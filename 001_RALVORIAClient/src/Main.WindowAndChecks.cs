@@ -512,7 +512,7 @@ namespace RALVORIA.Client
         {
             string parentid = FileTools.ReadSysSetIniString("ParentUserId");
             string username = FileTools.ReadSysSetIniString("UserName");
-            if (parentid == Uuid.Empty.ToString() && string.IsNullOrWhiteSpace(username))
+            if ((string.IsNullOrEmpty(parentid) || parentid == Uuid.Empty.ToString()) && string.IsNullOrWhiteSpace(username))
             {
                 if (DialogResult.OK == MsgBox.Show("您没有设置账号密码,点击[确定]去设置", "系统提醒", MsgBoxBtn.OKCancel, MsgBoxIcon.Question))
                 {

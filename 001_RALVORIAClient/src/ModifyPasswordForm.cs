@@ -97,7 +97,7 @@ namespace RALVORIA.Client
             }
             string parentuserid;
             string tpid = FileTools.ReadSysSetIniString("ParentUserId");
-            if (tpid != Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(tpid) && tpid != Uuid.Empty.ToString())
                 parentuserid = tpid;
             else
                 parentuserid = FileTools.ReadSysSetIniString("userid");

@@ -41,7 +41,7 @@ namespace RALVORIA.Client
             if (!CheckInput()) return;
             string parentUserId = string.Empty;
             string parId=FileTools.ReadSysSetIniString("ParentUserId");
-            if (parId != Uuid.Empty.ToString()) parentUserId = parId;
+            if (!string.IsNullOrEmpty(parId) && parId != Uuid.Empty.ToString()) parentUserId = parId;
             else parentUserId = FileTools.ReadSysSetIniString("userid");
             UserRequestParam _param = new UserRequestParam();
             _param.UserId = param.UserId;

@@ -123,7 +123,7 @@ namespace RALVORIA.Client.Tools
         {
             string newuserid = FileTools.ReadSysSetIniString("ParentUserId");
             // A stored parent user id takes the place of the given user id.
-            if (newuserid != Common.Uuid.Empty.ToString())
+            if (!string.IsNullOrEmpty(newuserid) && newuserid != Common.Uuid.Empty.ToString())
             {
                 userid = newuserid;
             }

@@ -38,7 +38,7 @@ namespace RALVORIA.Client.UI_Authority.ViewModel
             Title = isViewUser ? "添加可查看人员" : "添加可编辑人员";
             AccountList = new ObservableCollection<UserEntity>();
             string parentUserId = FileTools.ReadSysSetIniString("ParentUserId");
-            if (parentUserId == Uuid.Empty.ToString()) parentUserId = FileTools.ReadSysSetIniString("userid");
+            if (string.IsNullOrEmpty(parentUserId) || parentUserId == Uuid.Empty.ToString()) parentUserId = FileTools.ReadSysSetIniString("userid");
             string errorMsg;
             ApiResult<List<AccResultParam>> result = AccountBiz.GetChildAccountList(new AccRequestParam { ParentUserId = parentUserId }, out errorMsg);
             if (result.Result != 1 || result.Msg == null)
