@@ -271,6 +271,7 @@ namespace RALVORIA.Client
             skinPicbox_close.MouseMove += LoginUIEventHandler.skinPictureBoxMouseMove;
             skinPicbox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;//跟随主窗体一起关闭
+            this.FormClosed += (s, args) => SendHandlerRegister.eventSend -= ReceiveParam;
             skinTxt_tel.SkinTxt.TextChanged += skinTxt_tel_TextChanged;
 
             skinTxt_pwd.SkinTxt.TextChanged += skinTxt_pwd_TextChanged;

@@ -205,6 +205,7 @@ namespace RALVORIA.Client
             skinPicBox_close.MouseMove += new MouseEventHandler(LoginUIEventHandler.skinPictureBoxMouseMove);
             skinPicBox_close.MouseLeave += new EventHandler(LoginUIEventHandler.skinPictureBoxMouseLeave);
             this.FormClosed += new FormClosedEventHandler(MainUIEventHandler.ShowDialogFormClosed);
+            this.FormClosed += (s, args) => SendHandlerAddAccountManage.eventSend -= new AddAccountManageHandler(ReceiveParam);
             skinTxt_pwd.SkinTxt.TextChanged += new EventHandler(skinTxt_pwd_TextChanged);
             string parentuserid;
             string defparuserid = FileTools.ReadSysSetIniString("ParentUserId");

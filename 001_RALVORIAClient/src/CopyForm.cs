@@ -19,8 +19,9 @@ namespace RALVORIA.Client
         {
             InitializeComponent();
             this.threadevent = new CopyFileThreadEvent(this);// 初始化线程事件
-            // This subscription stays until FormClose_Func removes it.
+            // This subscription stays until FormClose_Func or the form's closing removes it.
             SendHandlerCopyFile.eventSend += new Action<object, object>(this.ReceiveParam);// 向父窗口传参数
+            this.FormClosed += (s, args) => SendHandlerCopyFile.eventSend -= ReceiveParam;
 
             // 鼠标按下和离开获取焦点
             this.skinPicBox_close.MouseMove += new MouseEventHandler(LoginUIEventHandler.skinPictureBoxMouseMove);

@@ -304,6 +304,7 @@ namespace RALVORIA.Client
 
             //=====窗体关闭 释放资源
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerEditAccountManage.eventSend -= ReceiveParam;
 
             //=====绑定账号列表数据
             //父账户用户，登录账户用户，基本相同，区别在于父账户有登录账号和验证码、当前的登录账户没有管理员

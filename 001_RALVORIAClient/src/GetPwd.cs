@@ -44,6 +44,7 @@ namespace RALVORIA.Client
             this.InitializeComponent();
             base.FormClosed += new FormClosedEventHandler(MainUIEventHandler.ShowDialogFormClosed);
             SendHandlerFilePwd.eventSend += new FilePwdHandler(this.ReceiveParam);
+            base.FormClosed += (s, args) => SendHandlerFilePwd.eventSend -= new FilePwdHandler(this.ReceiveParam);
             this.threadevent = new FilePwdThreadEvent(this);
             ThreadPool.QueueUserWorkItem(new WaitCallback(FilePwdThreadEvent.GetFilePwdValid), null);
         }

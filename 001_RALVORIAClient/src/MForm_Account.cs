@@ -384,6 +384,7 @@ namespace RALVORIA.Client
             skinPicBox_close.MouseMove += LoginUIEventHandler.skinPictureBoxMouseMove;
             skinPicBox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerAccountManage.eventSend -= new AccountManageHandler(ReceiveParam);
             skinTabControllist.Click += skinTabControllist_Click;
 
 

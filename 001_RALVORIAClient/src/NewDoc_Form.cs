@@ -73,6 +73,7 @@ namespace RALVORIA.Client
             skinPicBox_close.MouseMove += LoginUIEventHandler.skinPictureBoxMouseMove;
             skinPicBox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerNewDoc.eventSend -= new NewDocHandler(ReceiveParam);
             skinTxt_name.Text = "新建文档";
             skinTxt_name.SkinTxt.SelectAll();
         }

@@ -62,6 +62,7 @@ namespace RALVORIA.Client
             skinPicBox_close.MouseMove += LoginUIEventHandler.skinPictureBoxMouseMove;
             skinPicBox_close.MouseLeave += LoginUIEventHandler.skinPictureBoxMouseLeave;
             this.FormClosed += MainUIEventHandler.ShowDialogFormClosed;
+            this.FormClosed += (s, args) => SendHandlerReName.eventSend -= new ReNameHandler(ReceiveParam);
             FilesEntity file = Tag as FilesEntity;
             skinTxt_name.Text = file.Name;
             // The name without its extension is selected, so typing replaces just that part.

@@ -76,10 +76,11 @@ namespace RALVORIA.Client
             // The WPF panel receives this form so it can reach the dialog. The designer sets Child
             // to null, so it must be assigned after InitializeComponent.
             this.wpf_InternalShare.Child = new InternalShare(this);
-            // The handler is static. FormClose_Func removes it again, so every close path must go
-            // through that method, or a closed form keeps receiving callbacks.
+            // The handler is static. FormClose_Func removes it again, and so does the form's
+            // closing by any other path.
             SendHandlerShareFile.eventSend += new ShareFileHandler(this.ReceiveParam);
             this.FormClosed += new FormClosedEventHandler(MainUIEventHandler.ShowDialogFormClosed);
+            this.FormClosed += (s, args) => SendHandlerShareFile.eventSend -= new ShareFileHandler(this.ReceiveParam);
             this.skinPicBox_close.MouseMove += new MouseEventHandler(LoginUIEventHandler.skinPictureBoxMouseMove);
             this.skinPicBox_close.MouseLeave += new EventHandler(LoginUIEventHandler.skinPictureBoxMouseLeave);
         }
