@@ -26,7 +26,7 @@ namespace RALVORIA.Tests
 {
     /// <summary>
     /// Accounts, departments, folder visibility and rights, settings, password, phone and a
-    /// backup's password (jobs 21-25, 28-30), through the client's forms and Biz classes against
+    /// backup's password, through the client's forms and Biz classes against
     /// the server stand-in; message Ui.Dialogs are answered OK and their texts kept.
     /// </summary>
     public class AccountTests : IDisposable

@@ -18,7 +18,7 @@ using static RALVORIA.Tests.ClientProcess;
 namespace RALVORIA.Tests
 {
     /// <summary>
-    /// Backup plans (jobs 26, 27) through the plan forms: the server is a local fake that records each
+    /// Backup plans through the plan forms: the server is a local fake that records each
     /// request, the SQL Server is the stand-in on a free local port.
     /// </summary>
     public class BackupPlanTests : IDisposable
@@ -182,7 +182,7 @@ namespace RALVORIA.Tests
         }
     }
 
-    /// <summary>A database plan run by the service (job 26) against the server and SQL Server stand-ins, in a child process (ClientProcess).</summary>
+    /// <summary>A database plan run by the service against the server and SQL Server stand-ins, in a child process (ClientProcess).</summary>
     public class DatabasePlanRunTests : IClassFixture<StubServerFixture>
     {
         readonly StubServerFixture server;
