@@ -35,7 +35,7 @@ namespace RALVORIA.Client.Helper
             var content = param == null ? null : CreateHttpContent(param);
             try
             {
-                var postResponseMsg = client.PostAsync(host, content).ContinueWith(t =>
+                client.PostAsync(host, content).ContinueWith(t =>
                 {
                     var error = t.Exception;
                     if (!t.IsFaulted && !t.IsCanceled)
