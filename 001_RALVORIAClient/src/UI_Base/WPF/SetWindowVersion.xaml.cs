@@ -57,7 +57,7 @@ namespace RALVORIA.Client.UI_Base.WPF
         public SetWindowVersion(bool isLoginWin = false)
         {
             InitializeComponent();
-            this.Loaded += (e, s) =>
+            this.Loaded += (s, e) =>
             {
                 // An upload in progress stops an update from being forced.
                 bool isupgload = JsonHelper.CheckPlanUploading();

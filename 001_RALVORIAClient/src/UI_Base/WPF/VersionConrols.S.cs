@@ -19,7 +19,7 @@ namespace RALVORIA.Client.UI_Base.WPF
             this.InitializeComponent();
             // The version text is filled on Loaded, not in the constructor, so a null
             // softUpdateInfo throws only when the panel is shown.
-            Loaded += (e, s) =>
+            Loaded += (s, e) =>
             {
                 this.txtAppVersion.Text = softUpdateInfo.AppVersion.ToString();
             };
