@@ -33,12 +33,8 @@ namespace RALVORIA.WinService
                 if (jsonDataParamList == null || jsonDataParamList.Count < 1) return;
                 // Records whose ID is still in guidIdList are being uploaded. They are dropped so
                 // the same file is not submitted twice.
-                string[] guidIdSnapshot;
-                lock (guidIdList)
-                {
-                    guidIdSnapshot = guidIdList.ToArray();
-                }
-                List<JsonDataParam> ContainsList = jsonDataParamList.Join(guidIdSnapshot, m => m.ID, p => p, (m, p) => m)?.ToList();//取交集
+                // A copy is joined, so upload threads changing the list cannot break the join.
+                List<JsonDataParam> ContainsList = jsonDataParamList.Join(guidIdList.ToArray(), m => m.ID, p => p, (m, p) => m)?.ToList();//取交集
                 foreach (JsonDataParam item in ContainsList)
                 {
                     jsonDataParamList.Remove(item);//排除重复添加计划 这里取消是为了防止  甲计划执行 而乙计划读取到了甲计划的内容
