@@ -279,8 +279,11 @@ namespace RALVORIA.Tests
             Assert.False(back.Enabled);
 
             fm.DoubleClick(Folder("a"));
+            var drawn = bar.Controls.Cast<Control>().ToList();
             fm.DoubleClick(Folder("b"));
             Assert.Equal("root/a/b", path());
+            // the bar it replaced is released, not left to hold its window handles
+            Assert.All(drawn, c => Assert.True(c.IsDisposed));
             fm.BackClick();
             fm.BackClick();
             Assert.Equal("root", path());

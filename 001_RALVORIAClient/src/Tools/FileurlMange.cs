@@ -257,6 +257,7 @@ namespace RALVORIA.Client.Tools
             // the final level, stays on screen with its overflow.
             for (int i = 0; i < Fileurl.Count; i++)
             {
+                foreach (Control item in PlanControl.Controls.Cast<Control>().ToArray()) item.Dispose();
                 PlanControl.Controls.Clear();
                 SkinPictureBox homepic = new SkinPictureBox();
                 homepic.Cursor = Cursors.Hand;
