@@ -103,8 +103,13 @@ namespace UpdateTool
                 //通过异步线程去执行更新该文件.
                 string zipFilePath = Path.Combine(UpdateFileInfo.updatefileinfo.UpdateFileDir, filename + ".zip");
 
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "下载更新包出错", MessageBoxButton.OK);
+                    return;
+                }
                 byte[] bytes = e.Result;
-                using (BinaryWriter binaryWriter = new BinaryWriter(new FileStream(zipFilePath, FileMode.OpenOrCreate)))
+                using (BinaryWriter binaryWriter = new BinaryWriter(new FileStream(zipFilePath, FileMode.Create)))
                 {
                     binaryWriter.Write(bytes);
                     binaryWriter.Flush();
