@@ -85,10 +85,10 @@ namespace RALVORIA.Client.Controller
                     var phone = FileTools.ReadSysSetIniString("PhoneNumb");
                     phone = !string.IsNullOrWhiteSpace(phone) ? DEncrypt.ParametDecrypt(phone) : string.Empty;
                     var wxUnionId = FileTools.ReadSysSetIniString("WxUnionId");
-                    // Clears the old schedule only when the saved parent login, login id and union
-                    // id all differ from this request and the saved phone equals the requested
-                    // one; the saved phone is decrypted first because it is stored encrypted.
-                    if (priLoginId != loginParam.ParentLoginUserName && loginId != loginParam.Username && phone == loginParam.PhoneNumb && wxUnionId != loginParam.WxUnionId)
+                    // Clears the old schedule only when the saved parent login, login id, phone and
+                    // union id all differ from this request; the saved phone is decrypted first
+                    // because it is stored encrypted.
+                    if (priLoginId != loginParam.ParentLoginUserName && loginId != loginParam.Username && phone != loginParam.PhoneNumb && wxUnionId != loginParam.WxUnionId)
                     {
                         ClearAutoTask_v42();
                     }
